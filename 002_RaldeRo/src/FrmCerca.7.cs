@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace RaldeRo
+{
+	public partial class FrmCerca : Form
+	{
+	}
+}
