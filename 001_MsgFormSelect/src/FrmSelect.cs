@@ -112,9 +112,9 @@ namespace MsgFormSelect
             switch (startPaint)
             {
                 case 0:
-                    // The first paint hides the form, and the second shows it at its starting
-                    // opacity.
-                    Visible = false;
+                    // The first paint asks for a second one, which shows the form at its
+                    // starting opacity.
+                    Invalidate();
                     startPaint = 1;
                     break;
                 case 1:

@@ -13,7 +13,7 @@ using System.Drawing;
 using Microsoft.Win32;
 using ControlSaveDL.Lingue;
 using System.Xml.XPath;
-using ControlSave;
+using static ControlSaveDL.ControlSave;
 
 namespace ControlSaveDL
 {
