@@ -798,7 +798,7 @@ public class FrmGlobali : Form
         Program.CS.SEst.MsgFile_Type = value;
         // MsgFile_IndPr_Name is passed by ref, so the call can update the stored property index
         // together with the name.
-        Program.CS.SEst.MsgFile_Name = Program.CS.ProprietadGetCompoIndex(in_Out: false, Program.CS.SEst.MsgFile_Type, text, ref Program.CS.SEst.MsgFile_IndPr_Name);
+        Program.CS.SEst.MsgFile_Name = Program.CS.ProprietadGetCompoIndex(vuoto: false, Program.CS.SEst.MsgFile_Type, text, ref Program.CS.SEst.MsgFile_IndPr_Name);
         Program.CS.SEst.MsgFile_Testo = TexMsg.Text;
         if (RadMsgFoglio.Checked)
         {
@@ -825,8 +825,8 @@ public class FrmGlobali : Form
         Program.CS.SEst.InvioFiltro_Gr_Max = gr_TexMaxValori;
         Program.CS.SEst.InvioFiltro_Fi_Max = fi_TexMaxValori;
         Program.CS.SalvaINI_Global();
-        Program.CS.WriteGruppiFiltri(global: true);
-        Program.CS.WriteFiltri(global: true);
+        Program.CS.WriteGruppiFiltri(globali: true);
+        Program.CS.WriteFiltri(globali: true);
     }
 
     /// <summary>
@@ -866,7 +866,7 @@ public class FrmGlobali : Form
         // This is called explicitly because setting CheCustomMsg raises its handler only when the
         // value actually changes. After the list is filled, the stored property is selected.
         Set_Proprieta(ComCampoMsg, CheCustomMsg);
-        Program.CS.ProprietadSetCompoIndex(in_Out: false, ComCampoMsg, Program.CS.SEst.MsgFile_Type, Program.CS.SEst.MsgFile_IndPr_Name);
+        Program.CS.ProprietadSetCompoIndex(vuoto: false, ComCampoMsg, Program.CS.SEst.MsgFile_Type, Program.CS.SEst.MsgFile_IndPr_Name);
         TexMsg.Text = Program.CS.SEst.MsgFile_Testo;
         RadMsgFoglio.Checked = Program.CS.SEst.MsgFile_Ambito == 0;
         RadMsgSfondo.Checked = Program.CS.SEst.MsgFile_Ambito == 1;
@@ -879,8 +879,8 @@ public class FrmGlobali : Form
         fi_TexMaxValori = Program.CS.SEst.InvioFiltro_Fi_Max;
         // The filter arrays are read from the settings before the combo box is filled.
         // gruppo_Filtri picks which list is shown, and it is the filters list on first load.
-        Program.CS.ReadGruppiFiltri(global: true);
-        Program.CS.ReadFiltri(global: true);
+        Program.CS.ReadGruppiFiltri(globali: true);
+        Program.CS.ReadFiltri(globali: true);
         ImpostaDatiFiltriGl(set: true, gruppo_Filtri);
         // Ok stays disabled when the program is in read-only mode, so nothing can be saved from
         // here.

@@ -289,7 +289,7 @@ public partial class FrmImposta : Form
     // settings object.
     Program.CS.SalvaINI();
     Program.CS.WriteGruppiFiltri(false);
-    Program.CS.WriteFiltri();
+    Program.CS.WriteFiltri(false);
   }
 
   /// <summary>

@@ -89,7 +89,7 @@ namespace Imposta {
                     // The check box is restored before Set_Proprieta, which receives it, so that
                     // call sees the saved custom state.
                     CheCustomFiltroAz.Checked = gr_CheCustomFiltroAz;
-                    Set_Proprieta(ComCampoFiltroAz, CheCustomFiltroAz, set: true);
+                    Set_Proprieta(ComCampoFiltroAz, CheCustomFiltroAz, nullo: true);
                     VisibilitaNotaFiltrLista();
                     // An empty saved name skips the index restore and leaves the combo as
                     // Set_Proprieta set it.
@@ -111,7 +111,7 @@ namespace Imposta {
                 } else {
                     // Mirror of the group restore, reading the fi_ fields and FiltriAzioneLoc_Fi.
                     CheCustomFiltroAz.Checked = fi_CheCustomFiltroAz;
-                    Set_Proprieta(ComCampoFiltroAz, CheCustomFiltroAz, set: true);
+                    Set_Proprieta(ComCampoFiltroAz, CheCustomFiltroAz, nullo: true);
                     VisibilitaNotaFiltrLista();
                     if (fi_Nome != "")
                         Program.CS.ProprietadSetCompoIndex(true, ComCampoFiltroAz, fi_Tipo, fi_IndPr_Nome);
