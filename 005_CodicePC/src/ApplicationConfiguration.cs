@@ -1,5 +1,5 @@
 /*
- * Sets process-wide Windows Forms rendering and DPI options; Main calls this before creating the
+ * Sets process-wide Windows Forms rendering options; Main calls this before creating the
  * first form.
  */
 using System.Windows.Forms;
@@ -12,6 +12,5 @@ static class ApplicationConfiguration
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }

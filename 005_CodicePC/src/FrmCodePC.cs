@@ -368,7 +368,7 @@ namespace CodicePC
                         }
                         else
                         {
-                            string[] ArrStr = Importo.Split(separatore);
+                            string[] ArrStr = Importo.Split(new[] { separatore }, StringSplitOptions.None);
                             SW.WriteLine("Periodo di validità giorni : " + ArrStr[1]);
                             SW.WriteLine("Prossimo Importo previsto  : €" + ArrStr[0].Substring(1, 2));
                         }

@@ -5,6 +5,7 @@
 using MsgFormSelect;
 using System;
 using System.Drawing;
+using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace CodicePC
     {
         public static string LinguaApp;
         public static int TipoRichiesta;
+        private static FileStream blocco;
         /// <summary>
         /// Punto di ingresso principale dell'applicazione.
         /// </summary>
@@ -24,6 +26,10 @@ namespace CodicePC
             // creato is false when another process already holds this name, and then no form is
             // shown.
             var mutex = new Mutex(true, @"Global\" + Application.ProductName, out bool creato);
+            // Mono sees a named mutex only inside its own process: there a lock on a file in the
+            // temp folder tells a second process that the program is already running.
+            try { blocco = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate); blocco.Lock(0, 1); }
+            catch (IOException) { creato = false; }
             // Prefixing 0 makes an empty first argument parse as 0; 1 selects the second request
             // type.
             TipoRichiesta = args.Length == 0 ? 0 : Convert.ToInt16("0" + args[0]);
