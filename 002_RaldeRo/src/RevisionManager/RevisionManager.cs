@@ -15,7 +15,6 @@ namespace RevisionManager
 {
     [Guid("5CAC1972-0CD0-11D1-BC6F-0800360E1E02")]
     [ComImport]
-    [TypeIdentifier("df778d1a-0aa4-11d1-bc6e-0800360e1e02", "RevisionManager.IDocAuto")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IDocAuto
     {
@@ -98,7 +97,6 @@ namespace RevisionManager
     /// <summary>
     /// The values count from zero, so seLinkTypeAll is 0 and seLinkTypeInterpart is 2.
     /// </summary>
-    [TypeIdentifier("df778d1a-0aa4-11d1-bc6e-0800360e1e02", "RevisionManager.LinkTypeConstants")]
     public enum LinkTypeConstants
     {
         seLinkTypeAll,
@@ -106,7 +104,6 @@ namespace RevisionManager
         seLinkTypeInterpart
     }
 
-    [TypeIdentifier("df778d1a-0aa4-11d1-bc6e-0800360e1e02", "RevisionManager.RevisionRuleType")]
     public enum RevisionRuleType
     {
         LastSavedType,

@@ -4,8 +4,7 @@
  * inter-document updates. Occurrences can be counted, indexed or enumerated with foreach to reach
  * each Occurrence. Each Occurrence reports its file names and document objects, and whether it is
  * a subassembly, a pattern item or part of the BOM. Calls go through IDispatch by the DispIds
- * declared here, and TypeIdentifier lets the runtime treat these declarations as equivalent to the
- * library's own types.
+ * declared here.
  */
 using System;
 using System.Collections;
@@ -26,7 +25,6 @@ namespace SolidEdgeAssembly
     [ComImport]
     [DefaultMember("Item")]
     [Guid("7AD88CC9-E2F4-11D2-BED3-080036B4D502")]
-    [TypeIdentifier("3e2b3bd4-f0b9-11d1-bdfd-080036b4d502", "SolidEdgeAssembly.Occurrences")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Occurrences : IEnumerable
     {
@@ -69,7 +67,6 @@ namespace SolidEdgeAssembly
     /// </summary>
     [ComImport]
     [Guid("00C6BF00-483B-11CE-951A-08003601BE52")]
-    [TypeIdentifier("3e2b3bd4-f0b9-11d1-bdfd-080036b4d502", "SolidEdgeAssembly.AssemblyDocument")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface AssemblyDocument
     {
@@ -108,7 +105,7 @@ namespace SolidEdgeAssembly
         /// type.
         /// </summary>
         [DispId(52)]
-        object Properties 
+        dynamic Properties
         {
             [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
             [DispId(52)]
@@ -159,7 +156,6 @@ namespace SolidEdgeAssembly
     /// Numbering starts at 1, so seUpdate is 1 and each later value is one higher, up to seCollapse
     /// at 6.
     /// </summary>
-    [TypeIdentifier("3e2b3bd4-f0b9-11d1-bdfd-080036b4d502", "SolidEdgeAssembly.AssemblyPathfinderUpdateConstants")]
     public enum AssemblyPathfinderUpdateConstants
     {
         seUpdate = 1,
@@ -173,7 +169,6 @@ namespace SolidEdgeAssembly
     /// <summary>
     /// igRelation3dStatusUnsolved is 0 and igRelation3dStatusSolved is 1.
     /// </summary>
-    [TypeIdentifier("3e2b3bd4-f0b9-11d1-bdfd-080036b4d502", "SolidEdgeAssembly.Relation3dStatusConstants")]
     public enum Relation3dStatusConstants
     {
         igRelation3dStatusUnsolved,
@@ -182,7 +177,6 @@ namespace SolidEdgeAssembly
 
     [ComImport]
     [Guid("600251C5-E2F4-11D2-BED3-080036B4D502")]
-    [TypeIdentifier("3e2b3bd4-f0b9-11d1-bdfd-080036b4d502", "SolidEdgeAssembly.Occurrence")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Occurrence
     {

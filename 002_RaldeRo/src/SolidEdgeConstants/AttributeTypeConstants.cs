@@ -10,7 +10,6 @@ using SolidEdgeFramework;
 
 namespace SolidEdgeConstants
 {
-    [TypeIdentifier("c467a6f5-27ed-11d2-be30-080036b4d502", "SolidEdgeConstants.AttributeTypeConstants")]
     public enum AttributeTypeConstants
     {
         seByte = 16,
