@@ -1,5 +1,6 @@
 /*
- * Stand-in for the Windows system libraries (shell32, user32, winmm, ...) that the programs call
+ * Stand-in for the Windows system libraries (shell32, user32, winmm, ole32, oleaut32, gdi32,
+ * kernel32) that the programs call
  * through P/Invoke. It is not product code: Mono loads "name.dll" as libname.so, so the build
  * compiles this one file under each library's name into the output folder. Each entry point does
  * the plain thing that lets the calling code run here.
@@ -7,11 +8,121 @@
 #include <dlfcn.h>
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 typedef int32_t HRESULT;
 #define S_OK 0
 #define E_FAIL ((HRESULT)0x80004005)
+#define E_NOTIMPL ((HRESULT)0x80004001)
+#define E_NOINTERFACE ((HRESULT)0x80004002)
+#define MK_E_UNAVAILABLE ((HRESULT)0x800401E3)
+
+typedef struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } GUID;
+
+/* ---- ole32 ---- */
+
+/* A COM object as Mono sees it: only IUnknown, counted. A managed class deriving from a
+   [ComImport] class gets one of these from CoCreateInstance, and is then a COM object. */
+typedef struct Unk Unk;
+typedef struct {
+    HRESULT (*QueryInterface)(Unk *, const GUID *, void **);
+    uint32_t (*AddRef)(Unk *);
+    uint32_t (*Release)(Unk *);
+} UnkVtbl;
+struct Unk { const UnkVtbl *vtbl; int32_t refs; };
+
+static const GUID IID_IUnknown = { 0, 0, 0, { 0xC0, 0, 0, 0, 0, 0, 0, 0x46 } };
+
+static uint32_t unk_addref(Unk *u) { return (uint32_t)++u->refs; }
+
+static uint32_t unk_release(Unk *u)
+{
+    int32_t refs = --u->refs;
+    if (refs == 0) free(u);
+    return (uint32_t)refs;
+}
+
+static HRESULT unk_query(Unk *u, const GUID *iid, void **out)
+{
+    if (!memcmp(iid, &IID_IUnknown, sizeof(GUID))) { unk_addref(u); *out = u; return S_OK; }
+    *out = NULL;
+    return E_NOINTERFACE;
+}
+
+static const UnkVtbl unk_vtbl = { unk_query, unk_addref, unk_release };
+
+HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const GUID *iid, void **out)
+{
+    (void)clsid; (void)outer; (void)context;
+    Unk *u = calloc(1, sizeof(Unk));
+    if (!u) return E_FAIL;
+    u->vtbl = &unk_vtbl;
+    u->refs = 1;
+    HRESULT hr = unk_query(u, iid, out);
+    unk_release(u);
+    return hr;
+}
+
+/* The class id of a ProgID is made from its name, the same every time. */
+HRESULT CLSIDFromProgID(const uint16_t *progId, GUID *clsid)
+{
+    uint8_t *b = (uint8_t *)clsid;
+    uint32_t h = 2166136261u;
+    if (!progId || !progId[0]) return (HRESULT)0x800401F3; /* CO_E_CLASSSTRING */
+    for (int i = 0; progId[i]; i++) h = (h ^ progId[i]) * 16777619u;
+    for (int i = 0; i < 16; i++) { h = (h ^ (uint32_t)i) * 16777619u; b[i] = (uint8_t)(h >> 8); }
+    return S_OK;
+}
+
+/* The message filter is accepted; there is no other apartment to call back from. */
+HRESULT CoRegisterMessageFilter(void *filter, void **previous)
+{
+    (void)filter;
+    if (previous) *previous = NULL;
+    return S_OK;
+}
+
+/* ---- oleaut32: the running object table of this process ---- */
+
+static struct { GUID clsid; Unk *obj; } running[32];
+
+HRESULT RegisterActiveObject(Unk *obj, const GUID *clsid, uint32_t flags, uint32_t *cookie)
+{
+    (void)flags;
+    for (uint32_t i = 0; i < 32; i++)
+        if (!running[i].obj) {
+            obj->vtbl->AddRef(obj);
+            running[i].clsid = *clsid;
+            running[i].obj = obj;
+            if (cookie) *cookie = i + 1;
+            return S_OK;
+        }
+    return E_FAIL;
+}
+
+HRESULT RevokeActiveObject(uint32_t cookie, void *reserved)
+{
+    (void)reserved;
+    if (cookie < 1 || cookie > 32 || !running[cookie - 1].obj) return E_FAIL;
+    running[cookie - 1].obj->vtbl->Release(running[cookie - 1].obj);
+    running[cookie - 1].obj = NULL;
+    return S_OK;
+}
+
+HRESULT GetActiveObject(const GUID *clsid, void *reserved, Unk **out)
+{
+    (void)reserved;
+    for (int i = 0; i < 32; i++)
+        if (running[i].obj && !memcmp(&running[i].clsid, clsid, sizeof(GUID))) {
+            running[i].obj->vtbl->AddRef(running[i].obj);
+            *out = running[i].obj;
+            return S_OK;
+        }
+    *out = NULL;
+    return MK_E_UNAVAILABLE;
+}
 
 /* ---- shell32 ---- */
 
@@ -47,9 +158,49 @@ HRESULT SHGetStockIconInfo(uint32_t siid, uint32_t flags, SHSTOCKICONINFO *psii)
     return (flags & 0x100) && !psii->hIcon ? E_FAIL : S_OK;
 }
 
+/* There is no shell namespace here: thumbnails are not extracted. */
+HRESULT SHGetDesktopFolder(void **folder)
+{
+    if (folder) *folder = NULL;
+    return E_NOTIMPL;
+}
+
 /* ---- user32 ---- */
 
 int MessageBeep(int type) { (void)type; return 1; }
+
+/* No key is down. */
+int16_t GetAsyncKeyState(int key) { (void)key; return 0; }
+int16_t GetKeyState(int key) { (void)key; return 0; }
+
+/* The foreground window is this process's. */
+void *GetForegroundWindow(void) { return (void *)1; }
+
+uint32_t GetWindowThreadProcessId(void *hwnd, int32_t *processId)
+{
+    (void)hwnd;
+    if (processId) *processId = (int32_t)getpid();
+    return (uint32_t)getpid();
+}
+
+/* A window's children and rectangle are not known here: none is enumerated, and no rectangle. */
+int EnumChildWindows(void *parent, void *callback, void *param) { (void)parent; (void)callback; (void)param; return 1; }
+
+int GetWindowRect(void *hwnd, int32_t *rect)
+{
+    (void)hwnd;
+    memset(rect, 0, 4 * sizeof(int32_t));
+    return 0;
+}
+
+void mouse_event(int64_t flags, int64_t dx, int64_t dy, int64_t data, int64_t extra) { (void)flags; (void)dx; (void)dy; (void)data; (void)extra; }
+
+/* A hook is registered and never called. */
+static intptr_t hooks;
+void *SetWindowsHookEx(int id, void *proc, void *module, uint32_t thread) { (void)id; (void)proc; (void)module; (void)thread; return (void *)++hooks; }
+void *SetWindowsHookExW(int id, void *proc, void *module, uint32_t thread) { return SetWindowsHookEx(id, proc, module, thread); }
+int UnhookWindowsHookEx(void *hook) { return hook != NULL; }
+intptr_t CallNextHookEx(void *hook, int code, uintptr_t wParam, intptr_t lParam) { (void)hook; (void)code; (void)wParam; (void)lParam; return 0; }
 
 /* The message goes to standard error, and the answer is OK. */
 int MessageBox(void *hwnd, const char *text, const char *caption, unsigned type)
@@ -62,3 +213,14 @@ int MessageBox(void *hwnd, const char *text, const char *caption, unsigned type)
 /* ---- winmm ---- */
 
 int sndPlaySoundW(const uint16_t *file, unsigned flags) { (void)file; (void)flags; return 1; }
+
+/* ---- gdi32 ---- */
+
+int DeleteObject(void *object) { (void)object; return 1; }
+
+/* ---- kernel32: a module handle is this process's ---- */
+
+void *GetModuleHandle(const void *name) { (void)name; return dlopen(NULL, RTLD_LAZY); }
+void *GetModuleHandleW(const uint16_t *name) { return GetModuleHandle(name); }
+void *LoadLibrary(const void *name) { return GetModuleHandle(name); }
+void *LoadLibraryW(const uint16_t *name) { return GetModuleHandle(name); }
