@@ -3,8 +3,8 @@
  * dialog result. Load copies the incoming key into TestoNewChiaveGLOBALI, lays the form out, then
  * clears TestoChiaveGLOBALI and the read-only flag so only a button click sets them again.
  * ImpostaForm picks one of three layouts from Tag, ControlSave.ChiaveGLOBALI and the change
- * checkbox, and runs again whenever that checkbox toggles. Every button ends with Hide rather than
- * Close.
+ * checkbox, and runs again whenever that checkbox toggles. Every button ends with Close, which
+ * leaves a modal form undisposed (on Mono, a dialog ended by Hide leaves its owner disabled).
  */
 using Imposta.Lingue;
 using ControlSaveDL;
@@ -103,7 +103,7 @@ namespace Imposta
         private void ButSoloLettura_Click(object sender, EventArgs e)
         {
             Program.ChiaveSoloLetura = true;
-            Hide();
+            Close();
         }
 
         private void ButOk_Click(object sender, EventArgs e)
@@ -134,13 +134,13 @@ namespace Imposta
                     Program.TestoNewChiaveGLOBALI = Program.TestoChiaveGLOBALI; // SEMPRE chiave attuale...
                 }
             }
-            Hide();
+            Close();
         }
 
         private void ButAnnulla_Click(object sender, EventArgs e)
         {
             Program.TestoChiaveGLOBALI = null;
-            Hide();
+            Close();
         }
 
         private void ImpostaForm()

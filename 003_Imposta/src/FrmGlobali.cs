@@ -562,13 +562,13 @@ public class FrmGlobali : Form
     }
 
     /// <summary>
-    /// Hides without closing so the caller can still read the form after the dialog returns.
+    /// Close does not dispose a modal form, so the caller can still read it after the dialog returns.
     /// </summary>
     private void ButOk_Click(object sender, EventArgs e)
     {
         SalvaImpostazioniGlobali();
         Program.CS.SalvaINI_Global();
-        Hide();
+        Close();
     }
 
     /// <summary>
@@ -577,7 +577,7 @@ public class FrmGlobali : Form
     /// </summary>
     private void ButAnnulla_Click(object sender, EventArgs e)
     {
-        Hide();
+        Close();
     }
 
     /// <summary>

@@ -798,14 +798,16 @@ public partial class FrmImposta : Form
 
         SalvaImpostazioni();
         // Exit code 0 marks a confirmed save; ButAnnulla_Click sets 1 and exits without saving.
+        // Close, not Application.Exit: on Mono Application.Exit skips FormClosed, which ends the
+        // process with this code.
         applicationValoreExit = 0;
-        Application.Exit();
+        Close();
     }
 
     private void ButAnnulla_Click(object sender, EventArgs e)
     {
         applicationValoreExit = 1;
-        Application.Exit();
+        Close();
     }
 
     private void PrintCode()

@@ -120,12 +120,12 @@ public class FrmImpostaPdf : Form
     }
 
     /// <summary>
-    /// Cancel only hides the form and writes nothing, so the settings stay as last saved while the
-    /// form instance and its controls remain.
+    /// Cancel only closes the dialog and writes nothing, so the settings stay as last saved while
+    /// the form instance and its controls remain.
     /// </summary>
     private void ButAnnulla_Click(object sender, EventArgs e)
     {
-        Hide();
+        Close();
     }
 
     /// <summary>

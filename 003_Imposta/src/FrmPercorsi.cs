@@ -549,18 +549,18 @@ namespace Imposta
                 Program.CS.PercorsiWidth = Width;
                 Program.CS.PercorsiHeight = Height;
             }
-            // The form is hidden, not closed, so the instance and its controls remain usable by
-            // the caller.
-            Hide();
+            // Close does not dispose a modal form, so the instance and its controls remain usable
+            // by the caller.
+            Close();
         }
 
         /// <summary>
-        /// Hides without copying the grid or the options into Program.CS. The duplicate-filter
+        /// Closes without copying the grid or the options into Program.CS. The duplicate-filter
         /// setting is the exception, since it was already written when the box changed.
         /// </summary>
         private void ButAnnulla_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
         }
 
         /// <summary>

@@ -236,8 +236,8 @@ namespace Imposta
                     Program.CS.PercorsiDirHeight = Height;
                 }
 
-                // Hide keeps the form instance alive rather than disposing it.
-                Hide();
+                // Close on a modal form keeps the instance alive rather than disposing it.
+                Close();
             }
             else
             {
@@ -250,7 +250,7 @@ namespace Imposta
 
         private void ButAnnulla_Click(object sender, EventArgs e)
         {
-             Hide();
+             Close();
         }
 
         /// <summary>
