@@ -19,7 +19,6 @@ using System.IO;
 using SolidEdgeDraft;
 using MsgFormSelect;
 using System.Threading;
-using System.Text.Json;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using ControlSaveDL;
 using System.IO.Compression;
@@ -27,7 +26,6 @@ using System.Security.Cryptography;
 using SolidEdgeFrameworkSupport;
 using static System.Net.Mime.MediaTypeNames;
 using static RaldeRo.Program;
-using static System.Reflection.Metadata.BlobBuilder;
 
 namespace RaldeRo {
     public partial class FrmMultiSaPr : Form {
@@ -464,7 +462,7 @@ namespace RaldeRo {
                 // true, also selected.
                 int okk = CaricaLista(true, Element, true);
                 SettaPulsanti();
-                if (okk >= 0) { LisElementi.EnsureVisible(okk); if (sel & Program.PR.TipoLista == 2) { SelezionaLineaLista(okk); } }
+                if (okk >= 0) { LisElementi.EnsureVisible(okk); if (sel & Program.PR.TipoLista == 2) { SelezionaLineaLista(okk, true); } }
                 LisElementi.Focus();
             }
         }
@@ -543,9 +541,9 @@ namespace RaldeRo {
                     // The model's Mod_File3d and NProprieta_dr actions are copied to the drawing
                     // only when the Rev property of both items is equal. The row is recoloured
                     // either way.
-                    if (aggiunto.Proprieta[(int)PropDrw.Rev, 0] == VBomItem.Proprieta[(int)PropDrw.Rev, 0]) {
-                        aggiunto.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d] = VBomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d];
-                        aggiunto.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr] = VBomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr];
+                    if (aggiunto.Proprieta[(int)BomItem.Pr.Revision, 0] == VBomItem.Proprieta[(int)BomItem.Pr.Revision, 0]) {
+                        aggiunto.AmbitoAzioni[(int)BomItem.Ambito.File3D] = VBomItem.AmbitoAzioni[(int)BomItem.Ambito.File3D];
+                        aggiunto.AmbitoAzioni[(int)BomItem.Ambito.File2D] = VBomItem.AmbitoAzioni[(int)BomItem.Ambito.File2D];
                     }
                     Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(Linecorrente);
                 }
@@ -555,8 +553,8 @@ namespace RaldeRo {
                 cerca = Program.PR.FileCollegatoBomItemEsist(!ifDraft, aggiunto);   //trova se esiste draft e carica collegati
                 if (cerca != "" && BomItemIndexLista.ContainsKey(cerca.ToLower())) {
                     Program.PR.BomItemsGlobal_.TryGetValue(cerca.ToLower(), out BomItem VBomItem);
-                    aggiunto.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d] = VBomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d];
-                    aggiunto.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr] = VBomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr];
+                    aggiunto.AmbitoAzioni[(int)BomItem.Ambito.File3D] = VBomItem.AmbitoAzioni[(int)BomItem.Ambito.File3D];
+                    aggiunto.AmbitoAzioni[(int)BomItem.Ambito.File2D] = VBomItem.AmbitoAzioni[(int)BomItem.Ambito.File2D];
                     Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(Linecorrente);
                 } else {
                     // Otherwise, an open drawing whose model path equals this document is
@@ -564,7 +562,7 @@ namespace RaldeRo {
                     cerca = File3DAssociato(aggiunto.FullName);     //Se file 3D aperto aggiungo che modifica la modellazione.
                     if (cerca != "") {
                         Program.PR.BomItemsGlobal_.TryGetValue(cerca.ToLower(), out BomItem VBomItem);
-                        aggiunto.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr] = VBomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr];
+                        aggiunto.AmbitoAzioni[(int)BomItem.Ambito.File2D] = VBomItem.AmbitoAzioni[(int)BomItem.Ambito.File2D];
                         Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(Linecorrente);
                     }
                 }
@@ -614,9 +612,9 @@ namespace RaldeRo {
                     var temp1 = CollezionaAzioni.ElementAt(i);
                     Program.PR.BomItemsGlobal_.TryGetValue(temp1.FullName.ToLower(), out BomItem TPbomItem);
                     if (TPbomItem != null) {
-                        TPbomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d] = temp1.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d];
+                        TPbomItem.AmbitoAzioni[(int)BomItem.Ambito.File3D] = temp1.AmbitoAzioni[(int)BomItem.Ambito.File3D];
                         if (TPbomItem.FileName == temp1.FileName) {
-                            TPbomItem.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr] = temp1.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr];
+                            TPbomItem.AmbitoAzioni[(int)BomItem.Ambito.File2D] = temp1.AmbitoAzioni[(int)BomItem.Ambito.File2D];
                         }
                     }
                 }
@@ -852,7 +850,7 @@ namespace RaldeRo {
                 if (!difft) {
                     prueba = prueba.Substring(0, prueba.Length-4);
                     if (Program.PR.Revision2D_Attivo) {
-                        prueba += Program.PR.TestoRevisione(Program.PR.BomItemsGlobal.ElementAt(Estrai).Proprieta[(int)PropDrw.Rev, 0]);
+                        prueba += Program.PR.TestoRevisione(Program.PR.BomItemsGlobal.ElementAt(Estrai).Proprieta[(int)BomItem.Pr.Revision, 0]);
                     }
                     prueba += ".dft";
                 }
@@ -905,8 +903,8 @@ namespace RaldeRo {
                     if (!jib.Draft) {
                         jib.FullName = VaRef;
                         jib.FileName = Path.GetFileName(VaRef);
-                        jib.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d] = BomItem.Stato.Aperto;
-                        jib.AmbitoAzioni[(int)AmbitoAzioni.Pos.NProprieta_dr] = BomItem.Stato.Aperto;
+                        jib.AmbitoAzioni[(int)BomItem.Ambito.File3D] = BomItem.Stato.Aperto;
+                        jib.AmbitoAzioni[(int)BomItem.Ambito.File2D] = BomItem.Stato.Aperto;
                     } else {
                         jib.FullName = VaRef;
                         try {
@@ -916,7 +914,7 @@ namespace RaldeRo {
                         } catch {
                             jib.FileName = VaRef;
                         }
-                        jib.AmbitoAzioni[(int)AmbitoAzioni.Pos.Mod_File3d] = BomItem.Stato.Aperto;
+                        jib.AmbitoAzioni[(int)BomItem.Ambito.File3D] = BomItem.Stato.Aperto;
                     }
                 }
                 // Every paired item is copied into nw, changed or not, keyed by its FullName as it

@@ -66,5 +66,13 @@ namespace RaldeRo
         }
 
         public enum TipiFileModel { Generico, Metal, Assembly };
+
+        // Valori di StatoFile2D e StatoFile3D
+        public static class StatoFileCAD
+        {
+            public const int Assente = 0;
+            public const int OK = 1;
+            public const int AccessoNegato = 2;
+        }
     }
 }

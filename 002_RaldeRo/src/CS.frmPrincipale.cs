@@ -162,44 +162,6 @@ namespace RaldeRo
 
         #region Struttura
 
-        /// <summary>
-        /// Holds one collected set of note attributes with the name, folder, filter group, filter
-        /// list and collection mode of the document they came from.
-        /// </summary>
-        public class AttrAppunti
-        {
-            public string AttNomeFile;          // Nome documento attivo
-            public string AttPercorsoFile;      // Percorso documento attivo  
-            public string AttGruppo;            // Gruppo del filtro che lo contiene, vuoto se non filtrabile (filtri e gruppi)
-            public string AttFiltro;            // Filtro che lo contiene, liste di filtri separati da ";", vuoto se non filtrabile (filtri e gruppi)
-            public string AttModo;              // Attributo raccolto con questa modalità
-
-            public string[] Attributi;          // Lista di attributi separati da ;
-            /// <summary>
-            /// Rebuilds the whole record in one call, so every field is overwritten and nothing
-            /// from an earlier document survives. For example, "A;B" gives Attributi ["A","B"], and
-            /// "A;" gives ["A",""].
-            /// </summary>
-            public void SetString(string setStringAttributi, string setNomeFile, string setPercorsoFile,
-                                  string setGruppo, string setFiltro, string setModo)
-            {
-                // Splitting an empty string would give a one-element array holding "", so the
-                // empty case is mapped to a zero-length array instead. A null argument is not
-                // equal to "" and reaches Split.
-                if (setStringAttributi == "")
-                    Attributi = [];
-                else
-                    Attributi = setStringAttributi.Split(';');
-
-                AttNomeFile = setNomeFile;
-                AttPercorsoFile = setPercorsoFile;
-
-                AttGruppo = setGruppo;
-                AttFiltro = setFiltro;
-                AttModo = setModo;
-            }
-        }
-
         public AttrAppunti _AttrAppunti;
 
 
@@ -261,7 +223,6 @@ namespace RaldeRo
         private Icon icoPausa_Hide;
 
 
-        private MouseButtons tastoMouse;
 
 
         // Stato dell'applicazione Solid Edge

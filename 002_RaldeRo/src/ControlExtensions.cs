@@ -1,6 +1,6 @@
 /*
  * Runs an action on a control's UI thread, directly when already on it; UIThread queues without
- * waiting, UIThreadInvoke waits for completion.
+ * waiting, UIThreadInvoke waits for completion. Rename gives a file a new name in its own folder.
  */
 using System;
 using System.Windows.Forms;
@@ -17,6 +17,10 @@ namespace RaldeRo
         public static void UIThreadInvoke(this Control control, Action code)
         {
             if (control.InvokeRequired) control.Invoke(code); else code();
+        }
+        public static void Rename(this System.IO.FileInfo file, string nuovoNome)
+        {
+            file.MoveTo(System.IO.Path.Combine(file.DirectoryName, nuovoNome));
         }
     }
 }

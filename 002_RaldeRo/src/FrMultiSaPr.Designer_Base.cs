@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ControlSave;
 
 namespace RaldeRo
 {

@@ -15,10 +15,9 @@ using SolidEdgeConstants;
 using SolidEdgeFileProperties;
 using SolidEdgeFramework;
 using SolidEdgePart;
-using SolidEdgeToolCO;
-using ControlSaveMsgForms;
 using System.IO;
 using ControlSaveDL;
+using DocumentTypeConstants = SolidEdgeFramework.DocumentTypeConstants;
 
 namespace RaldeRo {
     public partial class FrmCerca : Form {

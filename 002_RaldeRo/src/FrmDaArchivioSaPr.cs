@@ -460,7 +460,7 @@ namespace RaldeRo
                     string[] codici;
                     // RichTextBox stores line breaks as "\n", so splitting on it yields one entry
                     // per visible line.
-                    codici = RicListaFile.Text.Split("\n");
+                    codici = RicListaFile.Text.Split('\n');
                     string txtPath = ""; string File3DName; string RevisionFile = ""; string FileFor3DName = "";
                     Dictionary<string, int> dictCodici = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
                     for (int i = 0; i < Enumerable.Count(codici); i++)

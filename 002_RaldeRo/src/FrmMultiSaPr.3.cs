@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using RaldeRo;
 using ControlSaveDL;
 using SolidEdgeFramework;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {

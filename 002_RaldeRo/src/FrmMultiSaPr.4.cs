@@ -502,7 +502,7 @@ namespace RaldeRo
 
             // The whole row is painted first; the later calls with a column number then override
             // column 1 and column 2.
-            BackColorListView(LisElementi.Items[index], col);
+            BackColorListView(LisElementi.Items[index], col, 0);
 
             if ((~bomItem.AmbitoAzioni[ad] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
             {
@@ -973,7 +973,7 @@ namespace RaldeRo
                         colore = !(Program.PR.Tmp_InvioFiltro_Active == 2 ? true : false) ? ColorBackDefault : ColorBackFiltroVedi;
                     }
 
-                    BackColorListView(item, colore);
+                    BackColorListView(item, colore, 0);
 
                     if ((~bomItem.AmbitoAzioni[ad] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
                     {

@@ -25,6 +25,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Process = System.Diagnostics.Process;
 using draftDoc = SolidEdgeDraft.DraftDocument;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {

@@ -12,7 +12,7 @@ using System.Linq;
 using System.Windows.Forms;
 namespace RaldeRo
 {
-    public class FrmMultiSaPr : Form
+    public partial class FrmMultiSaPr : Form
     {
         /// <summary>
         /// indexBoom picks the entry by its position in BomItemsGlobal through ElementAt, and tipo

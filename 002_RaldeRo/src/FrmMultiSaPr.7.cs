@@ -17,11 +17,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ControlSaveDL;
-using ControlSaveDL.Modulo;
-using ControlSaveDL.Properties;
 using Microsoft.VisualBasic.CompilerServices;
 using MsgFormSelect;
-using UtilitySteel;
 using SEF = SolidEdgeFramework;
 namespace RaldeRo
 {

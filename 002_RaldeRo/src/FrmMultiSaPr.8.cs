@@ -18,7 +18,7 @@ using ControlSaveDL;
 using MsgFormSelect;
 using Application = System.Windows.Forms.Application;
 using Cursor = System.Windows.Forms.Cursor;
-using PropertySets = ControlSaveDL.ControlSave.PropertySets;
+using static ControlSaveDL.ControlSave;
 
 namespace RaldeRo
 {

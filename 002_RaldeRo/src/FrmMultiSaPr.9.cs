@@ -17,6 +17,7 @@ using SolidEdgeFramework;
 using System.IO;
 using Microsoft.Win32;
 using MsgFormSelect;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {
@@ -68,7 +69,7 @@ namespace RaldeRo
 						string pathDra = Path.GetDirectoryName(bomItemParto.FullName) + @"\" + bomItemParto.FileName;
 						if (pathX.ToLower() == pathDra.ToLower() && bomItemParto.Proprieta[10,0] == bomItemX.Proprieta[10, 0])
 						{
-							bomItemParto.AmbitoAzioni[(byte)Ambito.Draft] = bomItemX.AmbitoAzioni[(byte)Ambito.Draft];
+							bomItemParto.AmbitoAzioni[(byte)BomItem.Ambito.File2D] = bomItemX.AmbitoAzioni[(byte)BomItem.Ambito.File2D];
 							Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(iX);
 						}
 					}
@@ -76,7 +77,7 @@ namespace RaldeRo
 					{
 						if (pathX.ToLower() == bomItemParto.FullName.ToLower()&& bomItemParto.Proprieta[10, 0] == bomItemX.Proprieta[10, 0])
 						{
-							bomItemParto.AmbitoAzioni[(byte)Ambito.File] = bomItemX.AmbitoAzioni[(byte)Ambito.File];
+							bomItemParto.AmbitoAzioni[(byte)BomItem.Ambito.File3D] = bomItemX.AmbitoAzioni[(byte)BomItem.Ambito.File3D];
 							Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(iX);
 						}
 					}
@@ -107,7 +108,7 @@ namespace RaldeRo
 						string pathDra = Path.GetDirectoryName(bomItemParto.FullName) + @"\" + bomItemParto.FileName;
 						if (pathAp.ToLower() == pathDra.ToLower())
 						{
-							bomItemX.AmbitoAzioni[(byte)Ambito.Draft] = bomItemParto.AmbitoAzioni[(byte)Ambito.Draft];
+							bomItemX.AmbitoAzioni[(byte)BomItem.Ambito.File2D] = bomItemParto.AmbitoAzioni[(byte)BomItem.Ambito.File2D];
 							Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(iX);
 							return;
 						}
@@ -116,7 +117,7 @@ namespace RaldeRo
 					{
 						if (pathAp.ToLower() == bomItemParto.FullName.ToLower())
 						{
-							bomItemX.AmbitoAzioni[(byte)Ambito.File] = bomItemParto.AmbitoAzioni[(byte)Ambito.File];
+							bomItemX.AmbitoAzioni[(byte)BomItem.Ambito.File3D] = bomItemParto.AmbitoAzioni[(byte)BomItem.Ambito.File3D];
 							Program.FrPrincipale.FrMultiSP.AggiornaColoreRiga(iX);
 							return;
 						}

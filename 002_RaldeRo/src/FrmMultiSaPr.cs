@@ -7,7 +7,6 @@
  * titles from the final ListView columns. Clicks on the two context menus record the mouse button
  * that was used.
  */
-using RaldeRo.Div;
 using RaldeRo.Lingue;
 using System;
 using System.Collections.Generic;
@@ -15,10 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static RaldeRo.Program;
-using static Principale.Div.StrDLL;
-using static Principale.Div.WinDLL;
-using static Principale.Gest.GestParametriCS;
-using static Principale.Pagina;
 
 namespace RaldeRo
 {
@@ -58,6 +53,20 @@ namespace RaldeRo
         /// in the constructor.
         /// </summary>
         private SortListe[] sortListe = new SortListe[2];
+        private ListViewColumnSorter lvwColumnSorter;
+        private int prTipoFile;
+        private ErrComboBox errComboBox;
+        private bool pusAttivaAperti;
+        private Rectangle _headerRect;
+        private MouseButtons tastoMouse;
+
+        // Indici immagini di ImlListView e voci di GrigliaMenu
+        private const int IMG_FILE_TAVOLA = 18;
+        private const int IMG_FILE_NOSAVE = 19;
+        private const int IMG_FILE_ASSENTE = 20;
+        // Testo di stato nella colonna 1
+        private const string FILE_SALVATO = " √";
+        private const string FILE_SALVATO_NO_FLAT = " √ !";
 
         public Dictionary<string, int> BomItemIndexLista = new Dictionary<string, int>();
         /// <summary>

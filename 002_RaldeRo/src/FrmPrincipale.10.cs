@@ -11,7 +11,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using ControlSave;
 using ControlSaveDL;
 using Microsoft.CSharp.RuntimeBinder;
 using MsgFormSelect;
@@ -215,7 +214,7 @@ public partial class FrmPrincipale : Form
 											// In form mode the property is never written. Avviso
 											// is told whether a marker applies, and a true result
 											// becomes errore, which repeats the pass.
-											errore = Avviso(testoControllo != " ", avvisoModalita: true, testoControllo, nameCheck, nameCheck2);
+											errore = Avviso(testoControllo != " ", pausa: true, testoControllo, nameCheck, nameCheck2);
 										}
 										else if (valoreControllo != testoControllo)
 										{
@@ -253,7 +252,7 @@ public partial class FrmPrincipale : Form
 											testoControllo = Program.CS.Revision_Testo;
 											if (Program.CS.C3D.CodForm_Active)
 											{
-												errore = Avviso(testoControllo != " ", avvisoModalita: true, testoControllo, nameCheck, nameCheck2);
+												errore = Avviso(testoControllo != " ", pausa: true, testoControllo, nameCheck, nameCheck2);
 											}
 											else if (valoreControllo != testoControllo)
 											{
@@ -283,7 +282,7 @@ public partial class FrmPrincipale : Form
 											// testoControllo stays a single space and replaces
 											// either marker, which clears an earlier mismatch
 											// text.
-											errore = Avviso(false, avvisoModalita: true, "", "", "");
+											errore = Avviso(false, pausa: true, "", "", "");
 										}
 										else if (valoreControllo != testoControllo)
 										{
@@ -311,7 +310,7 @@ public partial class FrmPrincipale : Form
 									{
 										// Without the revision check, matching codes only lead to
 										// an Avviso call with false; the property is not touched.
-										errore = Avviso(false, avvisoModalita: true, "", "", "");
+										errore = Avviso(false, pausa: true, "", "", "");
 									}
 								}
 							}
@@ -320,7 +319,7 @@ public partial class FrmPrincipale : Form
 						{
 							// A saved drawing with no model link has nothing to compare with, so
 							// Avviso gets false and the button shows NO_3D.
-							errore = Avviso(false, avvisoModalita: true, "", "", "");
+							errore = Avviso(false, pausa: true, "", "", "");
 							if (!errore)
 							{
 								try
@@ -346,7 +345,7 @@ public partial class FrmPrincipale : Form
 					}
 					else
 					{
-						errore = Avviso(false, avvisoModalita: true, "", "", "");
+						errore = Avviso(false, pausa: true, "", "", "");
 						if (!errore)
 						{
 							try
@@ -396,7 +395,7 @@ public partial class FrmPrincipale : Form
 				{
 					// Any document that is not a drawing is treated as a model. Here
 					// avvisoModalita is false, unlike in every drawing case.
-					errore = Avviso(false, avvisoModalita: false, "", "", "");
+					errore = Avviso(false, pausa: false, "", "", "");
 					if (!errore)
 					{
 						string revisionName = "";
@@ -428,7 +427,7 @@ public partial class FrmPrincipale : Form
 						{
 							// FileCollegatoEsist is given this model's path and revision; an empty
 							// result means no drawing was found.
-							string draftOrTavFile = Program.PR.FileCollegatoEsist(asDraft: true, Program.PR.FILTRANOMEFILE(Se_ActiveDocument.FullName), revisionName.Trim());
+							string draftOrTavFile = Program.PR.FileCollegatoEsist(modDraft: true, Program.PR.FILTRANOMEFILE(Se_ActiveDocument.FullName), revisionName.Trim());
 							this.UIThread(delegate
 							{
 								TolButApri.Tag = draftOrTavFile;

@@ -15,13 +15,13 @@ using System.Timers;
 using System.Windows.Forms;
 using RaldeRo;
 using ControlSaveDL;
-using milerix.tools;
 using Microsoft.Win32;
 using SolidEdgeAssembly;
 using SolidEdgeDraft;
 using SolidEdgeFramework;
 using SolidEdgeGeometry;
 using SolidEdgePart;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {

@@ -12,7 +12,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Helper;
 using SolidEdgeFramework;
 using SolidEdgeDraft;
 using ControlSaveDL;
@@ -255,7 +254,7 @@ namespace RaldeRo
 			// Cambio del valore di Azione se il tasto nel file Setting è premuto, altrimenti restituisce il valore invertito
 			Keys key;
 			bool annulla = !azione;
-			if (Enum.TryParse(txtkey, out key) && CatturaTasti.Keyboard.IsKeyDown(key))
+			if (Enum.TryParse(txtkey, out key) && (NativeMethods.GetAsyncKeyState(Convert.ToInt32(key)) & 0x8000) != 0)
 			{
 				annulla = azione;
 			}

@@ -33,7 +33,7 @@ public partial class FrmPrincipale : Form
             Program.FrPrincipale.ImpostaIconeMenu();
             if (Program.PR.FrmMultiAperta)
             {
-                Program.FrPrincipale.FrMultiSP.ImpostazioniLista(IsDocumentoSalvataggio: true, forzaRicalcolo: false);
+                Program.FrPrincipale.FrMultiSP.ImpostazioniLista(setColonne: true, msGDraftMultiEsist: false);
             }
             // On resume the banner is hidden and given back its normal size and offset on the
             // active screen.
@@ -98,7 +98,7 @@ public partial class FrmPrincipale : Form
                         return;
                     }
                 }
-                Program.FrPrincipale.FrMultiSP.ImpostazioniLista(IsDocumentoSalvataggio: true, forzaRicalcolo: false);
+                Program.FrPrincipale.FrMultiSP.ImpostazioniLista(setColonne: true, msGDraftMultiEsist: false);
             }
             TolMenSospendiEventi.Text = Program.LI.Ripristina_Salva_E_Controlla;
             // Both document and application events are disconnected here, in addition to the
@@ -116,7 +116,7 @@ public partial class FrmPrincipale : Form
             frAvviso.Opacity = 1.0;
             frAvviso.PicLogo.Visible = false;
             frAvviso.Top = ((!Program.PR.CodForm_Hide) ? Program.PR.CodForm_PausaPoY : (Program.PR._allScreen.Top - frAvviso.Height));
-            Avviso(revSave: false, tt: false);
+            Avviso(errore: false, pausa: false);
             TolButApri.Tag = "";
             TolButApri.Text = AzioneFile.NO_CONTROLLO;
             TolButApri.Enabled = false;
@@ -141,7 +141,7 @@ public partial class FrmPrincipale : Form
         // PathFinder.
         if (Program.FrProprieta.Visible & (Program.FrProprieta.Tag == null | ((string)Program.FrProprieta.Tag == "PathFinder")))
         {
-            Program.FrProprieta.ProprietaAttVerifica(vis: true);
+            Program.FrProprieta.ProprietaAttVerifica(doc: true);
             Program.FrProprieta.ButtonAggiornaProprieta();
         }
         if (Program.FrAttAppunti != null && Program.FrAttAppunti.Visible)
@@ -171,7 +171,7 @@ public partial class FrmPrincipale : Form
         }
         if (Program.PR.FrmSaveSerieAperta)
         {
-            Program.FrSerie.CaricaImpostazioniForm(isSospenso: true, forzaImpostaPredefinito: false);
+            Program.FrSerie.CaricaImpostazioniForm(siDoc: true, setPercorso: false);
             Program.FrSerie.ButRicarica.Visible = Program.CS.SospendiApplicazione | (!Program.CS.C3D.ActiveGlobal & !Program.CS.SEst.ActiveGlobal);
         }
         ImpostaIconeMenu();
@@ -204,7 +204,7 @@ public partial class FrmPrincipale : Form
                 // touching the property.
                 if (Program.CS.C3D.CodForm_Active)
                 {
-                    Avviso(revSave: false, tt: true);
+                    Avviso(errore: false, pausa: true);
                 }
                 else
                 {

@@ -11,9 +11,7 @@ using MsgFormSelect;
 using SolidEdgePart;
 using System;
 using System.IO;
-using System.Text.Json;
 using System.Windows.Forms;
-using static ControlSaveDL.Enums;
 
 namespace RaldeRo;
 

@@ -26,6 +26,7 @@ using FontFamily = System.Drawing.FontFamily;
 using FontStyle = System.Drawing.FontStyle;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
+using Application = System.Windows.Forms.Application;
 
 
 namespace RaldeRo;

@@ -162,7 +162,7 @@ namespace RaldeRo
                                 {   frAvviso.Top = Program.PR.CodForm_PausaPoY; }
 
                                 VerificaPropertySets();
-                                Avviso();
+                                Avviso(false, false);
                                 Titolo();
                             }
                             else
@@ -242,7 +242,7 @@ namespace RaldeRo
                                     FrMultiSP.TolButApri.Enabled = false;
                                 }
 
-                                Verifica3D();
+                                Verifica3D("");
                             }
                             else
                             {
@@ -532,7 +532,7 @@ namespace RaldeRo
                                     {
                                         if (Program.PR.LeftToApplication == int.MinValue & Program.PR.TopToApplication == int.MinValue)
                                         {
-                                            int posA = Se_Application.WindowState == 2 ? 3 : -3;
+                                            posA = Se_Application.WindowState == 2 ? 3 : -3;
                                             Program.PR.LeftToApplication = (Program.PR.PrincipaleLeft_PosMove) - Convert.ToInt32((Se_Application.Left + posA) * 1.333333333333333);
                                             Program.PR.TopToApplication = (Program.PR.PrincipaleTop_PosMove) - Convert.ToInt32((Se_Application.Top + posA) * 1.333333333333333);
                                         }
@@ -548,7 +548,7 @@ namespace RaldeRo
                                     {
                                         if (Program.CS.C3D.Active)
                                         {
-                                            Verifica3D();
+                                            Verifica3D("");
                                         }
                                         verificaClose = false;
                                     }

@@ -55,7 +55,7 @@ namespace RaldeRo
                         _AttrAppunti.ObjAttrSet = Se_objAttrSet;
                         // The attribute set is called with ATTIBUTE_TYPE to get the attribute
                         // whose Value is stored.
-                        dynamic frAtt = _AttrAppunti.ObjAttrSet(ATTIBUTE_TYPE);
+                        dynamic frAtt = ((dynamic)_AttrAppunti.ObjAttrSet)(ATTIBUTE_TYPE);
 
                         _AttrAppunti.Valore = Convert.ToString(frAtt.Value);//conv frAtt.Value
 

@@ -12,15 +12,12 @@ using ControlSaveDL;
 using Microsoft.Win32;
 using PLMPrinter;
 using SolidEdgeAssembly;
-using SolidEdgeCommunity;
-using SolidEdgeCommunity.Extensions;
 using SolidEdgeConstants;
 using SolidEdgeDraft;
 using SolidEdgeFramework;
 using SolidEdgePart;
 using System;
 using System.Collections.Generic;
-using System.DirectoryServices;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
@@ -188,7 +185,7 @@ namespace RaldeRo
                 // clipboard forms is open, and no save is running; any one failing parks the bar
                 // hidden.
                 if (TempPrincipaleBar_Vedi &&
-                    (!Program.CS.Flag_TimerSE || windowStateApp != System.Windows.WindowState.Minimized)
+                    (!Program.CS.Flag_TimerSE || windowStateApp != (int)SolidEdgeConstants.SolidEditorWindowState.seWindowStateMinimize)
                     && !Program.PR.FrmMultiAperta
                     && !Program.PR.FrmSaveCopyAperta
                     && !Program.PR.FrmSaveDirectoryAperta
@@ -248,7 +245,7 @@ namespace RaldeRo
             // from SetVediBarra, adding the properties form and leaving out the copy and clipboard
             // forms.
             if (TempPrincipaleBar_Vedi &
-                    (!Program.CS.Flag_TimerSE || windowStateApp != System.Windows.WindowState.Minimized) &
+                    (!Program.CS.Flag_TimerSE || windowStateApp != (int)SolidEdgeConstants.SolidEditorWindowState.seWindowStateMinimize) &
                     !Program.PR.FrmMultiAperta &
                     !Program.PR.FrmSaveDirectoryAperta &
                     !Program.PR.FrmSaveSerieAperta &
@@ -259,7 +256,7 @@ namespace RaldeRo
                 return true;
             // When the conditions fail, the result still reports true whenever the CAD window is
             // not minimized.
-            return windowStateApp != System.Windows.WindowState.Minimized;
+            return windowStateApp != (int)SolidEdgeConstants.SolidEditorWindowState.seWindowStateMinimize;
         }
         /// <summary>
         /// Impostazioni oggetti contenuti nelle barre

@@ -38,29 +38,6 @@ namespace RaldeRo
             Program.FrProprieta?.Dispose();
         }
 
-        // Fields
-        private bool verificaLinguaSE;
-        public SolidEdgeFramework.Application Se_Application;
-        private Icon icoControlSave;
-        private Icon icoControlSave_Hide;
-        private Icon icoControl;
-        private Icon icoControl_Hide;
-        private Icon icoSave;
-        private Icon icoSave_Hide;
-        private Icon icoRsControlSave;
-        private Icon icoRsControlSave_Hide;
-        private Icon icoRsControl;
-        private Icon icoRsControl_Hide;
-        private Icon icoRsSave;
-        private Icon icoRsSave_Hide;
-        private Icon icoPausa;
-        private Icon icoPausa_Hide;
-        private IContainer components;
-        private Timer TimerRand;
-        private readonly FrmControlSave frControlSave;
-        private readonly FrmAvviso frAvviso;
-        private readonly FrmAnteprimaUndo frAnteprimaUndo;
-        public FrmStampa FrStampa;
         public bool VerificaPropertySets(bool ProssimaOp = false)
         {
             if (Se_Application.Documents.Count == 0)
@@ -191,7 +168,7 @@ namespace RaldeRo
                                         BreakVerifica = true;
                                     }
                                     ControlSaveDL.ControlSave.PropertySets_ _nomi = ControlSaveDL.ControlSave.PropertySets;
-                                    _nomi.ProjectName = oProperty.Name;
+                                    _nomi = _nomi with { ProjectName = oProperty.Name };
                                     ControlSaveDL.ControlSave.PropertySets = _nomi;
                                 }
                                 break;
@@ -224,38 +201,38 @@ namespace RaldeRo
                                 case "SummaryInformation":
                                     switch (j)
                                     {
-                                        case 1: _nomi.Titolo = oProperty.Name; break;
-                                        case 2: _nomi.Oggetto = oProperty.Name; break;
-                                        case 3: _nomi.Autore = oProperty.Name; break;
-                                        case 4: _nomi.ParoleChiave = oProperty.Name; break;
-                                        case 5: _nomi.Commenti = oProperty.Name; break;
-                                        case 11: _nomi.DataOrigine = oProperty.Name; break;
-                                        case 12: _nomi.DataSalvataggio = oProperty.Name; break;
+                                        case 1: _nomi = _nomi with { Titolo = oProperty.Name }; break;
+                                        case 2: _nomi = _nomi with { Oggetto = oProperty.Name }; break;
+                                        case 3: _nomi = _nomi with { Autore = oProperty.Name }; break;
+                                        case 4: _nomi = _nomi with { ParoleChiave = oProperty.Name }; break;
+                                        case 5: _nomi = _nomi with { Commenti = oProperty.Name }; break;
+                                        case 11: _nomi = _nomi with { DataOrigine = oProperty.Name }; break;
+                                        case 12: _nomi = _nomi with { DataSalvataggio = oProperty.Name }; break;
                                     }
                                     break;
                                 case "ExtendedSummaryInformation":
                                     if (j == 3)
-                                        _nomi.Status = oProperty.Name;
+                                        _nomi = _nomi with { Status = oProperty.Name };
                                     break;
                                 case "DocumentSummaryInformation":
                                     switch (j)
                                     {
-                                        case 1: _nomi.Categoria = oProperty.Name; break;
-                                        case 10: _nomi.Manager = oProperty.Name; break;
-                                        case 11: _nomi.Azienda = oProperty.Name; break;
+                                        case 1: _nomi = _nomi with { Categoria = oProperty.Name }; break;
+                                        case 10: _nomi = _nomi with { Manager = oProperty.Name }; break;
+                                        case 11: _nomi = _nomi with { Azienda = oProperty.Name }; break;
                                     }
                                     break;
                                 case "ProjectInformation":
                                     if (j == 1)
-                                        _nomi.DocumentNumber = oProperty.Name;
+                                        _nomi = _nomi with { DocumentNumber = oProperty.Name };
                                     else if (j == 2)
-                                        _nomi.Revision = oProperty.Name;
+                                        _nomi = _nomi with { Revision = oProperty.Name };
                                     else if (j == 3)
-                                        _nomi.ProjectName = oProperty.Name;
+                                        _nomi = _nomi with { ProjectName = oProperty.Name };
                                     break;
                             }
                             _tutte += oProperty.Name + "|";
-                            _nomi.Tutte = _tutte;
+                            _nomi = _nomi with { Tutte = _tutte };
                             ControlSaveDL.ControlSave.PropertySets = _nomi;
                         }
                     }//Fine if se non è la property Custom
@@ -367,21 +344,21 @@ namespace RaldeRo
                     tr = new System.IO.StreamReader(nomeFile);
 
                     ControlSaveDL.ControlSave.PropertySets_ _nomi = ControlSaveDL.ControlSave.PropertySets;
-                    _nomi.Titolo = tr.ReadLine();
-                    _nomi.Oggetto = tr.ReadLine();
-                    _nomi.Autore = tr.ReadLine();
-                    _nomi.ParoleChiave = tr.ReadLine();
-                    _nomi.Commenti = tr.ReadLine();
-                    _nomi.Status = tr.ReadLine();
-                    _nomi.Categoria = tr.ReadLine();
-                    _nomi.Manager = tr.ReadLine();
-                    _nomi.Azienda = tr.ReadLine();
-                    _nomi.DocumentNumber = tr.ReadLine();
-                    _nomi.Revision = tr.ReadLine();
-                    _nomi.ProjectName = tr.ReadLine();
-                    _nomi.DataOrigine = tr.ReadLine();
-                    _nomi.DataSalvataggio = tr.ReadLine();
-                    _nomi.Tutte = tr.ReadLine();
+                    _nomi = _nomi with { Titolo = tr.ReadLine() };
+                    _nomi = _nomi with { Oggetto = tr.ReadLine() };
+                    _nomi = _nomi with { Autore = tr.ReadLine() };
+                    _nomi = _nomi with { ParoleChiave = tr.ReadLine() };
+                    _nomi = _nomi with { Commenti = tr.ReadLine() };
+                    _nomi = _nomi with { Status = tr.ReadLine() };
+                    _nomi = _nomi with { Categoria = tr.ReadLine() };
+                    _nomi = _nomi with { Manager = tr.ReadLine() };
+                    _nomi = _nomi with { Azienda = tr.ReadLine() };
+                    _nomi = _nomi with { DocumentNumber = tr.ReadLine() };
+                    _nomi = _nomi with { Revision = tr.ReadLine() };
+                    _nomi = _nomi with { ProjectName = tr.ReadLine() };
+                    _nomi = _nomi with { DataOrigine = tr.ReadLine() };
+                    _nomi = _nomi with { DataSalvataggio = tr.ReadLine() };
+                    _nomi = _nomi with { Tutte = tr.ReadLine() };
                     ControlSaveDL.ControlSave.PropertySets = _nomi;
                 }
                 else

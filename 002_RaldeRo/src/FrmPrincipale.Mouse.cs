@@ -12,17 +12,14 @@ using System;
 using System.Diagnostics;
 using System.Timers;
 using System.Windows.Forms;
-using ControlSave.Properties;
 using SolidEdgeFramework;
 using ControlSaveDL;
 using Process = System.Diagnostics.Process;
 using System.Drawing.Imaging;
-using System.Runtime.Intrinsics.X86;
 using System.Runtime;
 using System.Printing;
 using System.Diagnostics.Eventing.Reader;
 using static System.Net.Mime.MediaTypeNames;
-using System.Runtime.Intrinsics.Arm;
 using System.Runtime.CompilerServices;
 
 

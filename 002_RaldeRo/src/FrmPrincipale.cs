@@ -10,7 +10,6 @@
  */
 using RaldeRo;
 using RaldeRo.Lingue;
-using Interop.SolidEdgeFramework;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,8 +5,9 @@
  * RipristinaEventiApplicazione pause and resume that wiring through the pausaApplicazione and
  * PausaTimer flags, keeping a copy of the C3D and SEst active flags in between. VerificaPresenzaSE
  * probes the COM object and releases it when the session is gone, while RemoveApplicazione
- * disconnects everything and restores the caption. SalvaAppunti writes, updates or removes the
- * note attribute on the single selected object.
+ * disconnects everything and restores the caption. The Connect and Disconnect methods add and
+ * remove this form's handlers on the application's and the active document's event sources.
+ * SalvaAppunti writes, updates or removes the note attribute on the single selected object.
  */
 using System;
 using System.IO;
@@ -19,6 +20,7 @@ using SolidEdgeFramework;
 using SolidEdgeDraft;
 using SolidEdgeConstants;
 using MsgFormSelect;
+using DocumentTypeConstants = SolidEdgeFramework.DocumentTypeConstants;
 
 namespace RaldeRo
 {
@@ -435,6 +437,101 @@ namespace RaldeRo
             }
             InfoTest();
             return read;
+        }
+
+        public bool ConnectApplicationEvents()
+        {
+            // Gli eventi applicazione si collegano una sola volta per ogni sessione
+            if (applicationEvents != null)
+                return true;
+            try
+            {
+                applicationEvents = (ISEApplicationEvents_Event)Se_Application.ApplicationEvents;
+                applicationEvents.AfterActiveDocumentChange += ISEApplicationEvents_AfterActiveDocumentChange;
+                applicationEvents.AfterCommandRun += ISEApplicationEvents_AfterCommandRun;
+                applicationEvents.AfterDocumentOpen += ISEApplicationEvents_AfterDocumentOpen;
+                applicationEvents.AfterDocumentPrint += ISEApplicationEvents_AfterDocumentPrint;
+                applicationEvents.AfterDocumentSave += ISEApplicationEvents_AfterDocumentSave;
+                applicationEvents.AfterEnvironmentActivate += ISEApplicationEvents_AfterEnvironmentActivate;
+                applicationEvents.AfterNewDocumentOpen += ISEApplicationEvents_AfterNewDocumentOpen;
+                applicationEvents.AfterNewWindow += ISEApplicationEvents_AfterNewWindow;
+                applicationEvents.AfterWindowActivate += ISEApplicationEvents_AfterWindowActivate;
+                applicationEvents.BeforeCommandRun += ISEApplicationEvents_BeforeCommandRun;
+                applicationEvents.BeforeDocumentClose += ISEApplicationEvents_BeforeDocumentClose;
+                applicationEvents.BeforeDocumentPrint += ISEApplicationEvents_BeforeDocumentPrint;
+                applicationEvents.BeforeDocumentSave += ISEApplicationEvents_BeforeDocumentSave;
+                applicationEvents.BeforeEnvironmentDeactivate += ISEApplicationEvents_BeforeEnvironmentDeactivate;
+                applicationEvents.BeforeQuit += ISEApplicationEvents_BeforeQuit;
+                applicationEvents.BeforeWindowDeactivate += ISEApplicationEvents_BeforeWindowDeactivate;
+                return true;
+            }
+            catch
+            {
+                applicationEvents = null;
+                return false;
+            }
+        }
+
+        public void DisconnectApplicationEvents()
+        {
+            if (applicationEvents == null)
+                return;
+            try
+            {
+                applicationEvents.AfterActiveDocumentChange -= ISEApplicationEvents_AfterActiveDocumentChange;
+                applicationEvents.AfterCommandRun -= ISEApplicationEvents_AfterCommandRun;
+                applicationEvents.AfterDocumentOpen -= ISEApplicationEvents_AfterDocumentOpen;
+                applicationEvents.AfterDocumentPrint -= ISEApplicationEvents_AfterDocumentPrint;
+                applicationEvents.AfterDocumentSave -= ISEApplicationEvents_AfterDocumentSave;
+                applicationEvents.AfterEnvironmentActivate -= ISEApplicationEvents_AfterEnvironmentActivate;
+                applicationEvents.AfterNewDocumentOpen -= ISEApplicationEvents_AfterNewDocumentOpen;
+                applicationEvents.AfterNewWindow -= ISEApplicationEvents_AfterNewWindow;
+                applicationEvents.AfterWindowActivate -= ISEApplicationEvents_AfterWindowActivate;
+                applicationEvents.BeforeCommandRun -= ISEApplicationEvents_BeforeCommandRun;
+                applicationEvents.BeforeDocumentClose -= ISEApplicationEvents_BeforeDocumentClose;
+                applicationEvents.BeforeDocumentPrint -= ISEApplicationEvents_BeforeDocumentPrint;
+                applicationEvents.BeforeDocumentSave -= ISEApplicationEvents_BeforeDocumentSave;
+                applicationEvents.BeforeEnvironmentDeactivate -= ISEApplicationEvents_BeforeEnvironmentDeactivate;
+                applicationEvents.BeforeQuit -= ISEApplicationEvents_BeforeQuit;
+                applicationEvents.BeforeWindowDeactivate -= ISEApplicationEvents_BeforeWindowDeactivate;
+            }
+            catch { }
+            applicationEvents = null;
+        }
+
+        public void ConnectDocumentEvents(SolidEdgeDocument document)
+        {
+            // Gli eventi seguono un solo documento: quelli del precedente vengono rimossi
+            DisconnectDocumentEvents();
+            if (document == null)
+                return;
+            try
+            {
+                documentEvents = (ISEDocumentEvents_Event)document.DocumentEvents;
+                documentEvents.AfterSave += ISEDocumentEvents_AfterSave;
+                documentEvents.BeforeClose += ISEDocumentEvents_BeforeClose;
+                documentEvents.BeforeSave += ISEDocumentEvents_BeforeSave;
+                documentEvents.SelectSetChanged += ISEDocumentEvents_SelectSetChanged;
+            }
+            catch
+            {
+                documentEvents = null;
+            }
+        }
+
+        public void DisconnectDocumentEvents()
+        {
+            if (documentEvents == null)
+                return;
+            try
+            {
+                documentEvents.AfterSave -= ISEDocumentEvents_AfterSave;
+                documentEvents.BeforeClose -= ISEDocumentEvents_BeforeClose;
+                documentEvents.BeforeSave -= ISEDocumentEvents_BeforeSave;
+                documentEvents.SelectSetChanged -= ISEDocumentEvents_SelectSetChanged;
+            }
+            catch { }
+            documentEvents = null;
         }
 
         public void SospendeEventiApplicazione()

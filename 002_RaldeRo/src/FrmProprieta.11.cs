@@ -5,11 +5,10 @@
  * It asks for confirmation when the document is not the active one, then copies visible grid rows,
  * custom values, status and the hardware flag into the document's property sets. It returns 0 to
  * cancel, 1 when it saved, or 2 to go on without saving, and after a save it refreshes the main
- * form's bar.
+ * form's bar. SalvaModifichePathFinder does the same for the component chosen in the PathFinder.
  */
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using System.Text.Json;
 using ControlSaveDL;
 using MsgFormSelect;
 using SolidEdgeAssembly;
@@ -20,7 +19,7 @@ using SolidEdgeFrameworkSupport;
 using SolidEdgePart;
 using Environment = System.Environment;
 using Object = System.Object;
-using PropertySets = ControlSaveDL.ControlSave.PropertySets;
+using DocumentTypeConstants = SolidEdgeFramework.DocumentTypeConstants;
 namespace RaldeRo;
 
 public partial class FrmProprieta
@@ -176,37 +175,37 @@ public partial class FrmProprieta
                 // Grid rows 0 to 10 map to fixed entries of the standard property sets; hidden
                 // rows are skipped, leaving those document values unchanged.
                 if (DgvProprieta.Rows[0].Visible)
-                    doc.Properties("SummaryInformation").Item(PropertySets.Titolo).Value =
+                    doc.Properties("SummaryInformation").Item(ControlSave.PropertySets.Titolo).Value =
                         DgvProprieta.Rows[0].Cells[1].Value;
                 if (DgvProprieta.Rows[1].Visible)
-                    doc.Properties("SummaryInformation").Item(PropertySets.Oggetto).Value =
+                    doc.Properties("SummaryInformation").Item(ControlSave.PropertySets.Oggetto).Value =
                         DgvProprieta.Rows[1].Cells[1].Value;
                 if (DgvProprieta.Rows[2].Visible)
-                    doc.Properties("SummaryInformation").Item(PropertySets.Autore).Value =
+                    doc.Properties("SummaryInformation").Item(ControlSave.PropertySets.Autore).Value =
                         DgvProprieta.Rows[2].Cells[1].Value;
                 if (DgvProprieta.Rows[3].Visible)
-                    doc.Properties("SummaryInformation").Item(PropertySets.ParoleChiave).Value =
+                    doc.Properties("SummaryInformation").Item(ControlSave.PropertySets.ParoleChiave).Value =
                         DgvProprieta.Rows[3].Cells[1].Value;
                 if (DgvProprieta.Rows[4].Visible)
-                    doc.Properties("SummaryInformation").Item(PropertySets.Commenti).Value =
+                    doc.Properties("SummaryInformation").Item(ControlSave.PropertySets.Commenti).Value =
                         DgvProprieta.Rows[4].Cells[1].Value;
                 if (DgvProprieta.Rows[5].Visible)
-                    doc.Properties("DocumentSummaryInformation").Item(PropertySets.Categoria).Value =
+                    doc.Properties("DocumentSummaryInformation").Item(ControlSave.PropertySets.Categoria).Value =
                         DgvProprieta.Rows[5].Cells[1].Value;
                 if (DgvProprieta.Rows[6].Visible)
-                    doc.Properties("DocumentSummaryInformation").Item(PropertySets.Manager).Value =
+                    doc.Properties("DocumentSummaryInformation").Item(ControlSave.PropertySets.Manager).Value =
                         DgvProprieta.Rows[6].Cells[1].Value;
                 if (DgvProprieta.Rows[7].Visible)
-                    doc.Properties("DocumentSummaryInformation").Item(PropertySets.Azienda).Value =
+                    doc.Properties("DocumentSummaryInformation").Item(ControlSave.PropertySets.Azienda).Value =
                         DgvProprieta.Rows[7].Cells[1].Value;
                 if (DgvProprieta.Rows[8].Visible)
-                    doc.Properties("ProjectInformation").Item(PropertySets.DocumentNumber).Value =
+                    doc.Properties("ProjectInformation").Item(ControlSave.PropertySets.DocumentNumber).Value =
                         DgvProprieta.Rows[8].Cells[1].Value;
                 if (DgvProprieta.Rows[9].Visible)
-                    doc.Properties("ProjectInformation").Item(PropertySets.Revision).Value =
+                    doc.Properties("ProjectInformation").Item(ControlSave.PropertySets.Revision).Value =
                         DgvProprieta.Rows[9].Cells[1].Value;
                 if (DgvProprieta.Rows[10].Visible)
-                    doc.Properties("ProjectInformation").Item(PropertySets.ProjectName).Value =
+                    doc.Properties("ProjectInformation").Item(ControlSave.PropertySets.ProjectName).Value =
                         DgvProprieta.Rows[10].Cells[1].Value;
                 // Custom item i is shown in grid row 10 + i, and read-only rows are never written.
                 if (Program.PR.Proprieta_Custom)
@@ -271,7 +270,7 @@ public partial class FrmProprieta
 
                 // The status is written as the combo box index on every save, whether or not it
                 // changed.
-                doc.Properties("ExtendedSummaryInformation").Item(PropertySets.Status).Value = ComStato.SelectedIndex;
+                doc.Properties("ExtendedSummaryInformation").Item(ControlSave.PropertySets.Status).Value = ComStato.SelectedIndex;
                 // Only part and sheet-metal documents get the hardware flag.
                 if (proprietaDocument.Type == DocumentTypeConstants.igPartDocument |
                     proprietaDocument.Type == DocumentTypeConstants.igSheetMetalDocument)
@@ -302,5 +301,15 @@ public partial class FrmProprieta
         if (fine)
             return 0;
         return Risposta; // 0 false Annulla
+    }
+
+    /// <summary>
+    /// Saves the grid into the component chosen in the PathFinder, held in proprietaDocument. That
+    /// document is not the active one, so the active-document check is skipped. Returns 0 to
+    /// cancel, 1 when it saved, or 2 to go on without saving, as SalvaModifiche does.
+    /// </summary>
+    public int SalvaModifichePathFinder(bool chiudi)
+    {
+        return SalvaModifiche(chiudi, false);
     }
 }

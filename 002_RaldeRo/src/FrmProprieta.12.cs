@@ -28,7 +28,7 @@ public partial class FrmProprieta : Form
         {
             // If creating the COM object fails, the outer catch returns false and Close is never
             // reached, since the inner try has not started yet.
-            var oPropertySets = (SolidEdgeFileProperties.PropertySets)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("AED8FE60-3129-11D1-BC83-0800360E1E02")));
+            var oPropertySets = new SolidEdgeFileProperties.PropertySets();
 
             try
             {

@@ -11,11 +11,11 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using ControlFind;
 using ControlSaveDL.Lingue;
 using MsgFormSelect;
 using SolidEdgeAssembly;
 using SolidEdgeFramework;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {

@@ -21,7 +21,7 @@ namespace RaldeRo
     using SolidEdgeFramework;
     using SolidEdgeGeometry;
     using SolidEdgePart;
-    using static ControlSaveDL.Program;
+    using static RaldeRo.Program;
 
     public partial class FrmProprieta : Form
     {

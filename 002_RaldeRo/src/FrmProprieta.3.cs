@@ -13,6 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SolidEdgeFramework;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {

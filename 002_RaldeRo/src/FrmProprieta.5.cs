@@ -10,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using MsgFormSelect;
 using SolidEdgeFramework;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {
@@ -129,6 +130,16 @@ namespace RaldeRo
 			}
 			if (!rPF_EstrNon & aggiorna)
 				ProprietaPathFinderGet(proprietaDocument, propertySets, Program.PR.Proprieta_VediProp);
+		}
+
+		/// <summary>
+		/// Loads the grid from the document chosen by ProprietaPathFinder. Without property sets,
+		/// as with several selected components, no document is kept and the grid stays empty.
+		/// </summary>
+		public void ProprietaPathFinderGet(SolidEdgeDocument documento, PropertySets propertySets, string vediProp)
+		{
+			proprietaDocument = propertySets == null ? null : documento;
+			ProprietaFile(vediProp);
 		}
 
 		private void StartProprietaLista()

@@ -14,8 +14,8 @@ using SolidEdgeFramework;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using ControlSaveDL.ControlSave;
-using PropertySets = ControlSaveDL.ControlSave.PropertySets;
+using ControlSaveDL;
+using static ControlSaveDL.ControlSave;
 
 namespace RaldeRo
 {
@@ -138,11 +138,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
                             // Each standard row is tested against both filter names. If a name
                             // matches, that row's index becomes the filter position.
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Titolo)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Titolo)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Titolo)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Titolo)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -154,11 +154,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Oggetto)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Oggetto)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Oggetto)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Oggetto)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -169,11 +169,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Autore)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Autore)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Autore)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Autore)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -184,11 +184,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.ParoleChiave)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.ParoleChiave)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.ParoleChiave)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.ParoleChiave)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -209,11 +209,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[1].Style.Alignment = Program.PR.Proprieta_RigheCommenti == 1 ?
                                 DataGridViewContentAlignment.MiddleLeft : DataGridViewContentAlignment.TopLeft;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Commenti)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Commenti)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Commenti)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Commenti)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -226,11 +226,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Categoria)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Categoria)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Categoria)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Categoria)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -241,11 +241,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Manager)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Manager)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Manager)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Manager)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -256,11 +256,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Azienda)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Azienda)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Azienda)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Azienda)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -274,11 +274,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.DocumentNumber)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.DocumentNumber)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.DocumentNumber)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.DocumentNumber)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -288,11 +288,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.Revision)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.Revision)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.Revision)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.Revision)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }
@@ -302,11 +302,11 @@ namespace RaldeRo
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.BackColor = Color.Azure;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Cells[0].Style.SelectionBackColor = Color.MediumTurquoise;
                             DgvProprieta.Rows[DgvProprieta.Rows.Count - 1].Visible = localVediProp.Substring(DgvProprieta.Rows.Count - 1, 1) == "1";
-                            if (Program.CS.SEst.InvioFiltro_Gr_Name == PropertySets.ProjectName)
+                            if (Program.CS.SEst.InvioFiltro_Gr_Name == ControlSave.PropertySets.ProjectName)
                             {
                                 posSelFiltri_Gr.Index = DgvProprieta.Rows.Count - 1;
                             }
-                            if (Program.CS.SEst.InvioFiltro_Fi_Name == PropertySets.ProjectName)
+                            if (Program.CS.SEst.InvioFiltro_Fi_Name == ControlSave.PropertySets.ProjectName)
                             {
                                 posSelFiltri_Fi.Index = DgvProprieta.Rows.Count - 1;
                             }

@@ -96,32 +96,32 @@ namespace RaldeRo
                     // Rows 0 to 10 have fixed meanings, and a hidden row is skipped and never
                     // counts as changed. Both sides are compared as strings, so a null property or
                     // an empty cell becomes an empty string through Convert.ToString.
-                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", PropertySets.Titolo, Convert.ToString(DgvProprieta.Rows[0].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", ControlSave.PropertySets.Titolo, Convert.ToString(DgvProprieta.Rows[0].Cells[1].Value));
                 }
 
 
                 // Oggetto //
                 if (DgvProprieta.Rows[1].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", PropertySets.Oggetto, Convert.ToString(DgvProprieta.Rows[1].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", ControlSave.PropertySets.Oggetto, Convert.ToString(DgvProprieta.Rows[1].Cells[1].Value));
                 }
 
                 // Autore //
                 if (DgvProprieta.Rows[2].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", PropertySets.Autore, Convert.ToString(DgvProprieta.Rows[2].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", ControlSave.PropertySets.Autore, Convert.ToString(DgvProprieta.Rows[2].Cells[1].Value));
                 }
 
                 // Parole chiave //
                 if (DgvProprieta.Rows[3].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", PropertySets.ParoleChiave, Convert.ToString(DgvProprieta.Rows[3].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", ControlSave.PropertySets.ParoleChiave, Convert.ToString(DgvProprieta.Rows[3].Cells[1].Value));
                 }
 
                 // Commenti //
                 if (DgvProprieta.Rows[4].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", PropertySets.Commenti, Convert.ToString(DgvProprieta.Rows[4].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("SummaryInformation", ControlSave.PropertySets.Commenti, Convert.ToString(DgvProprieta.Rows[4].Cells[1].Value));
                 }
 
                 //////////////////////////////////////
@@ -133,19 +133,19 @@ namespace RaldeRo
                 {
                     // Rows 5 to 7 read the DocumentSummaryInformation set instead of
                     // SummaryInformation.
-                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", PropertySets.Categoria, Convert.ToString(DgvProprieta.Rows[5].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", ControlSave.PropertySets.Categoria, Convert.ToString(DgvProprieta.Rows[5].Cells[1].Value));
                 }
 
                 // Manager //
                 if (DgvProprieta.Rows[6].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", PropertySets.Manager, Convert.ToString(DgvProprieta.Rows[6].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", ControlSave.PropertySets.Manager, Convert.ToString(DgvProprieta.Rows[6].Cells[1].Value));
                 }
 
                 // Azienda //
                 if (DgvProprieta.Rows[7].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", PropertySets.Azienda, Convert.ToString(DgvProprieta.Rows[7].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("DocumentSummaryInformation", ControlSave.PropertySets.Azienda, Convert.ToString(DgvProprieta.Rows[7].Cells[1].Value));
                 }
 
                 //////////////////////////////////////
@@ -157,19 +157,19 @@ namespace RaldeRo
                 {
                     // Rows 8 to 10 read ProjectInformation. Row 10 is also the base offset for the
                     // custom rows below.
-                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", PropertySets.DocumentNumber, Convert.ToString(DgvProprieta.Rows[8].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", ControlSave.PropertySets.DocumentNumber, Convert.ToString(DgvProprieta.Rows[8].Cells[1].Value));
                 }
 
                 // Edizione //
                 if (DgvProprieta.Rows[9].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", PropertySets.Revision, Convert.ToString(DgvProprieta.Rows[9].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", ControlSave.PropertySets.Revision, Convert.ToString(DgvProprieta.Rows[9].Cells[1].Value));
                 }
 
                 // Progetto //
                 if (DgvProprieta.Rows[10].Visible)
                 {
-                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", PropertySets.ProjectName, Convert.ToString(DgvProprieta.Rows[10].Cells[1].Value));
+                    bValBack = bValBack | GestioneCampoProprieta("ProjectInformation", ControlSave.PropertySets.ProjectName, Convert.ToString(DgvProprieta.Rows[10].Cells[1].Value));
                 }
 
 
@@ -301,14 +301,14 @@ namespace RaldeRo
                     ////////////////////////////////////
 
                     // Stato //
-                    bValBack = bValBack | (oDocumento.Properties("ExtendedSummaryInformation").Item(PropertySets.Status).Value != ComStato.SelectedIndex);
+                    bValBack = bValBack | (oDocumento.Properties("ExtendedSummaryInformation").Item(ControlSave.PropertySets.Status).Value != ComStato.SelectedIndex);
                     // The status comparison uses ComStato.SelectedIndex directly, so the combo
                     // item order must follow the status values. Read-only is requested only when
                     // the stored status is below 3 and the selected index is above 2: stored 1
                     // with selection 4 gives true, and stored 3 with selection 4 gives false.
                     // soloLettura is assigned nowhere else, so on every other path it keeps the
                     // caller's value.
-                    soloLettura = (oDocumento.Properties("ExtendedSummaryInformation").Item(PropertySets.Status).Value < 3) & (ComStato.SelectedIndex > 2);
+                    soloLettura = (oDocumento.Properties("ExtendedSummaryInformation").Item(ControlSave.PropertySets.Status).Value < 3) & (ComStato.SelectedIndex > 2);
 
                     // Hardware file controllato solo per documenti PART e SHEET METAL //
                     if (proprietaDocument.Type == DocumentTypeConstants.igPartDocument |

@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using MsgFormSelect;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static RaldeRo.frmAccountMailUrl;
 
 namespace RaldeRo
 {
@@ -40,8 +39,7 @@ namespace RaldeRo
                 soloLettura = ProprietaSoloLettura(fileXX);
                 if (!soloLettura)
                 {
-                    Type? propertySetsType = Marshal.GetTypeFromCLSID(new Guid("AED8FE60-3129-11D1-BC83-0800360E1E02"));
-                    var propertySets = (SolidEdgeFileProperties.PropertySets)Activator.CreateInstance(propertySetsType!)!;
+                    var propertySets = new SolidEdgeFileProperties.PropertySets();
 
                     try
                     {

@@ -16,6 +16,7 @@ using SolidEdgeFramework;
 
 using System.IO;
 using ControlSaveDL;
+using Application = System.Windows.Forms.Application;
 
 namespace RaldeRo
 {
@@ -105,19 +106,6 @@ namespace RaldeRo
 
         public SolidEdgeDocument proprietaDocument;
 
-        /// <summary>
-        /// Visibility flag and position for one filter combo box. Load sets Vedi to false and Shown
-        /// sets it back to true before SetPosizioneSelFiltri runs, so the first placement happens
-        /// only once the window is on screen.
-        /// </summary>
-        struct PosizioneSelFiltri
-        {
-            /// <summary>
-            /// Posizione quando si apre in prima battuta
-            /// </summary>
-            public bool Vedi;
-            public int  Left, Top;
-        }
 
         PosizioneSelFiltri posSelFiltri_Gr;
         PosizioneSelFiltri posSelFiltri_Fi;

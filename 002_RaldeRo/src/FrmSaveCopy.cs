@@ -1110,7 +1110,6 @@ public class FrmSaveCopy : Form
         }
         if (Program.PR.CercaPercorso)
         {
-            SaveFileDialog1.CheckWriteAccess = true;
             SaveFileDialog1.OverwritePrompt = true;
             SaveFileDialog1.Title = (copia ? Program.LI.Percorso_P_Copia_File : Program.LI.Percorso_P_Salvataggio_File);
             SaveFileDialog1.InitialDirectory = ComPercorsoFile.Text;
@@ -1217,7 +1216,7 @@ public class FrmSaveCopy : Form
         try
         {
             Program.FrAttesa.Show();
-            Program.FrAttesa.TxProcesso(conta: true, allinea: false, -1, false, fileOrigine);
+            Program.FrAttesa.TxProcesso(reset: true, titolo: false, -1, false, fileOrigine);
             _ = Program.FrPrincipale.Se_ActiveDocument;
             // A selected (not active) target must first be activated or, failing that, opened
             // through ApreTempDocumento. If both fail, nothing is saved, but ChiudeTempDocumento
@@ -1443,7 +1442,7 @@ public class FrmSaveCopy : Form
             int contatore = 0;
             foreach (string item in files)
             {
-                Program.FrAttesa.TxProcesso(conta: false, allinea: false, 0, true, item);
+                Program.FrAttesa.TxProcesso(reset: false, titolo: false, 0, true, item);
                 contatore++;
                 procedi = true;
                 string file = item;
@@ -1595,7 +1594,7 @@ public class FrmSaveCopy : Form
                         // The existing draft is located before the model is saved, while FullName
                         // still holds the original path. The new draft name is derived from the
                         // new model path and the same revision.
-                        string draftOrigine = Program.PR.FileCollegatoEsist(dft: true, Program.FrPrincipale.Se_ActiveDocument.FullName, revisione.Trim());
+                        string draftOrigine = Program.PR.FileCollegatoEsist(modDraft: true, Program.FrPrincipale.Se_ActiveDocument.FullName, revisione.Trim());
                         string draftNuovo = Program.PR.FileDraftCollegato(newFullName, revisione);
                         if (copia)
                         {
@@ -1615,13 +1614,13 @@ public class FrmSaveCopy : Form
                                 File.Delete(draftNuovo);
                             }
                             File.Copy(draftOrigine, draftNuovo);
-                            Program.PR.ApreDraftCollegato(draftNuovo, ref draftDocument, transitorio: false);
+                            Program.PR.ApreDraftCollegato(draftNuovo, ref draftDocument, alert: false);
                         }
                         Program.FrPrincipale.Se_Application.DisplayAlerts = false;
                         if (draftDocument != null)
                         {
                             draftDocument.Activate();
-                            Program.FrAttesa.TxProcesso(conta: false, allinea: false, 0, true, draftDocument.FullName);
+                            Program.FrAttesa.TxProcesso(reset: false, titolo: false, 0, true, draftDocument.FullName);
                             Program.PR.RedefineLinks(draftDocument, Program.PR.FILTRANOMEFILE(newFullName));
                             if (Program.PR.Serie_AggiornaDraft)
                             {

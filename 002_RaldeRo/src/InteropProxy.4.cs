@@ -6,7 +6,8 @@
  * passes it to AddBomItem_Draft or AddBomItem_3D, which fill the caller's dictionary.
  * AddGetBomItemsAperti applies the same rules to a single document, using its own local index.
  * noProcessati_ builds up, across calls, the models whose file exists but whose link could not be
- * followed.
+ * followed. GetBomItems instead loads the structure of the active document's model, one level of
+ * components at a time down to the chosen depth, and hands back the files it could not read.
  */
 using System;
 using System.Collections.Generic;
@@ -33,6 +34,13 @@ namespace RaldeRo
         /// returns, so it only holds data during that call.
         /// </summary>
         public Dictionary<string, int> fileaperti = new Dictionary<string, int>();
+
+        /// <summary>
+        /// The model whose structure GetBomItems loads, and the same document as an assembly when
+        /// it is one; ApreAssieme fills both for a drawing of an assembly.
+        /// </summary>
+        private SolidEdgeAssembly.AssemblyDocument assemblyDocument;
+        private SolidEdgeFramework.SolidEdgeDocument document3D;
 
         /// <summary>
         /// Opens the file named by the drawing's first model link, visible, with the last-saved
@@ -371,6 +379,136 @@ namespace RaldeRo
                 d = null;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Adds one entry for the model of the active document, reached through the first model
+        /// link when the active document is a drawing, and for an assembly one entry for each
+        /// component down to the depth chosen in Program.PR.LivComponenti (0 all, 1 the base only,
+        /// 2 to 4 one to three levels). The files that could not be read come back in bomCol. err
+        /// is 0 on success, the COM error code on a failure, and -1 when there is nothing to load
+        /// or the long-operation key stopped the load, which also clears cicla.
+        /// </summary>
+        public BomItem[] GetBomItems(Dictionary<string, BomItem> bomItems, ref string[] bomCol, ref bool cicla, ref int err)
+        {
+            Int32 IND_APERTI = 0;
+            err = 0;
+            noProcessati_.Clear();
+            fileaperti.Clear();
+            assemblyDocument = null;
+            document3D = null;
+            try
+            {
+                // Indice dei documenti aperti, come nel primo passo di GetBomItemsAperti
+                while (Program.FrPrincipale.Se_Application.Documents.Count > IND_APERTI)
+                {
+                    SolidEdgeFramework.SolidEdgeDocument aperto = (SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.Documents.Item(++IND_APERTI);
+                    fileaperti[Program.PR.FILTRANOMEFILE(aperto.FullName.ToLower())] = IND_APERTI;
+                }
+
+                SolidEdgeFramework.SolidEdgeDocument documento = (SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument;
+                if (documento != null && documento.Type == SolidEdgeFramework.DocumentTypeConstants.igDraftDocument)
+                {
+                    SolidEdgeDraft.DraftDocument draft = (SolidEdgeDraft.DraftDocument)documento;
+                    if (draft.ModelLinks.Count > 0)
+                    {
+                        if (Path.GetExtension(Program.PR.FILTRANOMEFILE(draft.ModelLinks.Item(1).FileName)).ToLower() == ".asm")
+                            ApreAssieme(draft);
+                        else
+                            document3D = (SolidEdgeFramework.SolidEdgeDocument)draft.ModelLinks.Item(1).ModelDocument;
+                    }
+                }
+                else if (documento != null)
+                {
+                    document3D = documento;
+                    if (documento.Type == SolidEdgeFramework.DocumentTypeConstants.igAssemblyDocument)
+                        assemblyDocument = (SolidEdgeAssembly.AssemblyDocument)documento;
+                }
+
+                if (document3D == null)
+                {
+                    err = -1;
+                }
+                else
+                {
+                    AddBomItem_Modello(1, document3D, bomItems);
+                    int livelloMax = Program.PR.LivComponenti == 0 ? int.MaxValue : Program.PR.LivComponenti;
+                    if (assemblyDocument != null && livelloMax > 1)
+                        AddBomItem_Componenti(assemblyDocument, 2, livelloMax, bomItems, ref cicla);
+                    if (!cicla)
+                        err = -1;
+                }
+            }
+            catch (COMException eccezione)
+            {
+                err = eccezione.ErrorCode;
+            }
+            finally
+            {
+                fileaperti.Clear();
+            }
+            bomCol = noProcessati_.Keys.ToArray();
+            return bomItems.Values.ToArray();
+        }
+
+        /// <summary>
+        /// Adds the components of one assembly at level livello, and those of each subassembly one
+        /// level further down while livello is below livelloMax. Components left out of the BOM
+        /// and pattern copies are skipped, as in FrmProprieta.ProcessAssembly. A component with no
+        /// loaded document is read from its file.
+        /// </summary>
+        private void AddBomItem_Componenti(SolidEdgeAssembly.AssemblyDocument assieme, int livello, int livelloMax, Dictionary<string, BomItem> bomItems, ref bool cicla)
+        {
+            foreach (SolidEdgeAssembly.Occurrence occorrenza in assieme.Occurrences)
+            {
+                if (Program.PR.TerminaAzione(Program.CS.TastoKeyOpLunga, true))
+                    cicla = false;
+                if (!cicla)
+                    return;
+                if (!occorrenza.IncludeInBom || occorrenza.IsPatternItem)
+                    continue;
+
+                SolidEdgeFramework.SolidEdgeDocument documento = occorrenza.OccurrenceDocument as SolidEdgeFramework.SolidEdgeDocument;
+                if (documento != null)
+                {
+                    AddBomItem_Modello(livello, documento, bomItems);
+                    if (occorrenza.Subassembly && livello < livelloMax)
+                        AddBomItem_Componenti((SolidEdgeAssembly.AssemblyDocument)documento, livello + 1, livelloMax, bomItems, ref cicla);
+                }
+                else
+                {
+                    string percorso = Program.PR.FILTRANOMEFILE(occorrenza.OccurrenceFileName);
+                    switch (Path.GetExtension(percorso).ToLower())
+                    {
+                        case ".asm":
+                            AddBomItem_Draft(livello, null, false, percorso, bomItems, SolidEdgeFramework.DocumentTypeConstants.igAssemblyDocument, File.Exists(percorso) ? 1 : 3);
+                            break;
+                        case ".par":
+                            AddBomItem_Draft(livello, null, false, percorso, bomItems, SolidEdgeFramework.DocumentTypeConstants.igPartDocument, File.Exists(percorso) ? 1 : 3);
+                            break;
+                        case ".psm":
+                            AddBomItem_Draft(livello, null, false, percorso, bomItems, SolidEdgeFramework.DocumentTypeConstants.igSheetMetalDocument, File.Exists(percorso) ? 1 : 3);
+                            break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds the entry for one loaded model with its drawing, open or on disk, found the same
+        /// way as for a 3D document in GetBomItemsAperti.
+        /// </summary>
+        private void AddBomItem_Modello(int livello, SolidEdgeFramework.SolidEdgeDocument documento, Dictionary<string, BomItem> bomItems)
+        {
+            string NomeDwg = Program.PR.FileCollegatoEsist(true, Program.PR.FILTRANOMEFILE(documento.FullName), Program.PR.EstraePropRev3D_Aperto(documento).Trim());
+            Int32 IndFileAperti = 0;
+
+            if (NomeDwg != "")
+                IndFileAperti = Program.PR.DraftCaricato(Program.FrPrincipale.Se_Application.Documents, NomeDwg, false, 1);
+            if (IndFileAperti > 0)
+                AddBomItem_3D(livello, documento, (SolidEdgeDraft.DraftDocument)Program.FrPrincipale.Se_Application.Documents.Item(IndFileAperti), "", false, bomItems, documento.Type);
+            else
+                AddBomItem_3D(livello, documento, null, NomeDwg, false, bomItems, documento.Type);
         }
     }
 }

@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Security.Cryptography;
-using SolidEdge.Community;
 using System.Net.Mail;
-using System.Text.Json;
 using ControlSaveDL;
 
 namespace RaldeRo
@@ -30,7 +28,7 @@ namespace RaldeRo
             if (!diverso2D) bomItemTemp = new BomItem(s, s);
             else bomItemTemp = new BomItem(draftDocument.FullName, s);
 
-            if (!bomItems.ContainsKey(bomItemTemp.FullName))
+            if (!bomItems.ContainsKey(bomItemTemp.FullName.ToLower()))
             {
                 si = (SolidEdgeFramework.SummaryInfo)document.SummaryInfo;
                 if (tipo == SolidEdgeFramework.DocumentTypeConstants.igAssemblyDocument) bomItemTemp.TipoFileModel = BomItem.TipiFileModel.Assembly;

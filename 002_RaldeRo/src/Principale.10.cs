@@ -8,7 +8,6 @@
 using System;
 using System.Windows.Forms;
 using System.Windows;
-using System.Reflection.Metadata;
 namespace RaldeRo
 {
     partial class Principale : IDisposable

@@ -633,9 +633,9 @@ partial class Principale :IDisposable
         {
             Int32 lngRetVal = 0;
         RevisionManager.Application Application = null;
-        // Revision Manager is created through COM from its class ID, so it must be registered on
+        // Revision Manager is created as a COM object, so it must be registered on
         // the machine.
-        Application = (RevisionManager.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("DF778D19-0AA4-11D1-BC6E-0800360E1E02")));
+        Application = new RevisionManager.Application();
             if (Application == null)
             {
             return Convert.ToInt32(false); ; // Make sure Revision Manager is installed

@@ -312,11 +312,11 @@ namespace RaldeRo
         // will be started.
         if (Program.FrPrincipale.Se_Application == null) { aggCOM = "\n" + Program.LI.Verra_Avv_Solid_Edge_; }
 
-        Program.PR.LoadDocRecenti(MsgFormSelect.MsgSelect.Msg(OP: 1,
-                               Titolo: Program.LI.Msg_Titolo_087,
-                               Msg: Program.NewLine(Program.LI.Msg_Text_086) + aggCOM,
-                               T: 0, B: disable,
-                               B1: "3D", B2: "Draft", B3: Program.LI.Entrambi, B4: "")
+        Program.PR.LoadDocRecenti(MsgFormSelect.MsgSelect.Msg(defaultMode: 1,
+                               txTitolo: Program.LI.Msg_Titolo_087,
+                               txTesto: Program.NewLine(Program.LI.Msg_Text_086) + aggCOM,
+                               imgIcon: 0, defaultX: disable,
+                               box1: "3D", box2: "Draft", box3: Program.LI.Entrambi, box4: "")
                                 );
 
       }

@@ -304,11 +304,11 @@ namespace RaldeRo
                 case "SummaryInformation":
                     switch (Program.CS.Revision_Name)
                     {
-                        case ControlSave.PropertySets.Titolo: return 0;
-                        case ControlSave.PropertySets.Oggetto: return 1;
-                        case ControlSave.PropertySets.Autore: return 2;
-                        case ControlSave.PropertySets.ParoleChiave: return 3;
-                        case ControlSave.PropertySets.Commenti: return 4;
+                        case string s when s == ControlSave.PropertySets.Titolo: return 0;
+                        case string s when s == ControlSave.PropertySets.Oggetto: return 1;
+                        case string s when s == ControlSave.PropertySets.Autore: return 2;
+                        case string s when s == ControlSave.PropertySets.ParoleChiave: return 3;
+                        case string s when s == ControlSave.PropertySets.Commenti: return 4;
                     }
                     break;
                 case "ExtendedSummaryInformation":
@@ -316,19 +316,19 @@ namespace RaldeRo
                 case "DocumentSummaryInformation":
                     switch (Program.CS.Revision_Name)
                     {
-                        case ControlSave.PropertySets.Categoria: return 5;
-                        case ControlSave.PropertySets.Manager: return 6;
-                        case ControlSave.PropertySets.Azienda: return 7;
+                        case string s when s == ControlSave.PropertySets.Categoria: return 5;
+                        case string s when s == ControlSave.PropertySets.Manager: return 6;
+                        case string s when s == ControlSave.PropertySets.Azienda: return 7;
                     }
                     break;
                 case "ProjectInformation":
                     switch (Program.CS.Revision_Name)
                     {
-                        case ControlSave.PropertySets.DocumentNumber: return 9;
-                        case ControlSave.PropertySets.Revision: return 10;
+                        case string s when s == ControlSave.PropertySets.DocumentNumber: return 9;
+                        case string s when s == ControlSave.PropertySets.Revision: return 10;
                         // ProjectName returns the TYPE_SI_NO constant instead of a number from the
                         // 0 to 10 range.
-                        case ControlSave.PropertySets.ProjectName: return TYPE_SI_NO;
+                        case string s when s == ControlSave.PropertySets.ProjectName: return TYPE_SI_NO;
                     }
                     break;
                 case "Custom":

@@ -71,7 +71,7 @@ internal partial class Principale : IDisposable
                     // Keeps the background-tab setting so it can be restored after the layer
                     // changes.
                     background = sheetWindow.DisplayBackgroundSheetTabs;
-                    VediPrintLivello(estLivDisabilitati: false, 1, draftDocument, visualizza: true);
+                    VediPrintLivello(stampa: false, 1, draftDocument, vedi: true);
                     if (OggStampa)
                     {
                         // Printing only sets bit 1; the second VediPrintLivello call below gets
@@ -109,7 +109,7 @@ internal partial class Principale : IDisposable
                             Program.CS.SEst.ModeInvio = modeInvio;
                         }
                     }
-                    VediPrintLivello(OggStampa, 1, draftDocument, visualizza: false);
+                    VediPrintLivello(OggStampa, 1, draftDocument, vedi: false);
                     if (solidEdgeDocument.Type == SolidEdgeFramework.DocumentTypeConstants.igDraftDocument)
                     {
                         sheetWindow.DisplayBackgroundSheetTabs = background;
@@ -174,19 +174,19 @@ internal partial class Principale : IDisposable
                             {
                                 // uniPDF is true on these calls, unlike the 2D ones, and format
                                 // indexes 0 to 3 map to FSave3D[0..3].
-                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 0, uniPDF: true), text4, text2, Program.CS.FSave3D[0]);
+                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 0, tipo3D: true, sviluppo: false), text4, text2, Program.CS.FSave3D[0]);
                             }
                             if (Program.PR.Tmp_EstInvio3D_02)
                             {
-                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 1, uniPDF: true), text4, text2, Program.CS.FSave3D[1]);
+                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 1, tipo3D: true, sviluppo: false), text4, text2, Program.CS.FSave3D[1]);
                             }
                             if (Program.PR.Tmp_EstInvio3D_03)
                             {
-                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 2, uniPDF: true), text4, text2, Program.CS.FSave3D[2]);
+                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 2, tipo3D: true, sviluppo: false), text4, text2, Program.CS.FSave3D[2]);
                             }
                             if (Program.PR.Tmp_EstInvio3D_04)
                             {
-                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 3, uniPDF: true), text4, text2, Program.CS.FSave3D[3]);
+                                num2 |= SalvaTavola_3D(draftDocument.ModelLinks.Item(1).ModelDocument, Program.FrPrincipale.SelPercorsoInvio(text3, 3, tipo3D: true, sviluppo: false), text4, text2, Program.CS.FSave3D[3]);
                             }
                         }
                     }
@@ -204,7 +204,7 @@ internal partial class Principale : IDisposable
             // The link count is checked first, so a drawing without models does not reach Item(1).
             if (draftDocument.ModelLinks.Count > 0 && ControllaTempDocumento(Program.PR.FILTRANOMEFILE(draftDocument.ModelLinks.Item(1).FileName)))
             {
-                ChiudeTempDocumento(contenutoSistemato: false);
+                ChiudeTempDocumento(alert: false);
             }
             try
             {
@@ -257,7 +257,7 @@ internal partial class Principale : IDisposable
         {
             // Runs on every exit, including the early return, so a temporary model is never left
             // open.
-            ChiudeTempDocumento(contenutoSistemato: false);
+            ChiudeTempDocumento(alert: false);
             Program.FrPrincipale.AnnullaVerifica3D = false;
             if (displayAlerts)
             {

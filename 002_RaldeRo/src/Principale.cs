@@ -182,8 +182,6 @@ namespace RaldeRo
 		public int Cerca_Filtro;
 		public int Cerca_TipoFile;
 		public bool Cerca_InfoFile;
-		public int Cerca_LisPosTab;
-		public bool ChiediConferma;
 
 		public bool Anteprima;
 		public int Anteprima_Top;
@@ -342,37 +340,6 @@ namespace RaldeRo
 		public int Col_Visualizzabili;
 		public int Col_ImmagineOrd;
 		public int Col_NativoOrd;
-
-		SafeHandle handle;
-
-		public System.Drawing.Bitmap ImgLogo;
-		public System.Drawing.Bitmap ImgLogoNoTimer;
-		public System.Drawing.Bitmap ImgFerma;
-		public System.Drawing.Bitmap ImgCompara;
-		public System.Drawing.Bitmap ImgAvvisoSalva;
-		public System.Drawing.Bitmap ImgStampante;
-
-		public bool OggSalva;
-
-		public int TipoLista;
-
-		/// <summary>
-		/// Parallel arrays whose entries are read at index 0 and index 1. AzTempoPrinter compares
-		/// slot 1 against slot 0 in each array, so every array needs at least two elements or it
-		/// throws IndexOutOfRangeException.
-		/// </summary>
-		public string[] NomeStampante;
-		public int[] PaperOrintamento;
-		public bool[] PaperSizeAuto;
-		public int[] PaperSizeIndex;
-		public int[] PrinteAzFogli;
-		public string[] PrinteSelFogli;
-		public bool[] PrinteColorAsBlack;
-		public int[] CopieStampa;
-		public bool[] Fascicola;
-		public int[] ModalitaScala;
-		public int[] RappScala;
-		public bool[] VediImpStampa;
 
 
 		/// <summary>

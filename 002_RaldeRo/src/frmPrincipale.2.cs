@@ -19,6 +19,7 @@ using System.Diagnostics;
 using System.IO;
 using MsgFormSelect;
 using SolidEdgeFramework;
+using Application = System.Windows.Forms.Application;
 #nullable disable
 namespace RaldeRo
 {

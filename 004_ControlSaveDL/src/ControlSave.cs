@@ -3446,6 +3446,8 @@ namespace ControlSaveDL
             Project_Name = 3,
             Data_Origine = 11,
             Data_Salvataggio = 12,
+            // Posizione del titolo in SummaryInformation letto da file (da 0)
+            seSummaryTitle = 0,
         }
     }
 }
