@@ -58,7 +58,7 @@ namespace RaldeRo
             Visible = false;
 
             Program.FrAttesa.Show();
-            Program.FrAttesa.TxProcesso(true);
+            Program.FrAttesa.TxProcesso(true, false, -1, false);
             // The preliminary save of the source runs only when both flags are true; the source is
             // activated first so that SalvaInvioSerie works on it, and it may already set a
             // counter that the first end-of-column check acts on.

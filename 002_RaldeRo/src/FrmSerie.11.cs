@@ -475,7 +475,7 @@ namespace RaldeRo
                                                     // divide la lista incremento
 
                                                     
-                                                    string[] vetIncremento = (Serie[i, 2, 1] + ";").Split(";");
+                                                    string[] vetIncremento = (Serie[i, 2, 1] + ";").Split(';');
 
                                                     // The type text may carry a bracketed suffix, which
                                                     // is removed below before it is compared with

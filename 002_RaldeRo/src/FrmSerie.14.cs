@@ -9,16 +9,11 @@
  */
 using System;
 
-using Program = RaldeRo.C_00_ControlSaveMain;
-using static ControlSaveDL.C_00_ControlSaveDL_Main;
-using static ControlSaveDL.C_06_ControlVB;
-using static RaldeRo.C_00_ControlSaveMain;
 using MsgFormSelect;
 using System.Windows.Forms;
 using System.Drawing;
 using SolidEdgeFramework;
 using System.Linq;
-using static RaldeRo.C_Private;
 
 namespace RaldeRo
 {
@@ -339,8 +334,8 @@ namespace RaldeRo
                         // both key cells.
                         if (isPresente)
                         {
-                            DgvMatrice.Rows[DgvMatrice.Rows.Count - 1].Cells[0].Style.BackColor = C_RV_Region.IIf((sTipo != TYPE_OPERANDO[2]), System.Drawing.Color.Azure, System.Drawing.Color.Gainsboro);
-                            DgvMatrice.Rows[DgvMatrice.Rows.Count - 1].Cells[1].Style.BackColor = C_RV_Region.IIf((sTipo != TYPE_OPERANDO[2]), System.Drawing.Color.Azure, System.Drawing.Color.Gainsboro);
+                            DgvMatrice.Rows[DgvMatrice.Rows.Count - 1].Cells[0].Style.BackColor = ((sTipo != TYPE_OPERANDO[2]) ? System.Drawing.Color.Azure : System.Drawing.Color.Gainsboro);
+                            DgvMatrice.Rows[DgvMatrice.Rows.Count - 1].Cells[1].Style.BackColor = ((sTipo != TYPE_OPERANDO[2]) ? System.Drawing.Color.Azure : System.Drawing.Color.Gainsboro);
                         }
                         else
                         {

@@ -1,10 +1,9 @@
 /*
- * Declares three private structs nested inside the form. They group the data kept for each
- * property, each variable and each increment row. They contain only fields and have no behaviour.
+ * Declares four private structs nested inside the form. They group the data kept for each
+ * property, each variable and each increment row, and the state of one running increment
+ * (DatiSerie). Only DatiSerie has a constructor; the others contain only fields.
  */
 using MsgFormSelect;
-using SolidEdgeCommunity;
-using SolidEdgeCommunity.Extensions;
 using System.Windows.Forms;
 
 namespace RaldeRo
@@ -40,6 +39,37 @@ namespace RaldeRo
             public bool Formula;
             public bool SoloLettura;
             public bool Sopprime;
+        }
+
+        /// <summary>
+        /// Holds series-increment settings; the explicit parameterless constructor sets every
+        /// number to zero and the text to empty, except valoreMid_A.
+        /// </summary>
+        private struct DatiSerie
+        {
+            public int tipoIncremento;
+            public string valore;
+            public double incremento;
+            public double newIncremento;
+            public int valoreIni;
+            public int valoreMid_A;
+            public int valoreMid_B;
+            public int valoreDif;
+            public int valoreTer;
+            public DatiSerie() //Constructor
+            {
+                this.tipoIncremento = 0;
+                this.incremento = 0;
+                this.newIncremento = 0;
+                this.valore = "";
+                this.valoreIni = 0; 
+                // Char.ConvertToUtf32 returns the code point of the character '9', so this field
+                // starts at 57, not 9.
+                this.valoreMid_A = Char.ConvertToUtf32("9", 0); 
+                this.valoreMid_B = 0; 
+                this.valoreDif = 0; 
+                this.valoreTer = 0; 
+            }
         }
 
         private struct RigaIncremento

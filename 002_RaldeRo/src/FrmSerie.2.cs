@@ -183,7 +183,7 @@ namespace RaldeRo
             {
                 // Adding ";" and subtracting one counts the entries: "a;b;c" gives four parts and
                 // a count of 3, and an empty cell gives a count of 1.
-                nDiv = ((string)DgvMatrice.Rows[i].Cells[2].Value + ";").Split(";").Count() - 1;
+                nDiv = ((string)DgvMatrice.Rows[i].Cells[2].Value + ";").Split(';').Count() - 1;
                 if (nDiv > max)
                 {
                     max = nDiv;

@@ -235,12 +235,13 @@ namespace RaldeRo
 
         /// <summary>
         /// Discards pending edits by copying each stored Valore into both the new and temporary
-        /// values of every variable and property. Each updated entry is written back under its key.
+        /// values of every variable and property. Each updated entry is written back under its key,
+        /// so the loops walk a copy of each collection.
         /// </summary>
         private void RestProprietaVariabili()
         {
             DatiVariabili dati_V;
-            foreach (KeyValuePair<string, DatiVariabili> kvp in variabili_SE)
+            foreach (KeyValuePair<string, DatiVariabili> kvp in variabili_SE.ToList())
             {
                 dati_V = kvp.Value;
                 dati_V.ValoreNewVar = dati_V.Valore;
@@ -249,7 +250,7 @@ namespace RaldeRo
             }
 
             DatiProprieta dati_P;
-            foreach (KeyValuePair<string, DatiProprieta> kvp in proprieta_SE)
+            foreach (KeyValuePair<string, DatiProprieta> kvp in proprieta_SE.ToList())
             {
                 dati_P = kvp.Value;
                 dati_P.ValoreNewPro = dati_P.Valore;

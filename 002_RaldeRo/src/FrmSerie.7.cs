@@ -6,7 +6,6 @@
  * Program.PR.CustomType at its 1-based position. Any failure hands control to
  * Program.FrPrincipale.VerificaPropertySets(true) instead of propagating.
  */
-using mailCert;
 using System;
 using System.Windows.Forms;
 using System.Printing;

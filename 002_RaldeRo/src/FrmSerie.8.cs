@@ -34,9 +34,8 @@ namespace RaldeRo
             int rr = 0;
             // Starting cursor column for an error report. The column method overwrites it through
             // ref with the failing formula column. The increment method never changes it, so in
-            // increment mode the cursor lands on column 2 when Serie_Incremento is set and on
-            // column 0 otherwise.
-            int colonna = (Program.PR.Serie_Incremento == true) ?  2 : 0;
+            // increment mode the cursor lands on column 2, the column of the increment ranges.
+            int colonna = (CheIncremento.Checked == true) ?  2 : 0;
 
             // Must be read before either ProcessaDatiGriglia_ method runs, since both use it to
             // decide how many passes each column or step gets and when computed values are copied
@@ -375,7 +374,7 @@ namespace RaldeRo
                             // step 2.
                             if (Serie[riga, 2, 0].IndexOf(";") != -1)
                             {
-                                rangeTemp = Serie[riga, 2, 0].Split(";");
+                                rangeTemp = Serie[riga, 2, 0].Split(';');
                             }
                             else
                             {
@@ -427,7 +426,7 @@ namespace RaldeRo
                                             // Layer 1 of column 2, split with a trailing semicolon
                                             // so the result always has at least two entries, is
                                             // the list handed to FormuleRigaIncrementoCost.
-                                            string[] cosTemp = (Serie[riga, 2, 1] + ";").Split(";");
+                                            string[] cosTemp = (Serie[riga, 2, 1] + ";").Split(';');
 
                                             // The first time the current entry starts with >, the
                                             // row becomes an action and numFile records the step.
@@ -613,7 +612,7 @@ namespace RaldeRo
                 }
                 // Only non-Proprietà rows are stored in Serie divided by fattoreCon; for the
                 // Proprietà type the number is kept as evaluated.
-                if (tipo != "Proprietà")
+                if (tipo != TYPE_OPERANDO[2])
                 {
                     Serie[rr, colonna, 1] = Convert.ToString(Convert.ToDouble(newMaschera) / fattoreCon);
                 }

@@ -9,8 +9,6 @@
  * All of them read the shared state variabili_SE, proprieta_SE, aggiornaTipi, fattoreCon and the
  * decEr/decOk separators.
  */
-using RaldeRo.Classi;
-using RaldeRo.Definizioni;
 using ControlSaveDL;
 using System;
 using System.Windows.Forms;

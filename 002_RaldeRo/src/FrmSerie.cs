@@ -16,6 +16,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
 namespace RaldeRo
 {
 	public partial class FrmSerie : Form
@@ -477,7 +478,7 @@ namespace RaldeRo
 			// The form is shown before the settings load that follows, while the wait cursor set
 			// above is still active; both cursors are restored at the end.
 			Show();
-			CaricaImpostazioniForm(flag, tipi: true);
+			CaricaImpostazioniForm(flag, true);
 			Cursor.Current = Cursors.Default;
 			Application.UseWaitCursor = false;
 		}
@@ -627,7 +628,7 @@ namespace RaldeRo
 			// cell is being edited.
 			if (PanEdit.Visible)
 			{
-				GestioneEdit(salva: true, -1);
+				GestioneEdit(true, -1);
 				PanEdit.Visible = false;
 				RicTexEdit.Text = "";
 				RicTexEdit.Tag = -1;
@@ -652,8 +653,8 @@ namespace RaldeRo
 			// Any pending edit is committed and pasted before the new click is handled.
 			if (PanEdit.Visible)
 			{
-				GestioneEdit(salva: true, -1);
-				AzioniIncolla(allora: true);
+				GestioneEdit(true, -1);
+				AzioniIncolla(true);
 				PanEdit.Visible = false;
 				RicTexEdit.Text = "";
 				RicTexEdit.Tag = -1;
@@ -699,12 +700,12 @@ namespace RaldeRo
 			testoColonna = DgvMatrice.Columns[e.ColumnIndex].HeaderText;
 			if (PanEdit.Visible && (e.ColumnIndex > 1 || e.RowIndex == -1))
 			{
-				GestioneEdit(salva: true, e.RowIndex);
+				GestioneEdit(true, e.RowIndex);
 			}
 			else if (e.RowIndex == -1)
 			{
 				// A header click with no open panel calls AzioniIncolla with false.
-				AzioniIncolla(allora: false);
+				AzioniIncolla(false);
 			}
 		}
 
@@ -720,7 +721,7 @@ namespace RaldeRo
 			// other release calls GestioneEdit without saving.
 			if (e.RowIndex != -1 && e.ColumnIndex >= 2)
 			{
-				GestioneEdit(salva: true, e.RowIndex);
+				GestioneEdit(true, e.RowIndex);
 				// After a column drag the panel is realigned once, then the flag is cleared.
 				if (celWCance)
 				{
@@ -730,7 +731,7 @@ namespace RaldeRo
 			}
 			else
 			{
-				GestioneEdit(salva: false, e.RowIndex);
+				GestioneEdit(false, e.RowIndex);
 			}
 		}
 
@@ -758,7 +759,7 @@ namespace RaldeRo
 		{
 			// Changing the type reloads the name list before the paste state is updated.
 			CaricaComNomi();
-			AzioniIncolla(allora: true);
+			AzioniIncolla(true);
 		}
 
 		private void ComNome_SelectedIndexChanged(object sender, EventArgs e)
@@ -766,7 +767,7 @@ namespace RaldeRo
 			// The trimmed markers are "[F]" and "[!]"; a name containing either one cannot be
 			// added as a new row.
 			ButNuovaRiga.Enabled = ComNome.Text.IndexOf("[F] ".Trim()) == -1 && ComNome.Text.IndexOf("[!] ".Trim()) == -1;
-			AzioniIncolla(allora: true);
+			AzioniIncolla(true);
 		}
 
 		private void ChePrCustom_CheckedChanged(object sender, EventArgs e)
