@@ -36,14 +36,14 @@ partial class Principale :IDisposable
     /// The icon bitmaps load from files under Program.CS.DirMastePRG when the object is
     /// constructed, so a missing icon file makes construction itself throw.
     /// </summary>
-    public Bitmap ImgLogo = new Bitmap(Program.CS.DirMastePRG + "Icone\\LogoCS.png");
-    public Bitmap ImgPatHFinder = new Bitmap(Program.CS.DirMastePRG + "Icone\\PathFinder.png");
-    public Bitmap ImgPatHFinderDoct = new Bitmap(Program.CS.DirMastePRG + "Icone\\PathFinderDoct.png");
-    public Bitmap ImgLogoNoTimer = new Bitmap(Program.CS.DirMastePRG + "Icone\\LogoCS_NoTimer.png");
-    public Bitmap ImgFerma = new Bitmap(Program.CS.DirMastePRG + "Icone\\Ferma.png");
-    public Bitmap ImgCompara = new Bitmap(Program.CS.DirMastePRG + "Icone\\ComparaFile.png");
-    public Bitmap ImgAvvisoSalva = new Bitmap(Program.CS.DirMastePRG + "Icone\\AvvisoSalva.png");
-    public Bitmap ImgStampante = new Bitmap(Program.CS.DirMastePRG + "Icone\\Printer.png");
+    public Bitmap ImgLogo = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\LogoCS.png")));
+    public Bitmap ImgPatHFinder = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\PathFinder.png")));
+    public Bitmap ImgPatHFinderDoct = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\PathFinderDoct.png")));
+    public Bitmap ImgLogoNoTimer = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\LogoCS_NoTimer.png")));
+    public Bitmap ImgFerma = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\Ferma.png")));
+    public Bitmap ImgCompara = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\ComparaFile.png")));
+    public Bitmap ImgAvvisoSalva = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\AvvisoSalva.png")));
+    public Bitmap ImgStampante = new Bitmap(new MemoryStream(File.ReadAllBytes(Program.CS.DirMastePRG + "Icone\\Printer.png")));
     public readonly Color ColorScaricato = Color.Maroon;
     public readonly Color ColorUndoChiuso = SystemColors.HotTrack;
     public readonly Color NoUseColor = Color.FromArgb(192, 64, 0);

@@ -228,7 +228,7 @@ namespace RaldeRo
         /// Shared instance that supplies the program folder, the saved language and the translation
         /// of the library strings.
         /// </summary>
-        public static ControlSaveDL.ControlSave CS = new ControlSaveDL.ControlSave();
+        public static ControlSaveDL.ControlSave CS = new ControlSaveDL.ControlSave { DirMastePRG = Convert.ToString(Directory.GetParent(Application.ExecutablePath)) + @"\" };
 
         public static int Display_alerts_Ds;
 
