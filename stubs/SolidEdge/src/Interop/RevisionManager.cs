@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace RevisionManager
 {
-    [ComImport, Guid("DF778D19-0AA4-11D1-BC6E-0800360E1E02"), CoClass(typeof(SessioneSE.ApplicazioneRevisioni))]
+    [ComImport, Guid("DF778D19-0AA4-11D1-BC6E-0800360E1E02"), CoClass(typeof(SessioneSE.GuscioRevisioni))]
     public interface Application { object OpenFileInRevisionManager(string Filename); }
 
     public interface Document : IDocAuto { object LinkedDocuments(LinkTypeConstants LinkTypeOption); }

@@ -12,12 +12,12 @@ using RevisionManager;
 
 namespace SessioneSE
 {
-    public class ApplicazioneRevisioni : OggettoSE, RevisionManager.Application
+    public class ApplicazioneRevisioni : Oggetto, RevisionManager.Application
     {
         public object OpenFileInRevisionManager(string Filename) => File.Exists(Filename) ? new DocumentoRevisioni(Filename, null, -1) : null;
     }
 
-    public class DocumentoRevisioni : OggettoSE, RevisionManager.Document
+    public class DocumentoRevisioni : Oggetto, RevisionManager.Document
     {
         readonly DocumentoRevisioni padre;
         readonly int riga;
@@ -46,7 +46,7 @@ namespace SessioneSE
         public int Replace(string NewFileName, object Options = null)
         {
             if (padre == null) return unchecked((int)0x80004005);
-            var righe = padre.File_.Righe(Sezione(padre.percorso));
+            var righe = padre.File_.Righe(Sezione(padre.AbsolutePath));
             var campi = righe[riga].Split(';');
             campi[0] = NewFileName;
             righe[riga] = string.Join(";", campi);
@@ -68,7 +68,7 @@ namespace SessioneSE
         public void _VtblGap4_4() { }
     }
 
-    public class DocumentiCollegati : OggettoSE, LinkedDocuments
+    public class DocumentiCollegati : Oggetto, LinkedDocuments
     {
         readonly List<DocumentoRevisioni> documenti;
 

@@ -15,7 +15,7 @@ using FPA = SolidEdgeFile.Properties;
 
 namespace SessioneSE
 {
-    public class ProprietaFile : OggettoSE, FP.PropertySets, FP.IJPropertySets, FPA.PropertySets
+    public class ProprietaFile : Oggetto, FP.PropertySets, FP.IJPropertySets, FPA.PropertySets
     {
         string percorso;
         bool solaLettura;
@@ -56,7 +56,7 @@ namespace SessioneSE
         FileCAD Aperto() => file ?? throw new COMException("Nessun file aperto", unchecked((int)0x8000FFFF));
     }
 
-    public class InsiemeFile : OggettoSE, FP.Properties, FPA.Properties
+    public class InsiemeFile : Oggetto, FP.Properties, FPA.Properties
     {
         readonly List<Voce> voci;
         readonly bool custom;
@@ -81,7 +81,7 @@ namespace SessioneSE
         FPA.Property FPA.Properties.this[object Index] => this[Index];
     }
 
-    public class VoceFile : OggettoSE, FP.Property, FPA.Property
+    public class VoceFile : Oggetto, FP.Property, FPA.Property
     {
         readonly Voce voce;
 
