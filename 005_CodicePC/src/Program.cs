@@ -28,7 +28,11 @@ namespace CodicePC
             var mutex = new Mutex(true, @"Global\" + Application.ProductName, out bool creato);
             // Mono sees a named mutex only inside its own process: there a lock on a file in the
             // temp folder tells a second process that the program is already running.
-            try { blocco = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate); blocco.Lock(0, 1); }
+            try
+            {
+                blocco = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                blocco.Lock(0, 1);
+            }
             catch (IOException) { creato = false; }
             // Prefixing 0 makes an empty first argument parse as 0; 1 selects the second request
             // type.
