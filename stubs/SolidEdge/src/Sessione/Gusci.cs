@@ -4,10 +4,13 @@
  * launcher), the file-properties component and the link manager (made with `new` on their interop
  * interfaces). Each is the shell (see Ponte.cs) of a new plain object and forwards to it.
  */
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using SolidEdgeFramework;
 using FP = SolidEdgeFileProperties;
 using FPA = SolidEdgeFile.Properties;
+
+[assembly: InternalsVisibleTo("SeSessione")]
 
 namespace SessioneSE
 {
@@ -16,7 +19,7 @@ namespace SessioneSE
     {
         public Applicazione() : base(new Sessione()) { }
 
-        Sessione S => (Sessione)Oggetto();
+        Sessione S => Ponte.Disconnesso ? throw new COMException("Il server RPC non è disponibile", unchecked((int)0x800706BA)) : (Sessione)Oggetto();
 
         public dynamic ActiveDocument => Ponte.Guscio(S.ActiveDocument);
         public dynamic ActiveDocumentType => S.ActiveDocumentType;

@@ -158,6 +158,7 @@ namespace SessioneSE
             else AfterCommandRun?.Invoke(id);
         }
 
+        internal DocumentoSE Corrente => attivo;
         DocumentoSE Attivo() => attivo ?? throw new InvalidOperationException("Nessun documento attivo");
 
         public void ComandoApriFile(string nome) { Comando(ComandoApri, true); Apri(nome); Comando(ComandoApri, false); }
@@ -176,16 +177,20 @@ namespace SessioneSE
         public void ComandoSeleziona(string chi)
         {
             var doc = Attivo();
+            if (chi == "") { doc.Selezione.RemoveAll(); return; }
             List<OggettoAttributi> elenco = doc is DocAssieme a ? a.Componenti.Elenco.Cast<OggettoAttributi>().ToList() : doc.Caratteristiche.Elenco.Cast<OggettoAttributi>().ToList();
-            var oggetto = int.TryParse(chi, out int n) ? elenco[n - 1] : elenco.First(o => o.Name == chi);
+            var oggetto = int.TryParse(chi, out int n) ? elenco.ElementAtOrDefault(n - 1) : elenco.FirstOrDefault(o => o.Name == chi);
+            if (oggetto == null) throw new ArgumentException("nessun componente o caratteristica " + chi + " in " + doc.Name);
             doc.Selezione.RemoveAll();
             doc.Selezione.Add(oggetto);
         }
 
+        // After quitting, the session's objects answer as a server that is gone.
         public void Esci()
         {
             BeforeQuit?.Invoke();
             foreach (var doc in Aperti.ToList()) Chiudi(doc);
+            Ponte.Disconnesso = true;
         }
 
         public event ISEApplicationEvents_AfterActiveDocumentChangeEventHandler AfterActiveDocumentChange;
