@@ -5,8 +5,6 @@
  */
 namespace SolidEdgeConstants
 {
-    public enum DocumentTypeConstants { igDrawingDocument = 2, igAssemblyDocument = 3 }
-
     public enum FlattenPatternModelTypeConstants { igFlattenPatternModelTypeFlattenAnything }
 
     public enum ObjectType

@@ -98,12 +98,10 @@ namespace SessioneSE
 
     public class Variabili : Oggetto, Variables
     {
-        readonly DocumentoSE doc;
         readonly List<Variabile> elenco = new List<Variabile>();
 
         public Variabili(DocumentoSE doc)
         {
-            this.doc = doc;
             var righe = doc.File.Righe("Variables");
             for (int i = 0; i < righe.Count; i++) elenco.Add(new Variabile(doc, new Riga(righe, i)));
         }
@@ -112,21 +110,6 @@ namespace SessioneSE
         {
             var filtro = new Regex("^" + Regex.Escape(Pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase);
             return new ElencoVariabili(elenco.Where(v => filtro.IsMatch(v.Name)).ToList());
-        }
-
-        public Variabile Item(object Index) => Index is string nome
-            ? elenco.FirstOrDefault(v => string.Equals(v.Name, nome, StringComparison.OrdinalIgnoreCase)) ?? throw new COMException("Variabile sconosciuta: " + nome, unchecked((int)0x80020006))
-            : elenco[Convert.ToInt32(Index) - 1];
-
-        public Variabile Add(string Name, string Formula)
-        {
-            var righe = doc.File.Righe("Variables");
-            bool numero = double.TryParse(Formula, NumberStyles.Float, CultureInfo.CurrentCulture, out double valore);
-            righe.Add(Name + "=" + valore.ToString("R", CultureInfo.InvariantCulture) + (numero ? "" : ";formula=" + Formula));
-            var variabile = new Variabile(doc, new Riga(righe, righe.Count - 1));
-            elenco.Add(variabile);
-            doc.Modificato();
-            return variabile;
         }
     }
 
