@@ -133,7 +133,7 @@ namespace SessioneSE
                 testo.AppendLine("[" + sezione.Key + "]");
                 foreach (var riga in sezione.Value) testo.AppendLine(riga);
             }
-            File.WriteAllText(percorso, testo.ToString(), Encoding.UTF8);
+            File.WriteAllText(percorso, testo.ToString(), new UTF8Encoding(false));
         }
 
         static string TestoValore(object v) =>
