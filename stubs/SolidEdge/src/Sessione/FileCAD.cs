@@ -6,30 +6,32 @@
  *   [SummaryInformation]          property sets: Name=value, text unless typed as
  *   Titolo=Flangia                  Name:int=3, Name:double=1.5, Name:bool=True,
  *   [ExtendedSummaryInformation]    Name:date=2024-05-31 10:00:00
- *   Status:int=0                  The standard names of the first four sets stand in a fixed
- *   [ProjectInformation]          order (Titolo, Oggetto, Autore, ...; see Standard below), the
- *   Document Number=4711          ones not written are empty. [Custom] holds the user's own.
+ *   Status=1                      The standard names of the first four sets stand in a fixed
+ *   [ProjectInformation]          order (Titolo, Oggetto, Autore, ...; see Standard below) and
+ *   Document Number=4711          keep their kind (Status a number, dates); the ones not written
+ *                                 are empty. [Custom] holds the user's own.
  *   Revision=B
  *   [Custom]
  *   Materiale=S235
  *   [ModelLinks]                  drawing: one model file a line (absolute, or beside the drawing)
  *   flangia.par
- *   [Sheets]                      drawing: one sheet a line: name;width;height (metres);views
- *   Foglio1;0.297;0.21;2
+ *   [Sheets]                      drawing: a sheet a line: name;width;height (metres);views;layers,
+ *   Foglio1;0.297;0.21;2;Default*   a layer ending in * holds something, one starting with - is hidden
  *   [Occurrences]                 assembly: one component file a line, then optional flags
  *   flangia.par                     pattern (a pattern item) and nobom (left out of the BOM)
  *   vite.par;pattern;nobom
  *   [Relations]                   assembly: Type;occurrence;occurrence;flags, occurrences by
- *   Planar;1;2                      their 1-based number, flags: unsolved, suppressed, offset,
+ *   Planar;1;2;aligned              their 1-based number, flags: unsolved, suppressed, parallel,
  *   Axial;1;3;unsolved              aligned (Types: Angular Axial CamFollower CenterPlane ...)
  *   [Variables]                   part: Name=value for a variable, Name:dim=value for a dimension,
- *   Lunghezza:dim=0.1               ending in ;formula=... or ;ro (read-only) when needed
+ *   Lunghezza:dim=0.1               Name:supp=0|1 for a suppression variable, then when needed
+ *   Foro=0.01;formula=Lunghezza/10  ;formula=..., ;ro (read-only), ;hidden, ;units=N (1 a length)
  *   [Features]                    part: one feature name a line
  *   Estrusione 1
- *   [FlatPattern]                 sheet metal: UpToDate=True|False once it has a flat pattern
- *   UpToDate=True
- *   [Attributes]                  attribute sets: owner|set|attribute=value, owner is the
- *   Estrusione 1|ControlSaveAtt|StringAttribute=nota   feature name or the occurrence number
+ *   [FlatPattern]                 sheet metal: a flat-pattern model a line, UpToDate=True|False
+ *   UpToDate=True                   and ;Patterns=n (1 if not written)
+ *   [Attributes]                  attribute sets: owner|set|attribute=value, the owner being a
+ *   Foro 1|ControlSaveAtt|StringAttribute=nota   feature's name or a component's (flangia.par:1)
  */
 using System;
 using System.Collections.Generic;
@@ -109,12 +111,14 @@ namespace SessioneSE
             string nome = riga.Substring(0, uguale).Trim(), testo = riga.Substring(uguale + 1).Trim(), tipo = "";
             int due = nome.LastIndexOf(':');
             if (due > 0) { tipo = nome.Substring(due + 1).Trim().ToLowerInvariant(); nome = nome.Substring(0, due).Trim(); }
+            var voce = Proprieta[insieme].FirstOrDefault(v => v.Nome == nome);
+            // A standard property keeps its kind: Status=3 is a number.
+            if (tipo == "" && voce != null) tipo = voce.Valore is int ? "int" : voce.Valore is DateTime ? "date" : "";
             object valore = tipo == "int" ? int.Parse(testo, CultureInfo.InvariantCulture)
                 : tipo == "double" ? double.Parse(testo, CultureInfo.InvariantCulture)
                 : tipo == "bool" ? bool.Parse(testo)
                 : tipo == "date" ? DateTime.ParseExact(testo, FormatoData, CultureInfo.InvariantCulture)
                 : (object)testo;
-            var voce = Proprieta[insieme].FirstOrDefault(v => v.Nome == nome);
             if (voce == null) Proprieta[insieme].Add(new Voce(nome, valore));
             else voce.Valore = valore;
         }
