@@ -1,0 +1,121 @@
+// The list window (FrmMultiSaPr), opened from the bar's list button: structure loads, batch saves,
+// opening and closing from the list, tidying and copying, columns and filters, named lists,
+// searches, archived drawings and the preview.
+using System.Reflection;
+using System.Windows.Forms;
+using RaldeRo;
+using Xunit;
+
+public class ListaTests : ProvaRaldeRo
+{
+    // An assembly with a subassembly, parts (one a pattern copy, one left out of the BOM), a sheet
+    // metal part and drawings of the assembly, the subassembly and one part, named with the
+    // revision as the default settings expect (model name, "-", revision).
+    static (string, string)[] Gruppo(string attivo = "gruppo.asm")
+    {
+        var documenti = new List<(string, string)>
+        {
+            ("gruppo.asm", "[SummaryInformation]\nTitolo=Gruppo base\nAutore=Rossi\n[ProjectInformation]\nDocument Number=G100\nRevision=A\n" +
+                "[Occurrences]\nsotto.asm\nflangia.par\npiastra.psm\nvite.par;pattern\nrondella.par;nobom\n"),
+            ("sotto.asm", "[SummaryInformation]\nTitolo=Sottogruppo\n[ProjectInformation]\nDocument Number=S200\nRevision=A\n[Occurrences]\nperno.par\nvite.par\n"),
+            ("flangia.par", "[SummaryInformation]\nTitolo=Flangia\n[ProjectInformation]\nDocument Number=F300\nRevision=A\n"),
+            ("perno.par", "[SummaryInformation]\nTitolo=Perno\n[ProjectInformation]\nDocument Number=P400\nRevision=A\n"),
+            ("vite.par", "[SummaryInformation]\nTitolo=Vite\n[ProjectInformation]\nDocument Number=V500\nRevision=A\n"),
+            ("rondella.par", "[SummaryInformation]\nTitolo=Rondella\n[ProjectInformation]\nDocument Number=R600\nRevision=A\n"),
+            ("piastra.psm", "[SummaryInformation]\nTitolo=Piastra\n[ProjectInformation]\nDocument Number=L700\nRevision=B\n[FlatPattern]\nUpToDate=True\n"),
+            ("gruppo-A.dft", Tavola("Tavola gruppo", "gruppo.asm")),
+            ("sotto-A.dft", Tavola("Tavola sotto", "sotto.asm")),
+            ("flangia-A.dft", Tavola("Tavola flangia", "flangia.par")),
+        };
+        // The last document is the active one: only the assembly is open.
+        return documenti.Where(d => !d.Item1.EndsWith(".dft") && d.Item1 != attivo).Select(d => (d.Item1 + ".txt", d.Item2))
+            .Concat(documenti.Where(d => d.Item1.EndsWith(".dft")).Select(d => (d.Item1 + ".txt", d.Item2)))
+            .Concat(documenti.Where(d => d.Item1 == attivo)).ToArray();
+    }
+
+    static string Tavola(string titolo, string modello) =>
+        $"[SummaryInformation]\nTitolo={titolo}\nAutore=Bianchi\n[ProjectInformation]\nRevision=A\n[ModelLinks]\n{modello}\n[Sheets]\nFoglio1;0.297;0.21;2;Default*\n";
+
+    // Esegui writes the .txt files without opening them: they are renamed here to the documents
+    // that stay closed.
+    static void Chiusi()
+    {
+        foreach (var txt in Directory.GetFiles(Cartella + "doc", "*.txt")) File.Move(txt, txt.Substring(0, txt.Length - 4));
+    }
+
+    /// <summary>
+    /// Opens the list window as the bar's list button does and runs passi while it is shown, then
+    /// closes it (answering No to the question on a full list, which empties it).
+    /// </summary>
+    static void Lista(Action<FrmMultiSaPr> passi)
+    {
+        Exception errore = null;
+        var attesa = new System.Windows.Forms.Timer { Interval = 200 };
+        attesa.Tick += (s, e) =>
+        {
+            if (!(Aperta<FrmMultiSaPr>() is FrmMultiSaPr lista)) return;
+            attesa.Stop();
+            try { passi(lista); } catch (Exception x) { errore = x; }
+            if (lista.LisElementi.Items.Count > 0 && Program.PR.TipoLista != 2 || Program.PR.BomItemsGlobalClone != null) Rispondi(1);
+            lista.Close();
+        };
+        attesa.Start();
+        // The warning on the first opening with documents open is acknowledged.
+        if ((Program.CS.MsgSicurezzaAllert & 1) == 1) Rispondi(0);
+        Clic(Program.FrPrincipale, "TolButMultiSave");
+        if (errore != null) throw new Exception("passi della lista", errore);
+    }
+
+    /// <summary>Clicks the tool strip item or button held in the form's field of that name.</summary>
+    static void Clic(Form form, string nome)
+    {
+        var campo = form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        if (campo is ToolStripItem voce) { Assert.True(voce.Enabled, nome + " disabilitato"); voce.PerformClick(); }
+        else ((Button)campo).PerformClick();
+    }
+
+    static string[] Percorsi(FrmMultiSaPr lista) => lista.LisElementi.Items.Cast<ListViewItem>().Select(r => Path.GetFileName(r.SubItems[4].Text)).ToArray();
+
+    [Fact]
+    public void R30_CaricaStrutturaDellAssieme() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            // Depth "base and first level": the assembly and its components in the BOM, in order.
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "flangia.par", "piastra.psm" }, Percorsi(lista));
+            Assert.Equal("G100", lista.LisElementi.Items[0].SubItems[14].Text);
+            Assert.Equal(4, Program.PR.BomItemsGlobal.Length);
+
+            // All levels, replacing the list after the question: the subassembly's parts follow it.
+            Clic(lista, "TolTopMeLivelliTutti");
+            var domanda = Rispondi(0);
+            Clic(lista, "TolTopButCarica");
+            Assert.NotNull(domanda());
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "perno.par", "vite.par", "flangia.par", "piastra.psm" }, Percorsi(lista));
+            Assert.Equal("▫°°", lista.LisElementi.Items[2].SubItems[2].Text);
+
+            // The drawings list shows the rows that have a drawing, keyed on the drawing's path.
+            Clic(lista, "TolTopButDraft");
+            Assert.Equal(new[] { "gruppo-A.dft", "sotto-A.dft", "flangia-A.dft" }, Percorsi(lista));
+            Assert.Equal("Tavola sotto", Program.PR.BomItemsGlobal[1].Proprieta[0, 1]);
+
+            // Refused: answering No to replacing a full list keeps it.
+            Clic(lista, "TolTopButSolidi");
+            domanda = Rispondi(1);
+            Clic(lista, "TolTopButCarica");
+            Assert.NotNull(domanda());
+            Assert.Equal(6, lista.LisElementi.Items.Count);
+
+            // The open-documents list follows the CAD session, and switching back restores the
+            // structure list.
+            Sessione.ComandoApriFile(Doc("flangia-A.dft"));
+            Clic(lista, "TolTopButAperti");
+            Assert.Equal(new[] { "gruppo.asm", "flangia-A.dft" }, Percorsi(lista).OrderBy(p => p.Length).ToArray());
+            Clic(lista, "TolTopButAperti");
+            Assert.Equal(6, lista.LisElementi.Items.Count);
+        });
+    });
+}
