@@ -152,11 +152,12 @@ namespace RaldeRo
         }
 
         /// <summary>
-        /// Couples a print queue with an action code for that queue.
+        /// Couples a print queue with an action code for that queue. The queue is bound late, so
+        /// a batch that does not print runs where System.Printing is missing (Mono).
         /// </summary>
         public struct ServerStampa
         {
-            public PrintQueue Queue;
+            public dynamic Queue;
 
             public int Azione;
         }

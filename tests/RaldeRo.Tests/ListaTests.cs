@@ -118,4 +118,43 @@ public class ListaTests : ProvaRaldeRo
             Assert.Equal(6, lista.LisElementi.Items.Count);
         });
     });
+
+    static void Seleziona(FrmMultiSaPr lista, params string[] nomi)
+    {
+        foreach (ListViewItem riga in lista.LisElementi.Items) riga.Selected = nomi.Contains(Path.GetFileName(riga.SubItems[4].Text));
+        lista.LisElementi.Items.Cast<ListViewItem>().First(r => r.Selected).Focused = true;
+    }
+
+    [Fact]
+    public void R31_SalvaLeRigheSelezionate() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+            Seleziona(lista, "flangia.par", "piastra.psm");
+
+            // Refused: the send folder is not set.
+            var avviso = Rispondi(0);
+            Clic(lista, "TolButSalvaSel");
+            Attendi(() => avviso() != null, 5000, "cartella d'invio");
+            Assert.False(Directory.Exists(Cartella + "invio"));
+
+            // Saved into the send folder as STEP with the revision in the name (the default
+            // format); the closed files are opened for the save and closed again, and their rows
+            // take the saved colour.
+            Directory.CreateDirectory(Cartella + "invio");
+            Program.CS.SEst.PercorsoInvio = Cartella + "invio";
+            Clic(lista, "TolButSalvaSel");
+            Assert.Equal(new[] { "flangia-A.stp", "piastra-B.stp" }, Directory.GetFiles(Cartella + "invio").Select(Path.GetFileName).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { false, false, true, true }, lista.LisElementi.Items.Cast<ListViewItem>().Select(r => r.SubItems[4].BackColor == lista.ColorFileSalvato).ToArray());
+            Assert.Equal(1, Program.FrPrincipale.Se_Application.Documents.Count);
+
+            // The open rows: only the assembly is saved.
+            Clic(lista, "TolButSalvaAp");
+            Assert.True(File.Exists(Cartella + "invio/gruppo-A.stp"));
+            Assert.Equal(3, Directory.GetFiles(Cartella + "invio").Length);
+        });
+    });
 }
