@@ -372,14 +372,14 @@ namespace RaldeRo
                             // per step, and a single value gives a one-entry array. For example,
                             // 10;20;30 gives entry 0 to step 0, entry 1 to step 1 and entry 2 to
                             // step 2.
-                            if (Serie[riga, 2, 0].IndexOf(";") != -1)
+                            if ((Serie[riga, 2, 0] ?? "").IndexOf(";") != -1)
                             {
                                 rangeTemp = Serie[riga, 2, 0].Split(';');
                             }
                             else
                             {
                                 rangeTemp = new string[1];
-                                rangeTemp[0] = Serie[riga, 2, 0];
+                                rangeTemp[0] = Serie[riga, 2, 0] ?? "";
                             }
 
                             string tipo;

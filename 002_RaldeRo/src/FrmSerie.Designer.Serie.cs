@@ -495,7 +495,6 @@ namespace RaldeRo
             GroIncremento.TabIndex = 9;
             GroIncremento.TabStop = false;
             GroIncremento.Text = "Crea file per incremento";
-            GroIncremento.Visible = false;
             LabNomeFileInc.AutoSize = true;
             LabNomeFileInc.Location = new Point(6, 20);
             LabNomeFileInc.Name = "LabNomeFileInc";
