@@ -299,6 +299,9 @@ public class FrmImpostaPdf : Form
             case "2":
                 {
                     // impostazioni archivio globali
+                    // A missing PdfGL.i leaves the archive values as they are, so the local ones
+                    // (or their defaults) are loaded first; a DPI of 0 is not in the list.
+                    Program.CS.LoadPdfImpostazioni();
                     Program.CS.LoadPdfImpostazioni_Globali();
                     Text = Lingue.Lingua.Correzione_Impost_Pdf_Arch;
                     // The defer option is hidden in global mode, and Ok forces the flag off when

@@ -32,15 +32,17 @@ public class ImpostaTests : IDisposable
     // has been shown for a tick, as the user would; every step must have been taken.
     static void Esegui(Action azione, params (Type tipo, Action<Form> passo)[] passi)
     {
-        int i = 0;
+        int i = 0, attesa = 0;
         Form visto = null;
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
         {
             var f = i < passi.Length ? Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType() == passi[i].tipo && x.Visible) : null;
             // Posted, so that a window the step opens runs its own loop outside this tick.
-            if (f != null && f == visto) f.BeginInvoke(passi[i++].passo, f);
+            if (f != null && f == visto) { f.BeginInvoke(passi[i++].passo, f); attesa = 0; }
             visto = f == visto ? null : f;
+            // A dialog that a fault leaves open is closed after ten seconds, so the test fails.
+            if (++attesa > 50) Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList().ForEach(x => x.Close());
         };
         timer.Start();
         azione();
@@ -68,7 +70,7 @@ public class ImpostaTests : IDisposable
         Program.CS.SalvaINI();
         ini = File.ReadAllText(dir + ControlSave.FILE_INI);
         var p = Process.Start(new ProcessStartInfo("mono", $"\"{dir}Imposta.Tests.exe\" {bottone} 4 True False True False False it") { UseShellExecute = false });
-        Assert.True(p.WaitForExit(60000));
+        if (!p.WaitForExit(60000)) p.Kill();
         return p.ExitCode;
     }
 
@@ -158,14 +160,16 @@ public class ImpostaTests : IDisposable
     }
 
     [Fact]
-    public void ImpostaPdf_ScrivePdf_SolaLetturaNonSalva()
+    public void ImpostaPdf_ScriveLocaleEGlobale_SolaLetturaNonSalva()
     {
-        var f = new FrmImpostaPdf { Tag = "0" };
-        Esegui(() => f.ShowDialog(), (typeof(FrmImpostaPdf), p =>
-        {
-            Trova<CheckBox>(p, "CheQualitaPDI").Checked = true;
-            ((FrmImpostaPdf)p).ButOk.PerformClick();
-        }));
+        Program.CS.DirPercorsi_Global = dir;
+        foreach (var tag in new[] { "2", "0" })
+            Esegui(() => new FrmImpostaPdf { Tag = tag }.ShowDialog(), (typeof(FrmImpostaPdf), p =>
+            {
+                Trova<CheckBox>(p, "CheQualitaPDI").Checked = true;
+                ((FrmImpostaPdf)p).ButOk.PerformClick();
+            }));
+        Assert.Equal("1", File.ReadAllLines(dir + ControlSave.FILE_PDF_SET_GLOBALE)[2]);
         Assert.Equal("1", File.ReadAllLines(dir + ControlSave.FILE_PDF_SET)[1]);
 
         Program.ChiaveSoloLetura = true;
