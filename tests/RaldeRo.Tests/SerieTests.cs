@@ -70,6 +70,8 @@ public class SerieTests : ProvaRaldeRo
             Celle(f, 3, "150", "@-150", "INT(7.8)", "@*1.5");
             Celle(f, 4, "@@+50", "Staffa lunga", "IF(Lunghezza=100:ABS(-6):@)", "@@+1");
             C<CheckBox>(f, "CheSalvaDraft").Checked = true;
+            Directory.CreateDirectory(Program.CS.SEst.PercorsoInvio = Cartella + "invio");
+            C<CheckBox>(f, "CheSalvaInvio").Checked = true;
             C<Button>(f, "ButSalvaSerieFile").PerformClick();
             f.ButAzione.PerformClick();
         });
@@ -80,6 +82,7 @@ public class SerieTests : ProvaRaldeRo
             Assert.Subset(new HashSet<string>(File.ReadAllLines(Doc(nome + ".par"))), new HashSet<string>(righe));
             Assert.Contains(Doc(nome + ".par"), File.ReadAllLines(Doc(nome + "-A.dft")));
         }
+        Assert.Equal(new[] { "staffa_150-A.stp", "staffa_200-A.stp" }, Directory.GetFiles(Cartella + "invio").Select(Path.GetFileName).OrderBy(n => n));
         Assert.Contains("Lunghezza:dim=0.1", File.ReadAllLines(Doc("staffa.par")));
         var griglia = File.ReadAllLines(Doc("staffa.dse"));
         Assert.Equal("4;5", griglia[0]);
