@@ -68,7 +68,7 @@ public class SerieTests : ProvaRaldeRo
                 C<Button>(f, "ButNuovaColonna").PerformClick();
             }
             Celle(f, 3, "150", "@-150", "INT(7.8)", "@*1.5");
-            Celle(f, 4, "@@+50", "Staffa lunga", "IF(Lunghezza=100:ABS(-6):@)", "@@+1");
+            Celle(f, 4, "@@+50", "Staffa lunga", "IF(Lunghezza>100:5:ABS(-6))", "@@+1");
             C<CheckBox>(f, "CheSalvaDraft").Checked = true;
             Directory.CreateDirectory(Program.CS.SEst.PercorsoInvio = Cartella + "invio");
             C<CheckBox>(f, "CheSalvaInvio").Checked = true;
@@ -86,7 +86,7 @@ public class SerieTests : ProvaRaldeRo
         Assert.Contains("Lunghezza:dim=0.1", File.ReadAllLines(Doc("staffa.par")));
         var griglia = File.ReadAllLines(Doc("staffa.dse"));
         Assert.Equal("4;5", griglia[0]);
-        Assert.Contains("IF(Lunghezza=100:ABS(-6):@)", griglia);
+        Assert.Contains("IF(Lunghezza>100:5:ABS(-6))", griglia);
     });
 
     // Increment mode: counter names with the mask, a range chained with @@ whose > entry repeats,
