@@ -112,9 +112,9 @@ public partial class FrmPrincipale : Form
 							string nome3D = draftDocument.ModelLinks.Item(1).FileName;
 							// The link holds a full path, so the folder part is dropped first;
 							// nome3D then gets the same two cuts as nome2D.
-							if (nome3D.LastIndexOf("\\") > 0)
+							if (nome3D.LastIndexOf(Path.DirectorySeparatorChar) > 0)
 							{
-								nome3D = nome3D.Substring(nome3D.LastIndexOf("\\") + 1);
+								nome3D = nome3D.Substring(nome3D.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 							}
 							string nameCheck2 = "3D - " + nome3D;
 							if (nome3D.LastIndexOf(".") > 0)

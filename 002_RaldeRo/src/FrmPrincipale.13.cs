@@ -222,11 +222,13 @@ namespace RaldeRo
 			}
 
 			// The default folder replaces an empty result only on the first lookup (FI 0) and only
-			// when enabled; predefinito tells the caller it was used.
+			// when enabled; predefinito tells the caller it was used, and index -1 that it is the
+			// last folder.
 			if (percorso == "" && FI == 0 && Program.CS.SEst.ActivePerPredef)
 			{
 				predefinito = true;
 				percorso = Program.CS.SEst.PercorsoPredef;
+				index = -1;
 			}
 			// tipoC is 5 when time is set and 0 otherwise, and is passed to PercorsoValido.
 			byte tipoC = Convert.ToByte(time ? 5 : 0);

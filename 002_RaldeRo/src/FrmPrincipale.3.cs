@@ -286,17 +286,16 @@ public partial class FrmPrincipale : Form
 						if (Program.CS.SEst.Est2D_01 & ai)
 							AggiornaDataSalvataggio(Se_ActiveDocument, SelPercorsoArchivio(path, Program.CS.FSave2D_Arc[0]), Se_ActiveDocument.Name, "", Program.CS.FSave2D_Arc[0]);
 						if (Program.CS.SEst.Est2D_02 & aj)
-							AggiornaDataSalvataggio(Se_ActiveDocument, SelPercorsoArchivio(path, Program.CS.FSave2D_Arc[0]), Se_ActiveDocument.Name, "", Program.CS.FSave2D_Arc[1]);
+							AggiornaDataSalvataggio(Se_ActiveDocument, SelPercorsoArchivio(path, Program.CS.FSave2D_Arc[1]), Se_ActiveDocument.Name, "", Program.CS.FSave2D_Arc[1]);
 						if (Program.CS.SEst.Est2D_03 & ak)
-							AggiornaDataSalvataggio(Se_ActiveDocument, SelPercorsoArchivio(path, Program.CS.FSave2D_Arc[0]), Se_ActiveDocument.Name, "", Program.CS.FSave2D_Arc[2]);
+							AggiornaDataSalvataggio(Se_ActiveDocument, SelPercorsoArchivio(path, Program.CS.FSave2D_Arc[2]), Se_ActiveDocument.Name, "", Program.CS.FSave2D_Arc[2]);
 					}
-
-					Program.CS.SEst.ModeInvio = mode;
 				}
 
 			}
 			finally
 			{
+				Program.CS.SEst.ModeInvio = mode;
                 TolStrip.Enabled = true;
                 RipristinaEventiApplicazione();
 				Cursor.Current = Cursors.Default;

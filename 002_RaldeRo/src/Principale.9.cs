@@ -113,7 +113,7 @@ namespace RaldeRo
         }
 
         /// <summary>
-        /// Reduces both paths to bare names by keeping the text after the last backslash, before
+        /// Reduces both paths to bare names by keeping the text after the last separator, before
         /// the last dot, and before the first FineCodice. Example: "C:\P\ABC123_B.dft" and
         /// "C:\P\ABC123.par" become "ABC123_B" and "ABC123" before the revision split. Returns the
         /// revision when returnRev is true, otherwise the drawing name without it.
@@ -122,14 +122,14 @@ namespace RaldeRo
         {
             int i;
             string txFileDraft = fullNameDraft;
-            i = txFileDraft.LastIndexOf(@"\");
+            i = txFileDraft.LastIndexOf(Path.DirectorySeparatorChar);
             if (i > 0) txFileDraft = txFileDraft.Substring(i + 1);
             i = txFileDraft.LastIndexOf(".");
             if (i > 0) txFileDraft = txFileDraft.Substring(0, i);
             i = txFileDraft.IndexOf(Program.CS.FineCodice);
             if (i > 0) txFileDraft = txFileDraft.Substring(0, i);
             string txFile3D = fullName3D;
-            i = txFile3D.LastIndexOf(@"\");
+            i = txFile3D.LastIndexOf(Path.DirectorySeparatorChar);
             if (i > 0)txFile3D = txFile3D.Substring(i + 1);
             i = txFile3D.LastIndexOf(".");
             if (i > 0) txFile3D = txFile3D.Substring(0, i);

@@ -46,14 +46,17 @@ public abstract class ProvaRaldeRo
     /// Runs the test: here, starts it in a program folder of its own and waits for its result;
     /// there, opens the documents (name, text) in the CAD session, starts RaldeRo and runs prova
     /// once RaldeRo is linked. Without tmi the program has no Tm.i and prova runs when it ends.
+    /// prepara, if given, runs before the start (after the documents and Tm.i are written), to
+    /// write the settings files as an installed copy has them.
     /// </summary>
-    protected void Esegui((string nome, string testo)[] documenti, Action prova, bool tmi = true, [CallerMemberName] string test = "")
+    protected void Esegui((string nome, string testo)[] documenti, Action prova, bool tmi = true, Action prepara = null, [CallerMemberName] string test = "")
     {
         if (!figlio) { Avvia(test); return; }
 
         Directory.CreateDirectory(Cartella + "doc");
         foreach (var (nome, testo) in documenti) File.WriteAllText(Doc(nome), testo);
         if (tmi) new ControlSaveDL.ControlSave { DirMastePRG = Cartella }.SalvaTIME(DateTime.Now.ToString("yyyyMMdd"));
+        prepara?.Invoke();
 
         var applicazione = new Applicazione();
         Sessione = (Sessione)applicazione.Oggetto();

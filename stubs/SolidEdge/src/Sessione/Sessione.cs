@@ -20,8 +20,9 @@ namespace SessioneSE
 {
     public class Sessione : Oggetto, SolidEdgeFramework.Application, ISEApplicationEvents_Event
     {
-        // Command ids of the user's file commands (57604, save as, is the one the code names).
-        public const int ComandoApri = 57601, ComandoChiudi = 57602, ComandoSalva = 57603, ComandoSalvaConNome = 57604, ComandoStampa = 57607;
+        // Command ids of the user's file commands (57604, save as, and 40008, save all, are the ones
+        // the code names).
+        public const int ComandoApri = 57601, ComandoChiudi = 57602, ComandoSalva = 57603, ComandoSalvaConNome = 57604, ComandoStampa = 57607, ComandoSalvaTutti = 40008;
 
         readonly Dictionary<string, DocumentoSE> caricati = new Dictionary<string, DocumentoSE>(StringComparer.OrdinalIgnoreCase);
         internal List<DocumentoSE> Aperti { get; } = new List<DocumentoSE>();
@@ -65,6 +66,8 @@ namespace SessioneSE
         public void StartCommand(SolidEdgeCommandConstants CommandID)
         {
             Comando((int)CommandID, true);
+            // Save all: every open document is saved.
+            if ((int)CommandID == ComandoSalvaTutti) foreach (var doc in Aperti.ToList()) doc.Save();
             Comando((int)CommandID, false);
         }
 
