@@ -113,13 +113,15 @@ namespace SessioneSE
         {
             if (doc == attivo) return;
             if (!Aperti.Contains(doc)) throw new COMException("Documento non aperto: " + doc.FullName, unchecked((int)0x80004005));
+            // The new document is already the active one when the old window is deactivated: the
+            // toolbar's handler reads it there as the file being switched to (its file history).
             var precedente = attivo;
+            attivo = doc;
             if (precedente != null)
             {
                 BeforeWindowDeactivate?.Invoke(Ponte.Guscio(precedente.Finestre[0]));
                 BeforeEnvironmentDeactivate?.Invoke(precedente.Ambiente);
             }
-            attivo = doc;
             AfterEnvironmentActivate?.Invoke(doc.Ambiente);
             AfterWindowActivate?.Invoke(Ponte.Guscio(doc.Finestre[0]));
             AfterActiveDocumentChange?.Invoke(Ponte.Guscio(doc));

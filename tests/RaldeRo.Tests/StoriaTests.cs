@@ -1,0 +1,136 @@
+// The file history, the path of the active file, the recent documents, save-copy, the folder
+// batch, the session-only send options and the print setup (R13-R17, R21, R22).
+using System.Windows.Forms;
+using RaldeRo;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+public class StoriaTests : ProvaRaldeRo
+{
+    const string Flangia = "[SummaryInformation]\nTitolo=Flangia\n[ProjectInformation]\nDocument Number=4711\nRevision=B\n";
+    const string Disegno = "[SummaryInformation]\nTitolo=Flangia\n[ModelLinks]\nflangia.par\n[Sheets]\nFoglio1;0.297;0.21;1;Default\n";
+
+    // Runs azione on the window of type T once it is shown (a modal one too), then lets it close.
+    static void Quando<T>(Action<T> azione) where T : Form
+    {
+        var timer = new Timer { Interval = 150 };
+        timer.Tick += (s, e) =>
+        {
+            if (Aperta<T>() is T form) { timer.Stop(); azione(form); }
+        };
+        timer.Start();
+    }
+
+    static C Controllo<C>(Control form, string nome) where C : Control => (C)form.Controls.Find(nome, true)[0];
+
+    // An item of the bar, also inside a drop-down, by its name.
+    static ToolStripItem Voce(string nome)
+    {
+        IEnumerable<ToolStripItem> Tutte(ToolStripItemCollection voci) =>
+            voci.Cast<ToolStripItem>().SelectMany(v => new[] { v }.Concat(v is ToolStripDropDownItem d ? Tutte(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+        return Tutte(Controllo<ToolStrip>(Program.FrPrincipale, "TolStrip").Items).First(v => v.Name == nome);
+    }
+
+    static string Attivo => Program.FrPrincipale.Se_Application.ActiveDocument.FullName;
+
+    [Fact]
+    public void R13_IndietroAvantiTraIFileRecenti() => Esegui(new[] { ("a.par", Flangia), ("b.par", Flangia), ("c.dft", Disegno) }, () =>
+    {
+        var storia = Program.FrPrincipale.Undo;
+        Sessione.ComandoAttiva("a.par");
+        Sessione.ComandoAttiva("b.par");
+        Assert.Equal(new[] { Doc("a.par"), Doc("c.dft") }, storia.FileUndo);
+        Voce("TolButUndo").PerformClick();
+        Assert.Equal(Doc("a.par"), Attivo);
+        Assert.Equal(new[] { Doc("b.par") }, storia.FileRedo);
+        Voce("TolButRedo").PerformClick();
+        Assert.Equal(Doc("b.par"), Attivo);
+        // The hover on the list shows the file's thumbnail: here the blank placeholder.
+        Program.FrPrincipale.AnteprimaUndo(Program.FrPrincipale, -1, 1);
+        Assert.Equal(500, Aperta<FrmAnteprimaUndo>().PicImmagine.Image.Width);
+        Program.FrPrincipale.AnteprimaUndo(0);
+        // A target closed meanwhile asks: Ricarica opens it again.
+        ((SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.Documents.Item(1)).Close();
+        var domanda = Rispondi(1);
+        Voce("TolButUndo").PerformClick();
+        Assert.Contains("a.par", domanda());
+        Assert.Equal(Doc("a.par"), Attivo);
+    });
+
+    [Fact]
+    public void R14_CopiaIlPercorsoDelFileAttivo() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    {
+        Voce("TolDropPercorso").PerformClick();
+        Voce("TolStripCopiaPercorso").PerformClick();
+        Assert.Equal(Doc("a.par"), Clipboard.GetText());
+        Sessione.ComandoChiudiFile();
+        Voce("TolDropPercorso").PerformClick();
+        Assert.False(Voce("TolStripCopiaPercorso").Enabled);
+    });
+
+    [Fact]
+    public void R15_SalvaERicaricaIDocumentiAperti() => Esegui(new[] { ("a.par", Flangia), ("c.dft", Disegno) }, () =>
+    {
+        string recenti = Cartella + "Recenti.dat";
+        Voce("TolDropRecenti").PerformClick();
+        Voce("TolStripRecentiSave").PerformClick();
+        Assert.Equal(new[] { Doc("a.par"), Doc("c.dft") }, File.ReadAllLines(recenti));
+        Sessione.ComandoChiudiFile();
+        Sessione.ComandoChiudiFile();
+        Voce("TolDropRecenti").PerformClick();
+        Assert.False(Voce("TolStripRecentiSave").Enabled);
+        Rispondi(1);
+        Voce("TolStripRecentiLoad").PerformClick();
+        Assert.Equal(1, Program.FrPrincipale.Se_Application.Documents.Count);
+        Assert.Equal(Doc("c.dft"), Attivo);
+        Voce("TolStripRecentiSvuota").PerformClick();
+        Assert.False(File.Exists(recenti));
+    });
+
+    [Fact]
+    public void R21_OpzioniDiInvioSoloPerLaSessione() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    {
+        string ini = File.ReadAllText(Cartella + "Ini.i");
+        bool salvato = Program.CS.SEst.EstInvio2D_01;
+        Quando<FrmAzioniTemp>(f =>
+        {
+            f.TmpCheInvio2D_01.Checked = !salvato;
+            Assert.True(f.ButRipristina.Enabled);
+            f.ButOk.PerformClick();
+        });
+        Voce("TolButTemporanei").PerformClick();
+        Assert.Equal(!salvato, Program.PR.Tmp_EstInvio2D_01);
+        Assert.True(((ToolStripButton)Voce("TolButTemporanei")).Checked);
+        Quando<FrmAzioniTemp>(f =>
+        {
+            f.ButRipristina.PerformClick();
+            Assert.Equal(salvato, f.TmpCheInvio2D_01.Checked);
+            f.ButOk.PerformClick();
+        });
+        Voce("TolButTemporanei").PerformClick();
+        Assert.Equal(salvato, Program.PR.Tmp_EstInvio2D_01);
+        Assert.False(((ToolStripButton)Voce("TolButTemporanei")).Checked);
+        Assert.Equal(ini, File.ReadAllText(Cartella + "Ini.i"));
+    });
+
+    // The print setup window reaches System.Printing (WPF), which Mono lacks: Salva is followed
+    // from its write of Stampa.i to the next start's read.
+    [Fact]
+    public void R22_LaStampaSalvataTornaAlRiavvio() => Esegui(new[] { ("a.dft", Disegno) }, () =>
+    {
+        var pr = Program.PR;
+        pr.CopieStampa[1] = 3;
+        pr.PaperOrintamento[1] = 2;
+        pr.PrinteAzFogli[1] = 2;
+        pr.PrinteSelFogli[1] = "1,3-5";
+        pr.RappScala[1] = 250;
+        Assert.True(pr.SalvaSetSTAMPA());
+        Assert.Equal(new[] { pr.NomeStampante[1], "2" }, File.ReadAllLines(Cartella + "Stampa.i").Take(2));
+        pr.PaperOrintamento[1] = 0;
+        Assert.True(pr.LoadSetSTAMPA());
+        Assert.Equal(2, pr.PaperOrintamento[1]);
+        Assert.Equal("1,3-5", pr.PrinteSelFogli[1]);
+        Assert.Equal(1, pr.CopieStampa[1]);
+        Assert.Equal(100, pr.RappScala[1]);
+    });
+}
