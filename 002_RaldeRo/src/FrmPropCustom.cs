@@ -345,9 +345,9 @@ namespace RaldeRo
 
             try
             {
-                // IndexProp is read before CreateCustonPropertySet runs, and every case then
-                // writes the name and value at that index.
-                int IndexProp = properties.Count - 1;
+                // IndexProp is read before CreateCustonPropertySet runs: index 0 of Custom is the
+                // set's own entry, so the property it adds takes index Count.
+                int IndexProp = properties.Count;
                 switch (this.ComTipo.SelectedIndex)
                 {
                     case 0: // Testo
