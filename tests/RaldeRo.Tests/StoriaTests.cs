@@ -133,4 +133,24 @@ public class StoriaTests : ProvaRaldeRo
         Assert.Equal(1, pr.CopieStampa[1]);
         Assert.Equal(100, pr.RappScala[1]);
     });
+
+    [Fact]
+    public void R16_SalvaConNomeCopiaLaTavolaCollegata() => Esegui(new[] { ("flangia-B.dft", Disegno), ("flangia.par", Flangia) }, () =>
+    {
+        Quando<FrmSaveCopy>(f =>
+        {
+            Controllo<CheckBox>(f, "CheSalvaNome").Checked = true;
+            Controllo<CheckBox>(f, "CheCercaPercorso").Checked = false;
+            f.TexNomeFile.Text = "flangia2";
+            Controllo<CheckBox>(f, "CheIncludiDraft").Checked = true;
+            f.ButSalva.PerformClick();
+        });
+        Voce("TolButSalvaCopia").PerformClick();
+        Assert.True(File.Exists(Doc("flangia2.par")));
+        Assert.Equal(Doc("flangia2.par"), Attivo);
+        Assert.Contains("flangia2.par", File.ReadAllText(Doc("flangia2-B.dft")));
+        // The folder lists are kept in ListaDir.dat at exit: the folder just used is the recent one.
+        Program.FrPrincipale.Close();
+        Assert.Equal(Path.GetDirectoryName(Doc("flangia2.par")), File.ReadAllLines(Cartella + "ListaDir.dat")[0]);
+    });
 }
