@@ -1004,7 +1004,7 @@ namespace RaldeRo
             stat_TexTestoFiltroA = TexTestoFiltroA.Text;
             stat_TexTestoFiltroB = TexTestoFiltroB.Text;
             stat_ComTipoFile = ComTipoFile.SelectedIndex;
-            stat_ComTipoFile3D = ComTipoFile.SelectedIndex;
+            stat_ComTipoFile3D = ComTipoFile3D.SelectedIndex;
             stat_SottoDir = CheSottoDir.Checked;
             stat_Sovrascrive = CheSovrascrivi.Checked;
             stat_CheFlagDada = CheFlagDada.Checked;

@@ -153,4 +153,39 @@ public class StoriaTests : ProvaRaldeRo
         Program.FrPrincipale.Close();
         Assert.Equal(Path.GetDirectoryName(Doc("flangia2.par")), File.ReadAllLines(Cartella + "ListaDir.dat")[0]);
     });
+
+    [Fact]
+    public void R17_InviaUnaCartellaFiltrata() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    {
+        string lotto = Cartella + "lotto/", invio = Cartella + "invio/";
+        Directory.CreateDirectory(lotto + "sotto");
+        Directory.CreateDirectory(invio);
+        foreach (var nome in new[] { "p100.par", "p150.par", "p200.par", "sotto/p120.par", "p120.psm" }) File.WriteAllText(lotto + nome, Flangia);
+        Program.CS.SEst.PercorsoInvio = invio;
+        Rispondi(0);
+        Quando<FrmSaveFolder>(f =>
+        {
+            f.ComPercorsoFile.Text = lotto;
+            f.ComFiltroFoldeFile.SelectedIndex = 2;
+            f.TexTestoFiltroA.Text = "p100";
+            f.TexTestoFiltroB.Text = "p150";
+            f.ComTipoFile.SelectedIndex = 1;
+            f.ComTipoFile3D.SelectedIndex = 2;
+            Controllo<CheckBox>(f, "CheSottoDir").Checked = true;
+            f.ButAzione.PerformClick();
+            Controllo<Button>(f, "ButChiudi").PerformClick();
+        });
+        Voce("TolButSalvaDirectory").PerformClick();
+        Assert.Equal(new[] { "p100-B.stp", "p120-B.stp", "p150-B.stp" }, Directory.GetFiles(invio).Select(Path.GetFileName).OrderBy(n => n));
+        // The window opens again with the choices of the last run.
+        int tipo3D = -1;
+        Rispondi(0);
+        Quando<FrmSaveFolder>(f =>
+        {
+            tipo3D = f.ComTipoFile3D.SelectedIndex;
+            Controllo<Button>(f, "ButChiudi").PerformClick();
+        });
+        Voce("TolButSalvaDirectory").PerformClick();
+        Assert.Equal(2, tipo3D);
+    });
 }
