@@ -75,7 +75,12 @@ public class ArchivioTests : ProvaRaldeRo
             Assert.Contains("Msg Text 089", testo());
             Assert.False(Directory.Exists(Arc("manca")));
         }
-        finally { Registry.CurrentUser.DeleteSubKeyTree(@"Software\Unigraphics Solutions", false); }
+        finally
+        {
+            // The process ends without Mono's registry being written out: it is written here.
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Unigraphics Solutions", false);
+            Registry.CurrentUser.Flush();
+        }
     }, prepara: () =>
     {
         Imposta(cs =>
