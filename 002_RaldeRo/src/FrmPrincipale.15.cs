@@ -80,7 +80,9 @@ namespace RaldeRo
                 Program.PR.CodForm_PausaPoY = frAvviso.Top  - Program.PR.Screen_Attivo.Y;
             }
 
-            ProcessStartInfo info = new ProcessStartInfo(Program.CS.DirMastePRG +  "imposta.exe");
+            // The program is named as it is built, by a path with the system's separator: Mono
+            // starts a program only so.
+            ProcessStartInfo info = new ProcessStartInfo(Path.Combine(System.Windows.Forms.Application.StartupPath, "Imposta.exe"));
 
             info.Arguments = parametri;
 

@@ -378,7 +378,8 @@ namespace RaldeRo
         }
         private void RichiestaAttivazione()
         {
-            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(Program.CS.DirMastePRG + "CodicePC");
+            // Named in full, by a path with the system's separator: Mono starts a program only so.
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "CodicePC.exe"));
             info.Arguments = "0 " + Program.LinguaCS;
             System.Diagnostics.Process.Start(info);
         }

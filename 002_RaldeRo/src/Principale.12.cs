@@ -270,6 +270,8 @@ namespace RaldeRo
 
         public static string LinguaCS;
 
+        private static FileStream blocco;
+
         [DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
         private static extern IntPtr GetForegroundWindow();
 
@@ -288,6 +290,15 @@ namespace RaldeRo
             // is true only for the first process that creates it, and that process owns the mutex
             // until it is disposed.
             Mutex mutex = new Mutex(true, @"Global\" + Application.ProductName, out createdNew);
+            // Mono sees a named mutex only inside its own process: there a lock on a file in the
+            // program folder tells a second process that the program is already running.
+            try
+            {
+                blocco = new FileStream(Path.Combine(Application.StartupPath, Application.ProductName + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                blocco.Lock(0, 1);
+            }
+            catch (IOException) { createdNew = false; }
+            catch (UnauthorizedAccessException) { }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The path ends with a backslash, so file names can be appended to it directly.

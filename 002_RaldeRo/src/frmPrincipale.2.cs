@@ -231,21 +231,21 @@ namespace RaldeRo
                     Program.NewLine(Program.LI.Msg_Text_040_2a);
                 }
 
-                // LoadTIME results 1 and 2 show a message and close the application. Any other
-                // result lets startup go on.
+                // LoadTIME results 1 and 2 show a message, close the application and end the load
+                // (on Mono a later message window would take the exit). Any other result lets startup go on.
                 switch (Program.CS.LoadTIME(Program.CS.DirMastePRG))
                 {
                     case 1:
                         {
                             MsgSelect.Msg(Program.LI.Msg_Titolo_018, Program.NewLine(Program.LI.Msg_Text_038) + msgTime, 6, 1, Program.LI.Esci); // Scaduto
                             Application.Exit();
-                            break;
+                            return;
                         }
                     case 2:
                         {
                             MsgSelect.Msg(Program.LI.Msg_Titolo_018, Program.NewLine(Program.LI.Msg_Text_039) + msgTime, 6, 1, Program.LI.Esci); //  Manomesso
                             Application.Exit();
-                            break;
+                            return;
                         }
                 }
                 // ===

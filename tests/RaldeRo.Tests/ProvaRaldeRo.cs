@@ -25,6 +25,11 @@ public abstract class ProvaRaldeRo
 
     /// <summary>The stand-in CAD session RaldeRo is linked to.</summary>
     protected static Sessione Sessione;
+    static Applicazione applicazione;
+    static int registrazione;
+
+    /// <summary>The texts of the start's messages, as the harness answered them.</summary>
+    protected static readonly List<string> Messaggi = new List<string>();
 
     [STAThread]
     static int Main(string[] args)
@@ -58,11 +63,7 @@ public abstract class ProvaRaldeRo
         if (tmi) new ControlSaveDL.ControlSave { DirMastePRG = Cartella }.SalvaTIME(DateTime.Now.ToString("yyyyMMdd"));
         prepara?.Invoke();
 
-        var applicazione = new Applicazione();
-        Sessione = (Sessione)applicazione.Oggetto();
-        foreach (var (nome, _) in documenti) if (Path.GetExtension(nome) != ".txt") Sessione.Apri(Doc(nome));
-        CLSIDFromProgID("SolidEdge.Application", out Guid clsid);
-        Marshal.ThrowExceptionForHR(RegisterActiveObject(applicazione, ref clsid, 0, out _));
+        AvviaCAD(documenti.Select(d => d.nome).Where(nome => Path.GetExtension(nome) != ".txt").ToArray());
 
         Exception errore = null;
         bool fatto = false;
@@ -73,6 +74,7 @@ public abstract class ProvaRaldeRo
             // acknowledged with the first button.
             if (Aperta<FrmSelect>() is Form msg)
             {
+                Messaggi.Add(Testo(msg));
                 if (msg.Controls.Find("ButSelect_0", true)[0].Visible) Premi(msg, 0); else msg.Close();
                 return;
             }
@@ -151,12 +153,46 @@ public abstract class ProvaRaldeRo
             if (Aperta<FrmSelect>() is Form msg)
             {
                 timer.Stop();
-                testo = string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text;
+                testo = Testo(msg);
                 Premi(msg, n);
             }
         };
         timer.Start();
         return () => testo;
+    }
+
+    static string Testo(Form msg) => string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text;
+
+    /// <summary>
+    /// Clicks an item of the bar's menu (the tray icon's) with the left button, once the menu has
+    /// opened as the user opens it; an item that the open menu disables is not clicked (false).
+    /// </summary>
+    protected static bool Clic(ToolStripItem voce)
+    {
+        var menu = Program.FrPrincipale.ContextMenuStrip;
+        menu.Show(Program.FrPrincipale, System.Drawing.Point.Empty);
+        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        if (!voce.Enabled) return false;
+        voce.PerformClick();
+        return true;
+    }
+
+    /// <summary>Starts a CAD session with the documents (in doc/) open, the last one active.</summary>
+    protected static void AvviaCAD(params string[] documenti)
+    {
+        // Kept referenced: the running objects hold the session only through its COM shell.
+        applicazione = new Applicazione();
+        Sessione = (Sessione)applicazione.Oggetto();
+        foreach (var nome in documenti) Sessione.Apri(Doc(nome));
+        CLSIDFromProgID("SolidEdge.Application", out Guid clsid);
+        Marshal.ThrowExceptionForHR(RegisterActiveObject(applicazione, ref clsid, 0, out registrazione));
+    }
+
+    /// <summary>The CAD application quits and leaves the running objects, as the CAD does.</summary>
+    protected static void EsciCAD()
+    {
+        Sessione.Esci();
+        RevokeActiveObject(registrazione, IntPtr.Zero);
     }
 
     /// <summary>Lets the message loop run until condizione holds, or fails after ms.</summary>
@@ -173,6 +209,9 @@ public abstract class ProvaRaldeRo
 
     [DllImport("ole32.dll")]
     static extern int CLSIDFromProgID([MarshalAs(UnmanagedType.LPWStr)] string progId, out Guid clsid);
+
+    [DllImport("oleaut32.dll")]
+    static extern int RevokeActiveObject(int cookie, IntPtr riservato);
 
     [DllImport("oleaut32.dll")]
     static extern int RegisterActiveObject([MarshalAs(UnmanagedType.IUnknown)] object oggetto, ref Guid clsid, int flags, out int cookie);
