@@ -72,4 +72,79 @@ public class AvvioTests : ProvaRaldeRo
         Sessione.ComandoAttiva("flangia.dft");
         Assert.Equal(storia + 1, Barra.Undo.FileUndo.Count);
     });
+
+    [Fact]
+    public void Moduli_DalMenuScrivonoIniERicolleganoGliEventi() => Esegui(new[] { ("flangia.par", Flangia), ("flangia.dft", Tavola) }, () =>
+    {
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenTsModInvio_SM")));
+        Assert.True(Letto().SEst.ModeInvio);
+        // In send mode "only saved files" is not offered.
+        Assert.False(Clic(Di<ToolStripMenuItem>("TolMenTsFIleSalvati")));
+
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenDisabilitaSave")));
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenDisabilita3D")));
+        Assert.False(Letto().SEst.Active);
+        Assert.False(Letto().C3D.Active);
+        Sessione.ComandoAttiva("flangia.par");
+        Assert.Empty(Barra.Undo.FileUndo);
+
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenDisabilita3D")));
+        Assert.True(Letto().C3D.Active);
+        Sessione.ComandoAttiva("flangia.dft");
+        Assert.Single(Barra.Undo.FileUndo);
+    });
+
+    [Fact]
+    public void Impostazioni_AvviaImpostaERileggeAllUscitaZero() => Esegui(new[] { ("flangia.par", Flangia) }, () =>
+    {
+        var opzioni = Di<ToolStripButton>("TolButOpzioni");
+        File.Move(Cartella + "Imposta.exe", Cartella + "Imposta.via");
+        var errore = Rispondi(0);
+        opzioni.PerformClick();
+        Assert.Contains(Program.LI.Msg_Text_055, errore());
+        File.Move(Cartella + "Imposta.via", Cartella + "Imposta.exe");
+
+        bool bordo = Program.CS.BarraBordo;
+        var utente = Mano("search --sync --onlyvisible --name ^Bordo$ sleep 1 mousemove --window %1 6 9 click 1",
+                          "search --sync --onlyvisible --name ^Ok$ mousemove --window %1 10 10 click 1");
+        opzioni.PerformClick();
+        Assert.True(utente.Wait(1000));
+        Assert.Equal(!bordo, Program.CS.BarraBordo);
+        Assert.Equal(!bordo, Letto().BarraBordo);
+    });
+
+    [Fact]
+    public void Barra_PulsantiEAmpiezzaSalvatiInBarraAllUscita() => Esegui(new[] { ("flangia.par", Flangia) }, () =>
+    {
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenIbSalvaCopia")));
+        Assert.False(Di<ToolStripButton>("TolButSalvaCopia").Visible);
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenIbFnNome")));
+        // A width past 500 is brought back to 500.
+        var ampiezza = Di<ToolStripTextBox>("TolMeTxFiltriAmpiezza");
+        ampiezza.Text = "750";
+        Barra.GetType().GetMethod("TolMeTxFiltriAmpiezza_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Barra, new object[] { ampiezza, new KeyEventArgs(Keys.Enter) });
+
+        Barra.Close();
+        Program.PR.DatiBarra = default;
+        Assert.True(Program.PR.LoadSetBARRA());
+        Assert.False(Program.PR.DatiBarra.SalvaCopiaFile);
+        Assert.Equal(1, Program.PR.DatiBarra.ModalitàNomeFile);
+        Assert.Equal(500, Program.PR.DatiBarra.AmpiezzaFiltri);
+    });
+
+    /// <summary>The settings as Ini.i holds them.</summary>
+    static ControlSaveDL.ControlSave Letto()
+    {
+        var cs = new ControlSaveDL.ControlSave { DirMastePRG = Cartella };
+        cs.LoadINI(false, false);
+        return cs;
+    }
+
+    /// <summary>The user's hand on another program's window (xdotool), while RaldeRo waits for it.</summary>
+    static Task Mano(params string[] azioni) => Task.Run(() =>
+    {
+        foreach (var azione in azioni)
+            using (var p = Process.Start(new ProcessStartInfo("xdotool", azione) { UseShellExecute = false }))
+                if (!p.WaitForExit(60000)) p.Kill();
+    });
 }

@@ -169,7 +169,7 @@ public abstract class ProvaRaldeRo
     /// </summary>
     protected static bool Clic(ToolStripItem voce)
     {
-        var menu = Program.FrPrincipale.ContextMenuStrip;
+        var menu = (ContextMenuStrip)typeof(FrmPrincipale).GetField("ContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.FrPrincipale);
         menu.Show(Program.FrPrincipale, System.Drawing.Point.Empty);
         typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
         if (!voce.Enabled) return false;
