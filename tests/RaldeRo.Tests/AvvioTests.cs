@@ -70,6 +70,7 @@ public class AvvioTests : ProvaRaldeRo
         Assert.False(Program.CS.SospendiApplicazione);
         Assert.Equal(titolo, Sessione.Caption);
         Sessione.ComandoAttiva("flangia.dft");
+        Sessione.ComandoAttiva("flangia.par");
         Assert.Equal(storia + 1, Barra.Undo.FileUndo.Count);
     });
 
@@ -91,6 +92,7 @@ public class AvvioTests : ProvaRaldeRo
         Assert.True(Clic(Di<ToolStripMenuItem>("TolMenDisabilita3D")));
         Assert.True(Letto().C3D.Active);
         Sessione.ComandoAttiva("flangia.dft");
+        Sessione.ComandoAttiva("flangia.par");
         Assert.Single(Barra.Undo.FileUndo);
     });
 
