@@ -134,6 +134,129 @@ public class AvvioTests : ProvaRaldeRo
         Assert.Equal(500, Program.PR.DatiBarra.AmpiezzaFiltri);
     });
 
+    [Fact]
+    public void Finestre_NascondeSpostaERipristinaLaBarra() => Esegui(new[] { ("flangia.par", Flangia) }, () =>
+    {
+        var mostra = Di<ToolStripMenuItem>("TolMenMostraBarraPrincipale");
+        Assert.True(Clic(mostra));
+        Assert.False(Barra.Visible);
+        Assert.True(Clic(mostra));
+        Assert.True(Barra.Visible);
+
+        // The bar dragged by its edge-free middle, 120 to the left and 40 down.
+        int left = Barra.Left, top = Barra.Top;
+        Cursor.Position = new Point(left + 300, top + 10);
+        Evento("FrmPrincipale_MouseMove");
+        Evento("FrmPrincipale_MouseDown");
+        Cursor.Position = new Point(left + 180, top + 50);
+        Evento("FrmPrincipale_MouseMove");
+        Evento("FrmPrincipale_MouseUp");
+        Assert.Equal(left - 120, Barra.Left);
+        Assert.Equal(top + 40, Barra.Top);
+
+        // Saved at exit, so the menu does not offer it now; the reset asks first.
+        Assert.False(Clic(Di<ToolStripMenuItem>("TolMenSaveImpForm")));
+        var reset = Di<ToolStripMenuItem>("TolMenResetForm");
+        Rispondi(1);
+        Assert.True(Clic(reset));
+        Assert.Equal(left - 120, Barra.Left);
+        Rispondi(0);
+        Assert.True(Clic(reset));
+        Assert.Equal(Program.PR.PrincipaleLeft, Barra.Left);
+
+        int resettato = Barra.Left;
+        Barra.Close();
+        Program.PR.PrincipaleLeft = 0;
+        Assert.True(Program.PR.LoadFormINI());
+        Assert.Equal(resettato, Program.PR.PrincipaleLeft);
+    });
+
+    [Fact]
+    public void Collegamento_VerificatoDalMenuSenzaTimer() => Esegui(new[] { ("flangia.par", Flangia) }, () =>
+    {
+        var verifica = Di<ToolStripMenuItem>("TolMenVerificaCollSE");
+        var esito = Rispondi(0);
+        Assert.True(Clic(verifica));
+        Assert.Contains(Program.LI.Msg_Text_048, esito());
+
+        // The CAD application quits: the check finds no session to link to.
+        EsciCAD();
+        esito = Rispondi(0);
+        Assert.True(Clic(verifica));
+        Assert.Contains(Program.LI.Msg_Text_047, esito());
+        Assert.Null(Barra.Se_Application);
+    }, prepara: () =>
+    {
+        // The link timer switched off in the settings: the link is checked by hand.
+        var cs = Letto();
+        cs.Flag_TimerSE = false;
+        cs.SalvaINI("");
+    });
+
+    [Fact]
+    public void Avviso_IlMenuDelBannerScriveIFlagInIni() => Esegui(new[] { ("flangia.par", Flangia), ("flangia.dft", Tavola) }, () =>
+    {
+        var banner = Di<FrmAvviso>("frAvviso");
+        Assert.True(banner.Visible);
+        var ridotto = Di<ToolStripMenuItem>("TolMenRidotto", banner);
+        bool prima = Program.CS.C3D.CodForm_Ridotto, noRipeti = Program.CS.C3D.CodForm_NoRipeti;
+        // A right click on an item changes nothing.
+        Clic(ridotto, MouseButtons.Right);
+        Assert.Equal(prima, Program.CS.C3D.CodForm_Ridotto);
+        Assert.True(Clic(ridotto));
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenNonRipetere", banner)));
+        var ini = Letto();
+        Assert.Equal(!prima, ini.C3D.CodForm_Ridotto);
+        Assert.Equal(!noRipeti, ini.C3D.CodForm_NoRipeti);
+    });
+
+    [Fact]
+    public void Informazioni_AttivazioneEChiusura() => Esegui(new[] { ("flangia.par", Flangia) }, () =>
+    {
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMItVerCopyright")));
+        var info = Aperta<FrmControlSave>();
+        Assert.True(info.LabInfo.Visible);
+        Assert.False(info.LabVersione.Visible);
+        info.Hide();
+
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMenAttivazione")));
+        int codice = 0;
+        Attendi(() => (codice = Processo(Cartella + "CodicePC.exe 0 " + Program.LinguaCS)) != 0, 10000, "CodicePC");
+        try { Process.GetProcessById(codice).Kill(); } catch (ArgumentException) { }
+
+        var chiudi = Di<ToolStripMenuItem>("TolMenChiudi");
+        Rispondi(1);
+        Assert.True(Clic(chiudi));
+        Assert.True(Barra.Created);
+        File.Delete(Cartella + "Barra.i");
+        Rispondi(0);
+        Assert.True(Clic(chiudi));
+        Assert.False(Barra.Created);
+        Assert.True(File.Exists(Cartella + "Barra.i"));
+    });
+
+    [Fact]
+    public void SeLingua_ImparaINomiDalPrimoDocumentoAperto() => Esegui(new (string, string)[0], () =>
+    {
+        Assert.False(File.Exists(Cartella + "SeLingua.i"));
+        File.WriteAllText(Doc("flangia.par"), Flangia);
+        var imparati = Rispondi(0);
+        Sessione.ComandoApriFile(Doc("flangia.par"));
+        Attendi(() => imparati() != null, 10000, "nomi imparati");
+        Assert.Contains(Program.LI.Msg_Text_101, imparati());
+        var righe = File.ReadAllLines(Cartella + "SeLingua.i");
+        Assert.Equal("Titolo", righe[0]);
+        Assert.Equal("Document Number", righe[9]);
+        Assert.StartsWith("|Titolo|Oggetto|Autore|", righe[14]);
+    });
+
+    /// <summary>A mouse event of the bar, as the bar's handler receives it.</summary>
+    static void Evento(string gestore) => Barra.GetType().GetMethod(gestore, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Barra, new object[] { Barra, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+
+    /// <summary>The id of a running process whose command line ends so (0: none).</summary>
+    static int Processo(string riga) => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(n => n.All(char.IsDigit)).Select(int.Parse)
+        .FirstOrDefault(id => { try { return File.ReadAllText($"/proc/{id}/cmdline").Replace('\0', ' ').Trim().EndsWith(riga); } catch (IOException) { return false; } });
+
     /// <summary>The settings as Ini.i holds them.</summary>
     static ControlSaveDL.ControlSave Letto()
     {

@@ -164,15 +164,21 @@ public abstract class ProvaRaldeRo
     static string Testo(Form msg) => string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text;
 
     /// <summary>
-    /// Clicks an item of the bar's menu (the tray icon's) with the left button, once the menu has
-    /// opened as the user opens it; an item that the open menu disables is not clicked (false).
+    /// Clicks an item of a context menu (the bar's, which is the tray icon's, or a window's) with
+    /// the button, once the menu has opened as the user opens it; an item that the open menu
+    /// disables, or a menu that does not open, is not clicked (false).
     /// </summary>
-    protected static bool Clic(ToolStripItem voce)
+    protected static bool Clic(ToolStripItem voce, MouseButtons tasto = MouseButtons.Left)
     {
-        var menu = (ContextMenuStrip)typeof(FrmPrincipale).GetField("ContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.FrPrincipale);
-        menu.Show(Program.FrPrincipale, System.Drawing.Point.Empty);
-        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-        if (!voce.Enabled) return false;
+        var radice = voce;
+        while (radice.OwnerItem != null) radice = radice.OwnerItem;
+        var menu = (ContextMenuStrip)radice.Owner;
+        // The bar's menu is the tray icon's: a press on the icon prepares it.
+        if (menu == typeof(FrmPrincipale).GetField("ContextMenuStrip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Program.FrPrincipale))
+            typeof(FrmPrincipale).GetMethod("NotifyIcon_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.FrPrincipale, new object[] { null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+        menu.Show(Cursor.Position);
+        typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new MouseEventArgs(tasto, 1, 0, 0, 0) });
+        if (!menu.Visible || !voce.Available || !voce.Enabled) return false;
         voce.PerformClick();
         return true;
     }
