@@ -74,6 +74,18 @@ public class ListaTests : ProvaRaldeRo
         else ((Button)campo).PerformClick();
     }
 
+    /// <summary>Raises a control's event as the user's action does (OnDoubleClick, OnMouseClick...).</summary>
+    static void Evento(Control controllo, string metodo, EventArgs e) =>
+        controllo.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(controllo, new object[] { e });
+
+    /// <summary>Clicks an item of the list's right-click menu with the left button.</summary>
+    static void Menu(FrmMultiSaPr lista, string voce)
+    {
+        var menu = (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("GrigliaMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
+        Evento(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        Clic(lista, voce);
+    }
+
     static string[] Percorsi(FrmMultiSaPr lista) => lista.LisElementi.Items.Cast<ListViewItem>().Select(r => Path.GetFileName(r.SubItems[4].Text)).ToArray();
 
     [Fact]
@@ -155,6 +167,45 @@ public class ListaTests : ProvaRaldeRo
             Clic(lista, "TolButSalvaAp");
             Assert.True(File.Exists(Cartella + "invio/gruppo-A.stp"));
             Assert.Equal(3, Directory.GetFiles(Cartella + "invio").Length);
+        });
+    });
+
+    [Fact]
+    public void R32_ApreAttivaEChiudeDallaLista() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+            var documenti = Program.FrPrincipale.Se_Application.Documents;
+
+            // A double click opens the row's file in the CAD and the row turns to the open colour.
+            Seleziona(lista, "flangia.par");
+            Evento(lista.LisElementi, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(2, documenti.Count);
+            Assert.EndsWith("flangia.par", Program.FrPrincipale.Se_Application.ActiveDocument.FullName);
+            Assert.Equal(lista.ColorFileAperto, lista.LisElementi.Items[2].SubItems[2].BackColor);
+
+            // Open the selected rows, activate one from the menu, close the selection.
+            Seleziona(lista, "sotto.asm", "piastra.psm");
+            Clic(lista, "TolButCaricaSel");
+            Assert.Equal(4, documenti.Count);
+            Seleziona(lista, "gruppo.asm");
+            Menu(lista, "TolMenAttivaFile");
+            Assert.EndsWith("gruppo.asm", Program.FrPrincipale.Se_Application.ActiveDocument.FullName);
+            Seleziona(lista, "sotto.asm", "flangia.par");
+            Clic(lista, "TolButChiudiSel");
+            Assert.Equal(2, documenti.Count);
+            Assert.Equal(lista.ColorBackDefault, lista.LisElementi.Items[2].SubItems[2].BackColor);
+
+            // Refused: a row whose file is gone from disk is shown missing and is not opened.
+            File.Delete(Doc("flangia.par"));
+            Clic(lista, "TolTopButRefreshLista");
+            Seleziona(lista, "flangia.par");
+            Assert.Equal(lista.ColorFileAssente, lista.LisElementi.Items[2].SubItems[4].ForeColor);
+            Evento(lista.LisElementi, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(2, documenti.Count);
         });
     });
 }
