@@ -208,4 +208,53 @@ public class ListaTests : ProvaRaldeRo
             Assert.Equal(2, documenti.Count);
         });
     });
+
+    [Fact]
+    public void R33_PulisceECopiaLaLista() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+
+            // The selected rows as tab-separated text under the column titles, the first column
+            // naming the kind of file (with a drawing), then their paths one a line.
+            Seleziona(lista, "sotto.asm", "flangia.par");
+            Clic(lista, "TolTopButCopia");
+            var righe = Clipboard.GetText().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(3, righe.Length);
+            Assert.StartsWith("[ Asm ] draf\t", righe[1]);
+            Assert.Contains("\tSottogruppo\t", righe[1]);
+            Assert.StartsWith("[ Par ] draf\t", righe[2]);
+            Menu(lista, "TolMenPercorsoSelezione");
+            Assert.Equal(Doc("sotto.asm") + Environment.NewLine + Doc("flangia.par"), Clipboard.GetText());
+
+            // Unloading a row takes it off the list and out of the items kept.
+            Seleziona(lista, "piastra.psm");
+            Menu(lista, "TolMenScaricaRiga");
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "flangia.par" }, Percorsi(lista));
+            Assert.Equal(3, Program.PR.BomItemsGlobal.Length);
+
+            // The properties of one row open in the properties window.
+            string proprieta = null;
+            var attesa = new System.Windows.Forms.Timer { Interval = 200 };
+            attesa.Tick += (s, e) => { if (Program.FrProprieta.Visible) { attesa.Stop(); proprieta = Convert.ToString(Program.FrProprieta.Tag); Program.FrProprieta.Close(); } };
+            attesa.Start();
+            Seleziona(lista, "flangia.par");
+            Menu(lista, "TolMenProprietaFile");
+            Assert.Equal(Doc("flangia.par"), proprieta);
+
+            // Emptying the list asks first: No keeps it, Si empties it.
+            var domanda = Rispondi(1);
+            Clic(lista, "TolTopButCancella");
+            Assert.NotNull(domanda());
+            Assert.Equal(3, lista.LisElementi.Items.Count);
+            domanda = Rispondi(0);
+            Clic(lista, "TolTopButCancella");
+            Assert.NotNull(domanda());
+            Assert.Empty(lista.LisElementi.Items);
+            Assert.Null(Program.PR.BomItemsGlobal);
+        });
+    });
 }
