@@ -1,8 +1,9 @@
 /*
  * Shows a checked list of columns and, on Ok, copies each check state into the shared column table
  * Program.PR.DatiColonne for the current list type. It also raises any visible column narrower
- * than 30 to width 30. Cancel discards the checks. Both buttons hide the form rather than close
- * it, so the same instance can be shown again.
+ * than 30 to width 30. Cancel discards the checks. Both buttons close the dialog, which a modal
+ * dialog only hides, so the same instance can be shown again (under Mono only closing enables the
+ * owner again).
  */
 using System;
 using System.ComponentModel;
@@ -60,12 +61,12 @@ namespace RaldeRo
 					Program.PR.DatiColonne[(primaColonna + Program.PR.listColonneOrd.Values[indiceBase + riga - primaColonna]), tipo].Width = larghezzaMinima;
 				}
 			}
-			base.Hide();
+			base.Close();
 		}
 
 		private void ButAnnulla_Click(object sender, EventArgs e)
 		{
-			base.Hide();
+			base.Close();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -274,13 +274,13 @@ public partial class FrmFiltri : Form
     }
 
     /// <summary>
-    /// Hides the form, then rebuilds both masks and both arrays from scratch and stores all
-    /// options.
+    /// Closes the dialog (a modal one is only hidden; under Mono only closing enables the owner
+    /// again), then rebuilds both masks and both arrays from scratch and stores all options.
     /// </summary>
     private void ButOk_Click(object sender, EventArgs e)
     {
         #region Aggiornamento filtri file ed assembly
-        this.Hide();
+        this.Close();
         // Group items stay checked and are saved even when groups are ignored. This flag alone
         // tells the two cases apart.
         Program.CS.SEst.InvioFiltro_Gr_Attivo = !this.RadIgnoraGruppi.Checked;
@@ -396,7 +396,7 @@ public partial class FrmFiltri : Form
     /// </summary>
     private void ButAnnulla_Click(object sender, EventArgs e)
     {
-        this.Hide();
+        this.Close();
     }
 
 

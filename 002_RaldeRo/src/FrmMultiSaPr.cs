@@ -228,6 +228,9 @@ namespace RaldeRo
             // Both menus share one handler that stores the button of the last click in tastoMouse.
             GrigliaMenu.MouseClick += MouseDownWork;
             TitoliMenu.MouseClick += MouseDownWork;
+            // Under Mono a list shown again (the list or this window hidden during an operation)
+            // loses its column header until the header's layout is redone.
+            LisElementi.VisibleChanged += (s, e) => { if (LisElementi.Visible) { var stile = LisElementi.HeaderStyle; LisElementi.HeaderStyle = ColumnHeaderStyle.None; LisElementi.HeaderStyle = stile; } };
 
             // Counted from FrPrincipale.PropCustomList before it is replaced on the next line, so
             // it marks how many columns copy their settings from the previous array; later columns

@@ -183,14 +183,60 @@ uint32_t GetWindowThreadProcessId(void *hwnd, int32_t *processId)
     return (uint32_t)getpid();
 }
 
-/* A window's children and rectangle are not known here: none is enumerated, and no rectangle. */
-int EnumChildWindows(void *parent, void *callback, void *param) { (void)parent; (void)callback; (void)param; return 1; }
+/* A window here is an X window of Mono's Windows Forms, read through libX11: the children from the
+   top of the stacking order down (each one's own children after it), the rectangle in screen
+   coordinates. */
+typedef unsigned long XWin;
+static void *x_display;
+static int (*x_query)(void *, XWin, XWin *, XWin *, XWin **, unsigned *);
+static int (*x_geometry)(void *, XWin, XWin *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
+static int (*x_translate)(void *, XWin, XWin, int, int, int *, int *, XWin *);
+static int (*x_free)(void *);
+
+static int x_open(void)
+{
+    if (!x_display) {
+        void *lib = dlopen("libX11.so.6", RTLD_NOW);
+        void *(*open_display)(const char *) = lib ? (void *(*)(const char *))dlsym(lib, "XOpenDisplay") : NULL;
+        if (!open_display) return 0;
+        x_query = (int (*)(void *, XWin, XWin *, XWin *, XWin **, unsigned *))dlsym(lib, "XQueryTree");
+        x_geometry = (int (*)(void *, XWin, XWin *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *))dlsym(lib, "XGetGeometry");
+        x_translate = (int (*)(void *, XWin, XWin, int, int, int *, int *, XWin *))dlsym(lib, "XTranslateCoordinates");
+        x_free = (int (*)(void *))dlsym(lib, "XFree");
+        x_display = open_display(NULL);
+    }
+    return x_display != NULL;
+}
+
+/* Returns 0 once the callback has asked to stop. */
+static int x_children(XWin parent, int (*callback)(void *, void *), void *param)
+{
+    XWin root, up, *children = NULL;
+    unsigned n = 0, i;
+    int go = 1;
+    if (!x_query(x_display, parent, &root, &up, &children, &n)) return 1;
+    for (i = n; i > 0 && go; i--)
+        go = callback((void *)children[i - 1], param) && x_children(children[i - 1], callback, param);
+    if (children) x_free(children);
+    return go;
+}
+
+int EnumChildWindows(void *parent, int (*callback)(void *, void *), void *param)
+{
+    if (x_open()) x_children((XWin)parent, callback, param);
+    return 1;
+}
 
 int GetWindowRect(void *hwnd, int32_t *rect)
 {
-    (void)hwnd;
+    XWin root, child;
+    int x, y;
+    unsigned w, h, border, depth;
     memset(rect, 0, 4 * sizeof(int32_t));
-    return 0;
+    if (!x_open() || !x_geometry(x_display, (XWin)hwnd, &root, &x, &y, &w, &h, &border, &depth)
+        || !x_translate(x_display, (XWin)hwnd, root, 0, 0, &x, &y, &child)) return 0;
+    rect[0] = x; rect[1] = y; rect[2] = x + (int32_t)w; rect[3] = y + (int32_t)h;
+    return 1;
 }
 
 void mouse_event(int64_t flags, int64_t dx, int64_t dy, int64_t data, int64_t extra) { (void)flags; (void)dx; (void)dy; (void)data; (void)extra; }

@@ -56,6 +56,7 @@ public class ListaTests : ProvaRaldeRo
             if (!(Aperta<FrmMultiSaPr>() is FrmMultiSaPr lista)) return;
             attesa.Stop();
             try { passi(lista); } catch (Exception x) { errore = x; }
+            Campo<ContextMenuStrip>(lista, "GrigliaMenu").Close();
             if (lista.LisElementi.Items.Count > 0 && Program.PR.TipoLista != 2 || Program.PR.BomItemsGlobalClone != null) Rispondi(1);
             lista.Close();
         };
@@ -255,6 +256,93 @@ public class ListaTests : ProvaRaldeRo
             Assert.NotNull(domanda());
             Assert.Empty(lista.LisElementi.Items);
             Assert.Null(Program.PR.BomItemsGlobal);
+        });
+    });
+
+    /// <summary>Right-clicks the list's column header over column colonna: the menu of that column.</summary>
+    static ContextMenuStrip MenuColonna(FrmMultiSaPr lista, int colonna)
+    {
+        int x = lista.LisElementi.Columns.Cast<ColumnHeader>().Where(c => c.DisplayIndex < lista.LisElementi.Columns[colonna].DisplayIndex).Sum(c => c.Width);
+        Cursor.Position = lista.LisElementi.PointToScreen(new System.Drawing.Point(x + 3, 3));
+        var menu = (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("SwitchViewMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
+        Evento(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+        return (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("GrigliaMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
+    }
+
+    /// <summary>
+    /// Runs passi on the dialog of type T once it is shown (from a timer, as it is modal); the
+    /// returned function throws what passi threw, after the dialog has been closed.
+    /// </summary>
+    static Action AlDialogo<T>(Action<T> passi) where T : Form
+    {
+        Exception errore = null;
+        var attesa = new System.Windows.Forms.Timer { Interval = 200 };
+        attesa.Tick += (s, e) =>
+        {
+            if (!(Aperta<T>() is T dialogo)) return;
+            attesa.Stop();
+            try { passi(dialogo); } catch (Exception x) { errore = x; dialogo.Hide(); }
+        };
+        attesa.Start();
+        return () => { if (errore != null) throw new Exception(typeof(T).Name, errore); };
+    }
+
+    static T Campo<T>(object oggetto, string nome) => (T)oggetto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(oggetto);
+
+    [Fact]
+    public void R34_ColonneOrdinamentoEFiltri() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+
+            // A click on the title column sorts by it, a second click reverses the order.
+            Evento(lista.LisElementi, "OnColumnClick", new ColumnClickEventArgs(5));
+            Assert.Equal(new[] { "flangia.par", "gruppo.asm", "piastra.psm", "sotto.asm" }, Percorsi(lista));
+            Assert.StartsWith("▲ ", lista.LisElementi.Columns[5].Text);
+            Evento(lista.LisElementi, "OnColumnClick", new ColumnClickEventArgs(5));
+            Assert.Equal(new[] { "sotto.asm", "piastra.psm", "gruppo.asm", "flangia.par" }, Percorsi(lista));
+
+            // The header menu hides the author column; the columns window shows it again.
+            var menu = MenuColonna(lista, 7);
+            Assert.True(menu.Visible);
+            Menu(lista, "TolMenNascondiColonna");
+            Assert.Equal(0, lista.LisElementi.Columns[7].Width);
+            MenuColonna(lista, 5);
+            var esito = AlDialogo<FrColonne>(colonne =>
+            {
+                int autore = colonne.ChlListBox.Items.IndexOf(lista.LisElementi.Columns[7].Tag);
+                Assert.False(colonne.ChlListBox.GetItemChecked(autore));
+                colonne.ChlListBox.SetItemChecked(autore, true);
+                Campo<Button>(colonne, "ButOk").PerformClick();
+            });
+            Menu(lista, "TolMenGestisciColonne");
+            esito();
+            Assert.True(lista.LisElementi.Columns[7].Width >= 30);
+
+            // The title column becomes the filter column (marked › after the sort arrow); chosen
+            // again, it is refused.
+            MenuColonna(lista, 5);
+            Menu(lista, "TolMenColonnaFiltroFl");
+            Assert.Equal("▼ ›Titolo", lista.LisElementi.Columns[5].Text);
+            Assert.False(MenuColonna(lista, 5).Items[2].Enabled);
+            menu.Close();
+
+            // Filters typed in the filter window; with the filtered view only matching rows stay.
+            esito = AlDialogo<FrmFiltri>(filtri =>
+            {
+                Campo<TextBox>(filtri, "TexFiltriTemp").Text = "Flangia" + Environment.NewLine + "Piastra";
+                filtri.ButOk.PerformClick();
+            });
+            Clic(lista, "TolTopMeFiltroImposta");
+            esito();
+            Clic(lista, "TolTopMeFiltroAttivaVedi");
+            Assert.Equal(new[] { "piastra.psm", "flangia.par" }, Percorsi(lista));
+            Clic(lista, "TolTopMeFiltroAttiva");
+            Assert.Equal(4, lista.LisElementi.Items.Count);
+            Assert.Equal(lista.ColorForeNoFiltrato, lista.LisElementi.Items[0].SubItems[4].ForeColor);
         });
     });
 }
