@@ -147,7 +147,7 @@ partial class Principale :IDisposable
                 // The first two fields go to the BomItem constructor, and k then walks the
                 // remaining fields in the fixed order below.
                 BomItem bom = new BomItem(righe[k++], righe[k++]);
-                if (!Program.PR.BomItemsGlobal_.ContainsKey(bom.FileName))
+                if (!Program.PR.BomItemsGlobal_.ContainsKey(bom.FullName.ToLower()))
                 {
                     // A type name other than the three listed leaves TipoFileModel at whatever the
                     // constructor set.
@@ -220,8 +220,8 @@ partial class Principale :IDisposable
                         }
                     }
                     Program.PR.BomItemsGlobal_.Add(bom.FullName.ToLower(), bom);
-                    riga = tr.ReadLine();
                 }
+                riga = tr.ReadLine();
                 // The array view is rebuilt after every line, so it always matches the dictionary
                 // as far as parsing got.
                 Program.PR.BomItemsGlobal = Program.PR.BomItemsGlobal_.Values.ToArray();

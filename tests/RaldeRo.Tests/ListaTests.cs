@@ -281,7 +281,7 @@ public class ListaTests : ProvaRaldeRo
         {
             if (!(Aperta<T>() is T dialogo)) return;
             attesa.Stop();
-            try { passi(dialogo); } catch (Exception x) { errore = x; dialogo.Hide(); }
+            try { passi(dialogo); } catch (Exception x) { errore = x; dialogo.Close(); }
         };
         attesa.Start();
         return () => { if (errore != null) throw new Exception(typeof(T).Name, errore); };
@@ -343,6 +343,98 @@ public class ListaTests : ProvaRaldeRo
             Clic(lista, "TolTopMeFiltroAttiva");
             Assert.Equal(4, lista.LisElementi.Items.Count);
             Assert.Equal(lista.ColorForeNoFiltrato, lista.LisElementi.Items[0].SubItems[4].ForeColor);
+        });
+    });
+
+    /// <summary>
+    /// Answers the next message windows in turn, each with its button, typing its text first when
+    /// it has one; returns a function giving the texts of the windows answered so far.
+    /// </summary>
+    static Func<List<string>> Risposte(params (string testo, int bottone)[] risposte)
+    {
+        var testi = new List<string>();
+        var attesa = new System.Windows.Forms.Timer { Interval = 150 };
+        attesa.Tick += (s, e) =>
+        {
+            if (!(Aperta<MsgFormSelect.FrmSelect>() is Form msg) || msg.Tag as string == "risposto") return;
+            var (testo, bottone) = risposte[testi.Count];
+            testi.Add(string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text);
+            if (testi.Count == risposte.Length) attesa.Stop();
+            if (testo != null) msg.Controls.Find("TexInput", true)[0].Text = testo;
+            msg.Tag = "risposto";
+            ((Button)msg.Controls.Find("ButSelect_" + bottone, true)[0]).PerformClick();
+        };
+        attesa.Start();
+        return () => testi;
+    }
+
+    /// <summary>Picks an action in the saved lists window's combo as the user does, then runs it on the lists named.</summary>
+    static void AzioneListe(FrmListe liste, string azione, params string[] nomi)
+    {
+        Evento(liste.ComSelAzione, "OnDropDown", EventArgs.Empty);
+        liste.ComSelAzione.SelectedIndex = liste.ComSelAzione.Items.IndexOf(azione);
+        Evento(liste.ComSelAzione, "OnDropDownClosed", EventArgs.Empty);
+        liste.LisListeFile.ClearSelected();
+        foreach (var nome in nomi) liste.LisListeFile.SelectedItems.Add(nome);
+        Campo<Button>(liste, "ButAzione").PerformClick();
+    }
+
+    [Fact]
+    public void R35_ListeConNome() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            string cartella = Program.CS.DirApplicationDATI + "Liste/";
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+
+            // Refused: a name with a character a file name can't hold; the dialog comes back and
+            // the list is saved under the next name, one item a line after the flag and the
+            // custom property names.
+            var risposte = Risposte(("base/1", 0), (null, 0), ("Base", 0));
+            Clic(lista, "TolTopMeListeSalva");
+            Assert.Equal(3, risposte().Count);
+            Assert.False(Directory.Exists(cartella + "base"));
+            var righe = File.ReadAllLines(cartella + "Base.ls");
+            Assert.Equal(6, righe.Length);
+            Assert.Equal("1", righe[0]);
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "flangia.par", "piastra.psm" }, righe.Skip(2).Select(r => Path.GetFileName(r.Split('•')[0])));
+
+            // The whole structure saved as a second list.
+            Clic(lista, "TolTopMeLivelliTutti");
+            Rispondi(0);
+            Clic(lista, "TolTopButCarica");
+            Risposte(("Tutto", 0));
+            Clic(lista, "TolTopMeListeSalva");
+
+            // Saved lists window: load one, add the other, rename, delete.
+            var esito = AlDialogo<FrmListe>(liste =>
+            {
+                Assert.Equal(new[] { "Base", "Tutto" }, liste.LisListeFile.Items.Cast<string>());
+                Rispondi(0);
+                AzioneListe(liste, RaldeRo.Lingue.Lingua.Carica, "Base");
+            });
+            Clic(lista, "TolTopMeListeAzioni");
+            esito();
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "flangia.par", "piastra.psm" }, Percorsi(lista));
+            esito = AlDialogo<FrmListe>(liste => AzioneListe(liste, RaldeRo.Lingue.Lingua.Aggiunge, "Tutto"));
+            Clic(lista, "TolTopMeListeAzioni");
+            esito();
+            Assert.Equal(6, lista.LisElementi.Items.Count);
+            esito = AlDialogo<FrmListe>(liste =>
+            {
+                AzioneListe(liste, RaldeRo.Lingue.Lingua.Rinomina, "Base");
+                Assert.Equal(new[] { "Base", "Tutto" }, liste.LisListeFile.Items.Cast<string>());
+                Campo<TextBox>(liste, "TexRinomna").Text = "Primo livello";
+                Campo<Button>(liste, "ButAzione").PerformClick();
+                AzioneListe(liste, RaldeRo.Lingue.Lingua.Elimina, "Tutto");
+                Assert.Equal(new[] { "Primo livello" }, liste.LisListeFile.Items.Cast<string>());
+                Campo<Button>(liste, "ButChiudi").PerformClick();
+            });
+            Clic(lista, "TolTopMeListeAzioni");
+            esito();
+            Assert.Equal(new[] { "Primo livello.ls" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
         });
     });
 }
