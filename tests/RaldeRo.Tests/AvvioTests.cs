@@ -106,13 +106,21 @@ public class AvvioTests : ProvaRaldeRo
         Assert.Contains(Program.LI.Msg_Text_055, errore());
         File.Move(Cartella + "Imposta.via", Cartella + "Imposta.exe");
 
-        bool bordo = Program.CS.BarraBordo;
-        var utente = Mano("search --sync --onlyvisible --name ^Bordo$ sleep 1 mousemove --window %1 6 9 click 1",
-                          "search --sync --onlyvisible --name ^Ok$ mousemove --window %1 10 10 click 1");
-        opzioni.PerformClick();
-        Assert.True(utente.Wait(1000));
-        Assert.Equal(!bordo, Program.CS.BarraBordo);
-        Assert.Equal(!bordo, Letto().BarraBordo);
+        // The settings program opens on a screen of its own, where the user's hand finds it alone
+        // (other test programs may show their windows on this one).
+        using var schermo = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1280x1024x24") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+        try
+        {
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + schermo.StandardOutput.ReadLine());
+            bool bordo = Program.CS.BarraBordo;
+            var utente = Mano("search --sync --onlyvisible --name ^Bordo$ sleep 1 mousemove --window %1 6 9 click 1",
+                              "search --sync --onlyvisible --name ^Ok$ mousemove --window %1 10 10 click 1");
+            opzioni.PerformClick();
+            Assert.True(utente.Wait(5000));
+            Assert.Equal(!bordo, Program.CS.BarraBordo);
+            Assert.Equal(!bordo, Letto().BarraBordo);
+        }
+        finally { schermo.Kill(); }
     });
 
     [Fact]
@@ -253,9 +261,9 @@ public class AvvioTests : ProvaRaldeRo
     /// <summary>A mouse event of the bar, as the bar's handler receives it.</summary>
     static void Evento(string gestore) => Barra.GetType().GetMethod(gestore, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Barra, new object[] { Barra, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
 
-    /// <summary>The id of a running process whose command line ends so (0: none).</summary>
+    /// <summary>The id of a running process whose command line holds this (0: none).</summary>
     static int Processo(string riga) => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(n => n.All(char.IsDigit)).Select(int.Parse)
-        .FirstOrDefault(id => { try { return File.ReadAllText($"/proc/{id}/cmdline").Replace('\0', ' ').Trim().EndsWith(riga); } catch (IOException) { return false; } });
+        .FirstOrDefault(id => { try { return File.ReadAllText($"/proc/{id}/cmdline").Replace('\0', ' ').Contains(riga); } catch (IOException) { return false; } });
 
     /// <summary>The settings as Ini.i holds them.</summary>
     static ControlSaveDL.ControlSave Letto()
@@ -265,11 +273,16 @@ public class AvvioTests : ProvaRaldeRo
         return cs;
     }
 
-    /// <summary>The user's hand on another program's window (xdotool), while RaldeRo waits for it.</summary>
+    /// <summary>
+    /// The user's hand on the settings program's window (xdotool), while RaldeRo waits for it; a
+    /// settings program still open after that is ended, so RaldeRo does not wait for ever.
+    /// </summary>
     static Task Mano(params string[] azioni) => Task.Run(() =>
     {
         foreach (var azione in azioni)
             using (var p = Process.Start(new ProcessStartInfo("xdotool", azione) { UseShellExecute = false }))
                 if (!p.WaitForExit(60000)) p.Kill();
+        for (int i = 0; i < 100 && Processo(Cartella + "Imposta.exe ") != 0; i++) Thread.Sleep(200);
+        if (Processo(Cartella + "Imposta.exe ") is int imposta && imposta != 0) Process.GetProcessById(imposta).Kill();
     });
 }

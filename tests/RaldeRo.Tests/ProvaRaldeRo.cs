@@ -130,7 +130,9 @@ public abstract class ProvaRaldeRo
         var errori = processo.StandardError.ReadToEndAsync();
         bool finito = processo.WaitForExit(180000);
         if (!finito) processo.Kill();
-        Assert.True(finito && processo.ExitCode == 0, $"{test}: {(finito ? "exit " + processo.ExitCode : "timeout")}\n{errori.Result}\n{uscita.Result}");
+        // A program the test started and left running may keep the output open: it is not waited for.
+        string Letto(Task<string> flusso) => flusso.Wait(10000) ? flusso.Result : "";
+        Assert.True(finito && processo.ExitCode == 0, $"{test}: {(finito ? "exit " + processo.ExitCode : "timeout")}\n{Letto(errori)}\n{Letto(uscita)}");
         Directory.Delete(cartella, true);
     }
 
