@@ -623,8 +623,9 @@ namespace RaldeRo
         private void TolMItInfo_Click(object sender, EventArgs e)
         {
             // The path is built by plain concatenation, so DirMastePRG must end with a separator
-            // for the language folder to be joined correctly. Explorer then opens the PDF manual.
-            Process.Start("explorer", Program.CS.DirMastePRG + Program.LinguaCS + "\\ControlSave_Ver 05.1.pdf");
+            // for the language folder to be joined correctly. Explorer then opens the PDF manual;
+            // the separators are the platform's, since Mono's argument parsing drops backslashes.
+            Process.Start("explorer", (Program.CS.DirMastePRG + Program.LinguaCS + "\\ControlSave_Ver 05.1.pdf").Replace('\\', Path.DirectorySeparatorChar));
         }
 
         private void TolMenAttivazione_Click(object sender, EventArgs e)

@@ -227,6 +227,16 @@ public class AvvioTests : ProvaRaldeRo
         Assert.False(info.LabVersione.Visible);
         info.Hide();
 
+        // The help manual: the explorer stand-in hands it to the desktop's opener, here a script
+        // that notes what it was given.
+        Directory.CreateDirectory(Cartella + "apri");
+        File.WriteAllText(Cartella + "apri/xdg-open", "#!/bin/sh\necho \"$1\" > \"" + Cartella + "aperto.txt\"\n");
+        Process.Start("chmod", "+x \"" + Cartella + "apri/xdg-open\"").WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", Cartella + "apri:" + Environment.GetEnvironmentVariable("PATH"));
+        Assert.True(Clic(Di<ToolStripMenuItem>("TolMItInfo")));
+        Attendi(() => File.Exists(Cartella + "aperto.txt"), 10000, "manuale");
+        Assert.Equal(Cartella + Program.LinguaCS + "/ControlSave_Ver 05.1.pdf", File.ReadAllText(Cartella + "aperto.txt").Trim());
+
         Assert.True(Clic(Di<ToolStripMenuItem>("TolMenAttivazione")));
         int codice = 0;
         Attendi(() => (codice = Processo(Cartella + "CodicePC.exe 0 " + Program.LinguaCS)) != 0, 10000, "CodicePC");
