@@ -437,4 +437,47 @@ public class ListaTests : ProvaRaldeRo
             Assert.Equal(new[] { "Primo livello.ls" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
         });
     });
+
+    [Fact]
+    public void R36_CercaFileECaricali() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            var esito = AlDialogo<FrmCerca>(cerca =>
+            {
+                // Two filters, names containing either, among the models of the folder typed.
+                cerca.ComPercorsoFile.Text = Cartella + "doc";
+                cerca.TexTestoFile.Text = "fl;pe";
+                cerca.ComTipoFile.SelectedIndex = 1;
+                cerca.ButCerca.PerformClick();
+                Assert.Equal(new[] { "../flangia.par", "../perno.par" }, cerca.LisPercorsoFile.Items.Cast<string>());
+
+                // The details pane shows the selected file's properties and its preview.
+                cerca.LisPercorsoFile.SelectedIndex = 0;
+                var dettagli = Campo<ListBox>(cerca, "lisInfoFile").Items.Cast<string>().ToArray();
+                Assert.Contains(dettagli, r => r.EndsWith("\tFlangia"));
+                Assert.NotNull(Campo<PictureBox>(cerca, "PicAnteprima").Image);
+
+                // Loaded into the list: the file is opened for it and closed again.
+                Clic(cerca, "ToolStripButCarica");
+                Assert.Equal(new[] { "flangia.par" }, Percorsi(lista));
+                Assert.Equal(1, Program.FrPrincipale.Se_Application.Documents.Count);
+                cerca.LisPercorsoFile.ClearSelected();
+                cerca.LisPercorsoFile.SelectedIndex = 1;
+                Clic(cerca, "ToolStripButAggiungi");
+                Assert.Equal(new[] { "flangia.par", "perno.par" }, Percorsi(lista));
+
+                // Refused: a wildcard outside the wildcard mode, cancelled, searches nothing.
+                cerca.TexTestoFile.Text = "fl*";
+                var domanda = Rispondi(0);
+                cerca.ButCerca.PerformClick();
+                Assert.NotNull(domanda());
+                Assert.Empty(cerca.LisPercorsoFile.Items);
+                Clic(cerca, "ToolStripButChiudi");
+            });
+            Clic(lista, "TolTopButCerca");
+            esito();
+        });
+    });
 }
