@@ -480,4 +480,50 @@ public class ListaTests : ProvaRaldeRo
             esito();
         });
     });
+
+    [Fact]
+    public void R37_DisegniDArchivioDaiCodici() => Esegui(Gruppo().Concat(new[]
+    {
+        ("piastra-A.dft.txt", Tavola("Tavola piastra A", "piastra.psm")),
+        ("piastra-B.dft.txt", Tavola("Tavola piastra B", "piastra.psm")),
+    }).ToArray(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            var esito = AlDialogo<FrmDaArchivioSaPr>(archivio =>
+            {
+                // Codes typed with a repeat and one never archived: each drawing named by its
+                // archive pointer opens (piastra at its latest revision, B), adds its model's
+                // structure to the list and closes again; the outcome is written beside each code.
+                var codici = Campo<RichTextBox>(archivio, "RicListaFile");
+                codici.Text = "flangia-A\npiastra-A\nvite-A\nFLANGIA-A";
+                Clic(archivio, "ToolStripButCarica");
+                Assert.Equal(new[] { "flangia-A\t✔", "piastra-A\t✔", "vite-A\t" + Program.LI.File_Non_Trovato }, codici.Text.Split('\n'));
+                Assert.Equal(new[] { "flangia.par", "piastra.psm" }, Percorsi(lista));
+                Assert.Equal(1, Program.FrPrincipale.Se_Application.Documents.Count);
+                Clic(archivio, "ToolStripButChiudi");
+            });
+            Clic(lista, "TolTopButArchivio");
+            esito();
+            Clic(lista, "TolTopButDraft");
+            Assert.Equal(new[] { "flangia-A.dft", "piastra-B.dft" }, Percorsi(lista));
+        });
+    }, prepara: () =>
+    {
+        // The settings: pointer files in a txt folder of the archive, every code archived in one
+        // folder; the pointers as the archive job writes them when the drawings are saved (the
+        // drawing's name, holding its model's path).
+        var cs = new ControlSaveDL.ControlSave { DirMastePRG = Cartella };
+        cs.LoadINI();
+        cs.LoadPercorsi(false);
+        cs.SEst.PercorsoFile3D = true;
+        cs.SEst.PercorsoFile_Dir3D = true;
+        cs.listPercorsi.Add(new List<string> { "*", Cartella + "arc", "" });
+        cs.SalvaINI();
+        cs.SalvaPercorsi(false, cs.listPercorsi);
+        Directory.CreateDirectory(Cartella + "arc/txt");
+        File.WriteAllText(Cartella + "arc/txt/flangia-A.txt", Doc("flangia.par") + Environment.NewLine);
+        File.WriteAllText(Cartella + "arc/txt/piastra-A.txt", Doc("piastra.psm") + Environment.NewLine);
+    });
 }
