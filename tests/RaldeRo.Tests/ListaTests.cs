@@ -132,10 +132,13 @@ public class ListaTests : ProvaRaldeRo
         });
     });
 
+    /// <summary>Selects the rows of the files named, as clicks do: the first one focused.</summary>
     static void Seleziona(FrmMultiSaPr lista, params string[] nomi)
     {
-        foreach (ListViewItem riga in lista.LisElementi.Items) riga.Selected = nomi.Contains(Path.GetFileName(riga.SubItems[4].Text));
-        lista.LisElementi.Items.Cast<ListViewItem>().First(r => r.Selected).Focused = true;
+        var righe = lista.LisElementi.Items.Cast<ListViewItem>().ToList();
+        foreach (var riga in righe) riga.Selected = false;
+        righe.First(r => Path.GetFileName(r.SubItems[4].Text) == nomi[0]).Focused = true;
+        foreach (var riga in righe) riga.Selected = nomi.Contains(Path.GetFileName(riga.SubItems[4].Text));
     }
 
     [Fact]
@@ -525,5 +528,41 @@ public class ListaTests : ProvaRaldeRo
         Directory.CreateDirectory(Cartella + "arc/txt");
         File.WriteAllText(Cartella + "arc/txt/flangia-A.txt", Doc("flangia.par") + Environment.NewLine);
         File.WriteAllText(Cartella + "arc/txt/piastra-A.txt", Doc("piastra.psm") + Environment.NewLine);
+    });
+
+    [Fact]
+    public void R38_AnteprimaDelleMiniature() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        Lista(lista =>
+        {
+            Clic(lista, "TolTopMeLivelliLiv1");
+            Clic(lista, "TolTopButCarica");
+            var riquadro = Campo<PictureBox>(lista, "PicImmagineLok");
+
+            // The preview, docked under the list at the first start, shows the selected row's
+            // thumbnail (a blank picture here: no shell thumbnails).
+            Seleziona(lista, "sotto.asm");
+            Assert.False(Campo<SplitContainer>(lista, "SplContenitore").Panel2Collapsed);
+            Assert.Equal(new System.Drawing.Size(500, 500), riquadro.Image.Size);
+
+            // In its own window when the settings free it; the preview button hides it.
+            Program.CS.SEst.AnteprimaLocked = false;
+            Clic(lista, "TolTopButAnteprima");
+            Clic(lista, "TolTopButAnteprima");
+            Seleziona(lista, "flangia.par");
+            Assert.True(lista.FrAnteprima.Visible);
+            Assert.True(Campo<SplitContainer>(lista, "SplContenitore").Panel2Collapsed);
+            Assert.NotNull(lista.FrAnteprima.PicImmagine.Image);
+            Clic(lista, "TolTopButAnteprima");
+            Assert.False(lista.FrAnteprima.Visible);
+
+            // Refused: a row whose file is gone shows no preview.
+            Clic(lista, "TolTopButAnteprima");
+            File.Delete(Doc("piastra.psm"));
+            Clic(lista, "TolTopButRefreshLista");
+            Seleziona(lista, "piastra.psm");
+            Assert.Null(lista.FrAnteprima.PicImmagine.Image);
+        });
     });
 }
