@@ -455,7 +455,7 @@ namespace RaldeRo
         /// Adds the components of one assembly at level livello, and those of each subassembly one
         /// level further down while livello is below livelloMax. Components left out of the BOM
         /// and pattern copies are skipped, as in FrmProprieta.ProcessAssembly. A component with no
-        /// loaded document is read from its file.
+        /// loaded document, its file missing among them, is read from its file.
         /// </summary>
         private void AddBomItem_Componenti(SolidEdgeAssembly.AssemblyDocument assieme, int livello, int livelloMax, Dictionary<string, BomItem> bomItems, ref bool cicla)
         {
@@ -468,7 +468,8 @@ namespace RaldeRo
                 if (!occorrenza.IncludeInBom || occorrenza.IsPatternItem)
                     continue;
 
-                SolidEdgeFramework.SolidEdgeDocument documento = occorrenza.OccurrenceDocument as SolidEdgeFramework.SolidEdgeDocument;
+                SolidEdgeFramework.SolidEdgeDocument documento = null;
+                try { documento = occorrenza.OccurrenceDocument as SolidEdgeFramework.SolidEdgeDocument; } catch (COMException) { }
                 if (documento != null)
                 {
                     AddBomItem_Modello(livello, documento, bomItems);

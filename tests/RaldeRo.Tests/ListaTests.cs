@@ -132,6 +132,28 @@ public class ListaTests : ProvaRaldeRo
         });
     });
 
+    [Fact]
+    public void R30_ProfonditaEComponenteMancante() => Esegui(Gruppo(), () =>
+    {
+        Chiusi();
+        File.Delete(Doc("perno.par"));
+        Lista(lista =>
+        {
+            // The base level only.
+            Clic(lista, "TolTopMeLivelliNessuno");
+            Clic(lista, "TolTopButCarica");
+            Assert.Equal(new[] { "gruppo.asm" }, Percorsi(lista));
+
+            // Two levels below the base: a component whose file is missing is listed as missing,
+            // and the rest of the structure is loaded.
+            Clic(lista, "TolTopMeLivelliLiv2");
+            Rispondi(0);
+            Clic(lista, "TolTopButCarica");
+            Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "perno.par", "vite.par", "flangia.par", "piastra.psm" }, Percorsi(lista));
+            Assert.Equal(lista.ColorFileAssente, lista.LisElementi.Items[2].SubItems[4].ForeColor);
+        });
+    });
+
     /// <summary>Selects the rows of the files named, as clicks do: the first one focused.</summary>
     static void Seleziona(FrmMultiSaPr lista, params string[] nomi)
     {
