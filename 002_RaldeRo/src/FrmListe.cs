@@ -184,9 +184,13 @@ public class FrmListe : Form
         ComSelAzione.Items.Remove(txAzione);
     }
 
+    /// <summary>
+    /// A selection cleared (Mono clears it while the placeholder is being removed) is left clear,
+    /// so the placeholder is not picked again as it goes.
+    /// </summary>
     private void ComSelAzione_SelectedValueChanged(object sender, EventArgs e)
     {
-        ComSelAzione.Text = txAzione;
+        if (ComSelAzione.SelectedIndex != -1) ComSelAzione.Text = txAzione;
     }
 
     /// <summary>

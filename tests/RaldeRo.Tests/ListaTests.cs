@@ -397,7 +397,7 @@ public class ListaTests : ProvaRaldeRo
     static void AzioneListe(FrmListe liste, string azione, params string[] nomi)
     {
         Evento(liste.ComSelAzione, "OnDropDown", EventArgs.Empty);
-        liste.ComSelAzione.SelectedIndex = liste.ComSelAzione.Items.IndexOf(azione);
+        liste.ComSelAzione.SelectedItem = azione;
         Evento(liste.ComSelAzione, "OnDropDownClosed", EventArgs.Empty);
         liste.LisListeFile.ClearSelected();
         foreach (var nome in nomi) liste.LisListeFile.SelectedItems.Add(nome);
