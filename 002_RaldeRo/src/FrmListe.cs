@@ -83,10 +83,11 @@ public class FrmListe : Form
     private void FrmListe_Load(object sender, EventArgs e)
     {
         // StartPosition is Manual, so these saved bounds apply before PosizionaFormMouse
-        // repositions the window with offsets 250 and -20.
+        // repositions the window with offsets 250 and -20. The width is held to the minimum size,
+        // as Windows holds it (Mono doesn't, and the action button would hide behind the combo).
         Top = Program.PR.Liste_Top;
         Left = Program.PR.Liste_Left;
-        Width = Program.PR.Liste_Width;
+        Width = Math.Max(Program.PR.Liste_Width, MinimumSize.Width);
         Height = Program.PR.Liste_Height;
 
         ComSelAzione.Items.Clear();
