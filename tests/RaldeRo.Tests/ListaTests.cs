@@ -11,7 +11,7 @@ public class ListaTests : ProvaRaldeRo
     // An assembly with a subassembly, parts (one a pattern copy, one left out of the BOM), a sheet
     // metal part and drawings of the assembly, the subassembly and one part, named with the
     // revision as the default settings expect (model name, "-", revision).
-    static (string, string)[] Gruppo(string attivo = "gruppo.asm")
+    static (string, string)[] Gruppo()
     {
         var documenti = new List<(string, string)>
         {
@@ -27,10 +27,8 @@ public class ListaTests : ProvaRaldeRo
             ("sotto-A.dft", Tavola("Tavola sotto", "sotto.asm")),
             ("flangia-A.dft", Tavola("Tavola flangia", "flangia.par")),
         };
-        // The last document is the active one: only the assembly is open.
-        return documenti.Where(d => !d.Item1.EndsWith(".dft") && d.Item1 != attivo).Select(d => (d.Item1 + ".txt", d.Item2))
-            .Concat(documenti.Where(d => d.Item1.EndsWith(".dft")).Select(d => (d.Item1 + ".txt", d.Item2)))
-            .Concat(documenti.Where(d => d.Item1 == attivo)).ToArray();
+        // Only the assembly is open, and active; the others are written as .txt (see Chiusi).
+        return documenti.Skip(1).Select(d => (d.Item1 + ".txt", d.Item2)).Concat(documenti.Take(1)).ToArray();
     }
 
     static string Tavola(string titolo, string modello) =>
@@ -82,8 +80,7 @@ public class ListaTests : ProvaRaldeRo
     /// <summary>Clicks an item of the list's right-click menu with the left button.</summary>
     static void Menu(FrmMultiSaPr lista, string voce)
     {
-        var menu = (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("GrigliaMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
-        Evento(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        Evento(Campo<ContextMenuStrip>(lista, "GrigliaMenu"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         Clic(lista, voce);
     }
 
@@ -289,9 +286,8 @@ public class ListaTests : ProvaRaldeRo
     {
         int x = lista.LisElementi.Columns.Cast<ColumnHeader>().Where(c => c.DisplayIndex < lista.LisElementi.Columns[colonna].DisplayIndex).Sum(c => c.Width);
         Cursor.Position = lista.LisElementi.PointToScreen(new System.Drawing.Point(x + 3, 3));
-        var menu = (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("SwitchViewMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
-        Evento(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
-        return (ContextMenuStrip)typeof(FrmMultiSaPr).GetField("GrigliaMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista);
+        Evento(Campo<ContextMenuStrip>(lista, "SwitchViewMenu"), "OnOpening", new System.ComponentModel.CancelEventArgs());
+        return Campo<ContextMenuStrip>(lista, "GrigliaMenu");
     }
 
     /// <summary>
