@@ -16,7 +16,7 @@ public class AvvioTests : ProvaRaldeRo
     static FrmPrincipale Barra => Program.FrPrincipale;
 
     /// <summary>A control or field of the bar (or of another form) by its name.</summary>
-    static T Di<T>(string nome, object forma = null) => (T)(forma ?? Barra).GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(forma ?? Barra);
+    static T Di<T>(string nome, object forma = null) => Campo<T>(forma ?? Barra, nome);
 
     [Fact]
     public void Avvio_SiCollegaAllaSessioneCAD() => Esegui(new[] { ("flangia.par", "[SummaryInformation]\nTitolo=Flangia\n") }, () =>

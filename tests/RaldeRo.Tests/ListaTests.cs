@@ -45,30 +45,25 @@ public class ListaTests : ProvaRaldeRo
     /// Opens the list window as the bar's list button does and runs passi while it is shown, then
     /// closes it (answering No to the question on a full list, which empties it).
     /// </summary>
-    static void Lista(Action<FrmMultiSaPr> passi)
+    static void Lista(Action<FrmMultiSaPr> passi) => Durante<FrmMultiSaPr>(lista =>
     {
-        Exception errore = null;
-        var attesa = new System.Windows.Forms.Timer { Interval = 200 };
-        attesa.Tick += (s, e) =>
+        try { passi(lista); }
+        finally
         {
-            if (!(Aperta<FrmMultiSaPr>() is FrmMultiSaPr lista)) return;
-            attesa.Stop();
-            try { passi(lista); } catch (Exception x) { errore = x; }
             Campo<ContextMenuStrip>(lista, "GrigliaMenu").Close();
             if (lista.LisElementi.Items.Count > 0 && Program.PR.TipoLista != 2 || Program.PR.BomItemsGlobalClone != null) Rispondi(1);
-            lista.Close();
-        };
-        attesa.Start();
+        }
+    }, () =>
+    {
         // The warning on the first opening with documents open is acknowledged.
         if ((Program.CS.MsgSicurezzaAllert & 1) == 1) Rispondi(0);
         Clic(Program.FrPrincipale, "TolButMultiSave");
-        if (errore != null) throw new Exception("passi della lista", errore);
-    }
+    });
 
     /// <summary>Clicks the tool strip item or button held in the form's field of that name.</summary>
     static void Clic(Form form, string nome)
     {
-        var campo = form.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        var campo = Campo<object>(form, nome);
         if (campo is ToolStripItem voce) { Assert.True(voce.Enabled, nome + " disabilitato"); voce.PerformClick(); }
         else ((Button)campo).PerformClick();
     }
@@ -261,11 +256,8 @@ public class ListaTests : ProvaRaldeRo
 
             // The properties of one row open in the properties window.
             string proprieta = null;
-            var attesa = new System.Windows.Forms.Timer { Interval = 200 };
-            attesa.Tick += (s, e) => { if (Program.FrProprieta.Visible) { attesa.Stop(); proprieta = Convert.ToString(Program.FrProprieta.Tag); Program.FrProprieta.Close(); } };
-            attesa.Start();
             Seleziona(lista, "flangia.par");
-            Menu(lista, "TolMenProprietaFile");
+            Durante<FrmProprieta>(f => proprieta = Convert.ToString(f.Tag), () => Menu(lista, "TolMenProprietaFile"));
             Assert.Equal(Doc("flangia.par"), proprieta);
 
             // Emptying the list asks first: No keeps it, Si empties it.
@@ -290,26 +282,6 @@ public class ListaTests : ProvaRaldeRo
         return Campo<ContextMenuStrip>(lista, "GrigliaMenu");
     }
 
-    /// <summary>
-    /// Runs passi on the dialog of type T once it is shown (from a timer, as it is modal); the
-    /// returned function throws what passi threw, after the dialog has been closed.
-    /// </summary>
-    static Action AlDialogo<T>(Action<T> passi) where T : Form
-    {
-        Exception errore = null;
-        var attesa = new System.Windows.Forms.Timer { Interval = 200 };
-        attesa.Tick += (s, e) =>
-        {
-            if (!(Aperta<T>() is T dialogo)) return;
-            attesa.Stop();
-            try { passi(dialogo); } catch (Exception x) { errore = x; dialogo.Close(); }
-        };
-        attesa.Start();
-        return () => { if (errore != null) throw new Exception(typeof(T).Name, errore); };
-    }
-
-    static T Campo<T>(object oggetto, string nome) => (T)oggetto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(oggetto);
-
     [Fact]
     public void R34_ColonneOrdinamentoEFiltri() => Esegui(Gruppo(), () =>
     {
@@ -332,15 +304,13 @@ public class ListaTests : ProvaRaldeRo
             Menu(lista, "TolMenNascondiColonna");
             Assert.Equal(0, lista.LisElementi.Columns[7].Width);
             MenuColonna(lista, 5);
-            var esito = AlDialogo<FrColonne>(colonne =>
+            Durante<FrColonne>(colonne =>
             {
                 int autore = colonne.ChlListBox.Items.IndexOf(lista.LisElementi.Columns[7].Tag);
                 Assert.False(colonne.ChlListBox.GetItemChecked(autore));
                 colonne.ChlListBox.SetItemChecked(autore, true);
                 Campo<Button>(colonne, "ButOk").PerformClick();
-            });
-            Menu(lista, "TolMenGestisciColonne");
-            esito();
+            }, () => Menu(lista, "TolMenGestisciColonne"));
             Assert.True(lista.LisElementi.Columns[7].Width >= 30);
 
             // The title column becomes the filter column (marked › after the sort arrow); chosen
@@ -352,13 +322,11 @@ public class ListaTests : ProvaRaldeRo
             menu.Close();
 
             // Filters typed in the filter window; with the filtered view only matching rows stay.
-            esito = AlDialogo<FrmFiltri>(filtri =>
+            Durante<FrmFiltri>(filtri =>
             {
                 Campo<TextBox>(filtri, "TexFiltriTemp").Text = "Flangia" + Environment.NewLine + "Piastra";
                 filtri.ButOk.PerformClick();
-            });
-            Clic(lista, "TolTopMeFiltroImposta");
-            esito();
+            }, () => Clic(lista, "TolTopMeFiltroImposta"));
             Clic(lista, "TolTopMeFiltroAttivaVedi");
             Assert.Equal(new[] { "piastra.psm", "flangia.par" }, Percorsi(lista));
             Clic(lista, "TolTopMeFiltroAttiva");
@@ -379,11 +347,11 @@ public class ListaTests : ProvaRaldeRo
         {
             if (!(Aperta<MsgFormSelect.FrmSelect>() is Form msg) || msg.Tag as string == "risposto") return;
             var (testo, bottone) = risposte[testi.Count];
-            testi.Add(string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text);
+            testi.Add(Testo(msg));
             if (testi.Count == risposte.Length) attesa.Stop();
             if (testo != null) msg.Controls.Find("TexInput", true)[0].Text = testo;
             msg.Tag = "risposto";
-            ((Button)msg.Controls.Find("ButSelect_" + bottone, true)[0]).PerformClick();
+            Premi(msg, bottone);
         };
         attesa.Start();
         return () => testi;
@@ -430,20 +398,16 @@ public class ListaTests : ProvaRaldeRo
             Clic(lista, "TolTopMeListeSalva");
 
             // Saved lists window: load one, add the other, rename, delete.
-            var esito = AlDialogo<FrmListe>(liste =>
+            Durante<FrmListe>(liste =>
             {
                 Assert.Equal(new[] { "Base", "Tutto" }, liste.LisListeFile.Items.Cast<string>());
                 Rispondi(0);
                 AzioneListe(liste, RaldeRo.Lingue.Lingua.Carica, "Base");
-            });
-            Clic(lista, "TolTopMeListeAzioni");
-            esito();
+            }, () => Clic(lista, "TolTopMeListeAzioni"));
             Assert.Equal(new[] { "gruppo.asm", "sotto.asm", "flangia.par", "piastra.psm" }, Percorsi(lista));
-            esito = AlDialogo<FrmListe>(liste => AzioneListe(liste, RaldeRo.Lingue.Lingua.Aggiunge, "Tutto"));
-            Clic(lista, "TolTopMeListeAzioni");
-            esito();
+            Durante<FrmListe>(liste => AzioneListe(liste, RaldeRo.Lingue.Lingua.Aggiunge, "Tutto"), () => Clic(lista, "TolTopMeListeAzioni"));
             Assert.Equal(6, lista.LisElementi.Items.Count);
-            esito = AlDialogo<FrmListe>(liste =>
+            Durante<FrmListe>(liste =>
             {
                 AzioneListe(liste, RaldeRo.Lingue.Lingua.Rinomina, "Base");
                 Assert.Equal(new[] { "Base", "Tutto" }, liste.LisListeFile.Items.Cast<string>());
@@ -452,9 +416,7 @@ public class ListaTests : ProvaRaldeRo
                 AzioneListe(liste, RaldeRo.Lingue.Lingua.Elimina, "Tutto");
                 Assert.Equal(new[] { "Primo livello" }, liste.LisListeFile.Items.Cast<string>());
                 Campo<Button>(liste, "ButChiudi").PerformClick();
-            });
-            Clic(lista, "TolTopMeListeAzioni");
-            esito();
+            }, () => Clic(lista, "TolTopMeListeAzioni"));
             Assert.Equal(new[] { "Primo livello.ls" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
         });
     });
@@ -465,7 +427,7 @@ public class ListaTests : ProvaRaldeRo
         Chiusi();
         Lista(lista =>
         {
-            var esito = AlDialogo<FrmCerca>(cerca =>
+            Durante<FrmCerca>(cerca =>
             {
                 // Two filters, names containing either, among the models of the folder typed.
                 cerca.ComPercorsoFile.Text = Cartella + "doc";
@@ -496,9 +458,7 @@ public class ListaTests : ProvaRaldeRo
                 Assert.NotNull(domanda());
                 Assert.Empty(cerca.LisPercorsoFile.Items);
                 Clic(cerca, "ToolStripButChiudi");
-            });
-            Clic(lista, "TolTopButCerca");
-            esito();
+            }, () => Clic(lista, "TolTopButCerca"));
         });
     });
 
@@ -512,7 +472,7 @@ public class ListaTests : ProvaRaldeRo
         Chiusi();
         Lista(lista =>
         {
-            var esito = AlDialogo<FrmDaArchivioSaPr>(archivio =>
+            Durante<FrmDaArchivioSaPr>(archivio =>
             {
                 // Codes typed with a repeat and one never archived: each drawing named by its
                 // archive pointer opens (piastra at its latest revision, B), adds its model's
@@ -524,9 +484,7 @@ public class ListaTests : ProvaRaldeRo
                 Assert.Equal(new[] { "flangia.par", "piastra.psm" }, Percorsi(lista));
                 Assert.Equal(1, Program.FrPrincipale.Se_Application.Documents.Count);
                 Clic(archivio, "ToolStripButChiudi");
-            });
-            Clic(lista, "TolTopButArchivio");
-            esito();
+            }, () => Clic(lista, "TolTopButArchivio"));
             Clic(lista, "TolTopButDraft");
             Assert.Equal(new[] { "flangia-A.dft", "piastra-B.dft" }, Percorsi(lista));
         });

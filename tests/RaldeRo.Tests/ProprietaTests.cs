@@ -23,32 +23,14 @@ public class ProprietaTests : ProvaRaldeRo
             "[Attributes]\nvite.par:1|ControlSaveAtt|StringAttribute=serrare\nperno.par:1|ControlSaveAtt|StringAttribute=temprato\n"),
     }).ToArray();
 
-    static object Campo(object o, string nome) => o.GetType().GetField(nome, Tutti).GetValue(o);
     static void Imposta(object o, string nome, object valore) => o.GetType().GetField(nome, Tutti).SetValue(o, valore);
     static object Chiama(object o, string nome, params object[] argomenti) => o.GetType().GetMethod(nome, Tutti).Invoke(o, argomenti);
     static void Evento(object o, string nome) => Chiama(o, nome, null, EventArgs.Empty);
     static void Premi(object o, string nome)
     {
-        var pulsante = (Button)Campo(o, nome);
+        var pulsante = Campo<Button>(o, nome);
         Assert.True(pulsante.Visible && pulsante.Enabled, nome + " non disponibile");
         pulsante.PerformClick();
-    }
-
-    /// <summary>Runs passi once the modal window T that apri shows is open, then closes it if needed.</summary>
-    static void Durante<T>(Action<T> passi, Action apri) where T : Form
-    {
-        Exception errore = null;
-        var attesa = new System.Windows.Forms.Timer { Interval = 200 };
-        attesa.Tick += (s, e) =>
-        {
-            if (!(Aperta<T>() is T finestra)) return;
-            attesa.Stop();
-            try { passi(finestra); } catch (Exception x) { errore = x; }
-            if (finestra.Visible) finestra.Close();
-        };
-        attesa.Start();
-        apri();
-        if (errore != null) throw new Exception("passi in " + typeof(T).Name, errore);
     }
 
     static dynamic Attivo => Program.FrPrincipale.Se_Application.ActiveDocument;
@@ -68,7 +50,7 @@ public class ProprietaTests : ProvaRaldeRo
         Sessione.ComandoSeleziona("1");
         Evento(barra, "TolButPathFinder_Click");
         Assert.False(barra.FiltroFileAttivo);
-        Assert.Equal(Doc("flangia.par"), Convert.ToString(((ToolStripComboBox)Campo(barra, "TolStrPropFiltro")).Tag));
+        Assert.Equal(Doc("flangia.par"), Convert.ToString(Campo<ToolStripComboBox>(barra, "TolStrPropFiltro").Tag));
 
         Chiama(barra, "FrmPrincipale_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
         Assert.Equal("vite.par:1", Selezionato);
@@ -127,22 +109,22 @@ public class ProprietaTests : ProvaRaldeRo
         {
             var griglia = f.DgvProprieta;
             Assert.Equal("Bianchi", griglia.Rows[2].Cells[1].Value);
-            ((CheckBox)Campo(f, "CheCustom")).Checked = true;
+            Campo<CheckBox>(f, "CheCustom").Checked = true;
             Durante<FrmPropCustom>(c =>
             {
                 // A name already there (in any case) and a number that doesn't read are refused.
-                ((TextBox)Campo(c, "TexNome")).Text = "MATERIALE";
-                ((TextBox)Campo(c, "TexValore")).Text = "x";
+                Campo<TextBox>(c, "TexNome").Text = "MATERIALE";
+                Campo<TextBox>(c, "TexValore").Text = "x";
                 var doppio = Rispondi(0);
                 Premi(c, "ButOk");
                 Assert.Contains(Program.LI.Msg_Titolo_066, doppio());
                 c.ComTipo.SelectedIndex = 1;
-                ((TextBox)Campo(c, "TexNome")).Text = "Spessore";
-                ((TextBox)Campo(c, "TexValore")).Text = "1.2,3";
+                Campo<TextBox>(c, "TexNome").Text = "Spessore";
+                Campo<TextBox>(c, "TexValore").Text = "1.2,3";
                 var numero = Rispondi(0);
                 Premi(c, "ButOk");
                 Assert.Contains(Program.LI.Msg_Titolo_066, numero());
-                ((TextBox)Campo(c, "TexValore")).Text = "2,5";
+                Campo<TextBox>(c, "TexValore").Text = "2,5";
                 Premi(c, "ButOk");
             }, () => Premi(f, "ButNuovo"));
             Assert.Equal("[N] Spessore", griglia.Rows[griglia.Rows.Count - 1].Cells[0].Value);
@@ -174,7 +156,7 @@ public class ProprietaTests : ProvaRaldeRo
         Evento(Program.FrPrincipale, "TolButPathFinder_Click");
         Durante<FrmProprieta>(f =>
         {
-            Assert.Equal(Doc("vite.par"), ((TextBox)Campo(f, "TexPercorso")).Text);
+            Assert.Equal(Doc("vite.par"), Campo<TextBox>(f, "TexPercorso").Text);
             f.DgvProprieta.Rows[1].Cells[1].Value = "Vite TE";
             Premi(f, "ButOk");
         }, () => Evento(Program.FrPrincipale, "TolButProprieta_Click"));
@@ -185,8 +167,8 @@ public class ProprietaTests : ProvaRaldeRo
         Durante<FrmProprieta>(f =>
         {
             var griglia = f.DgvProprieta;
-            Assert.False(((Button)Campo(f, "ButNuovo")).Enabled);
-            ((CheckBox)Campo(f, "CheCustom")).Checked = true;
+            Assert.False(Campo<Button>(f, "ButNuovo").Enabled);
+            Campo<CheckBox>(f, "CheCustom").Checked = true;
             griglia.Rows[2].Cells[1].Value = "Neri";
             griglia.Rows[12].Cells[1].Value = "3";
             Premi(f, "ButOk");
@@ -251,10 +233,10 @@ public class ProprietaTests : ProvaRaldeRo
             Assert.Equal(new[] { "vite.par:1 serrare", "perno.par:1 temprato" }, griglia.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[3].Value));
             // vite's note edited in the list; emptying perno's is refused after the question.
             Chiama(f, "DgvListaAppunti_CellDoubleClick", griglia, new DataGridViewCellEventArgs(3, 0));
-            ((RichTextBox)Campo(f, "RtxEdit")).Text = "serrare a 30 Nm";
+            Campo<RichTextBox>(f, "RtxEdit").Text = "serrare a 30 Nm";
             Evento(f, "ButRicarica_Click");
             Chiama(f, "DgvListaAppunti_CellDoubleClick", griglia, new DataGridViewCellEventArgs(3, 1));
-            ((RichTextBox)Campo(f, "RtxEdit")).Text = " ";
+            Campo<RichTextBox>(f, "RtxEdit").Text = " ";
             var domanda = Rispondi(0);
             Evento(f, "ButRicarica_Click");
             Assert.Contains(Program.LI.Msg_Titolo_111, domanda());

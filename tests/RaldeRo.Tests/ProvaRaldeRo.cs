@@ -163,7 +163,30 @@ public abstract class ProvaRaldeRo
         return () => testo;
     }
 
-    static string Testo(Form msg) => string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text;
+    protected static string Testo(Form msg) => string.Join(" ", msg.Controls.Find("LabTesto", true).Select(c => c.Text)) + " " + msg.Text;
+
+    /// <summary>Runs passi once the modal window T that apri shows is open, then closes it if needed.</summary>
+    protected static void Durante<T>(Action<T> passi, Action apri) where T : Form
+    {
+        Exception errore = null;
+        var attesa = new Timer { Interval = 200 };
+        attesa.Tick += (s, e) =>
+        {
+            if (!(Aperta<T>() is T finestra)) return;
+            attesa.Stop();
+            try { passi(finestra); } catch (Exception x) { errore = x; }
+            if (finestra.Visible) finestra.Close();
+        };
+        attesa.Start();
+        apri();
+        if (errore != null) throw new Exception("passi in " + typeof(T).Name, errore);
+    }
+
+    /// <summary>The object held in the field of that name (of any access).</summary>
+    protected static T Campo<T>(object oggetto, string nome) => (T)oggetto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(oggetto);
+
+    /// <summary>The control of that name among the form's controls, at any depth.</summary>
+    protected static C Controllo<C>(Control form, string nome) where C : Control => (C)form.Controls.Find(nome, true)[0];
 
     /// <summary>
     /// Clicks an item of a context menu (the bar's, which is the tray icon's, or a window's) with

@@ -1,11 +1,9 @@
 // R18: the series dialog, opened from the bar for the active part, makes its variants by columns or
 // by increment, with their drawings relinked, and keeps its grid in the .dse file.
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using RaldeRo;
 using RaldeRo.Lingue;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 public class SerieTests : ProvaRaldeRo
 {
@@ -16,37 +14,24 @@ public class SerieTests : ProvaRaldeRo
             "[Variables]\nLunghezza:dim=0.1\nSpessore=0.005\n"),
     };
 
-    static T C<T>(Form f, string nome) where T : Control => (T)f.Controls.Find(nome, true)[0];
-
     // Opens the dialog with the bar's button (the safety notice answered Ok), runs passi in it once
     // it shows, then closes it.
-    static void Serie(Action<FrmSerie> passi)
+    static void Serie(Action<FrmSerie> passi) => Durante(passi, () =>
     {
-        ExceptionDispatchInfo errore = null;
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            if (!(Aperta<FrmSerie>() is FrmSerie f)) return;
-            timer.Stop();
-            try { passi(f); } catch (Exception x) { errore = ExceptionDispatchInfo.Capture(x); }
-            f.Close();
-        };
-        timer.Start();
         Rispondi(0);
-        ((ToolStrip)Program.FrPrincipale.Controls.Find("TolStrip", true)[0]).Items["TolButSalvaSerie"].PerformClick();
-        errore?.Throw();
-    }
+        Controllo<ToolStrip>(Program.FrPrincipale, "TolStrip").Items["TolButSalvaSerie"].PerformClick();
+    });
 
     // Adds the rows Lunghezza (dimension), Titolo (property), Spessore (variable) and Peso (custom).
     static void Righe(FrmSerie f)
     {
         foreach (var (tipo, nome) in new[] { (0, "Lunghezza"), (2, "Titolo"), (1, "Spessore"), (2, "[N] Peso") })
         {
-            C<ComboBox>(f, "ComTipo").SelectedIndex = tipo;
-            C<CheckBox>(f, "ChePrCustom").Checked = nome.StartsWith("[");
-            var nomi = C<ComboBox>(f, "ComNome");
+            Controllo<ComboBox>(f, "ComTipo").SelectedIndex = tipo;
+            Controllo<CheckBox>(f, "ChePrCustom").Checked = nome.StartsWith("[");
+            var nomi = Controllo<ComboBox>(f, "ComNome");
             nomi.SelectedIndex = nomi.Items.IndexOf(nome);
-            C<Button>(f, "ButNuovaRiga").PerformClick();
+            Controllo<Button>(f, "ButNuovaRiga").PerformClick();
         }
     }
 
@@ -65,14 +50,14 @@ public class SerieTests : ProvaRaldeRo
             foreach (var nome in new[] { "staffa_150", "staffa_200" })
             {
                 f.TexNomeFile.Text = nome;
-                C<Button>(f, "ButNuovaColonna").PerformClick();
+                Controllo<Button>(f, "ButNuovaColonna").PerformClick();
             }
             Celle(f, 3, "150", "@-150", "INT(7.8)", "@*1.5");
             Celle(f, 4, "@@+50", "Staffa lunga", "IF(Lunghezza>100:5:ABS(-6))", "@@+1");
-            C<CheckBox>(f, "CheSalvaDraft").Checked = true;
+            Controllo<CheckBox>(f, "CheSalvaDraft").Checked = true;
             Directory.CreateDirectory(Program.CS.SEst.PercorsoInvio = Cartella + "invio");
-            C<CheckBox>(f, "CheSalvaInvio").Checked = true;
-            C<Button>(f, "ButSalvaSerieFile").PerformClick();
+            Controllo<CheckBox>(f, "CheSalvaInvio").Checked = true;
+            Controllo<Button>(f, "ButSalvaSerieFile").PerformClick();
             f.ButAzione.PerformClick();
         });
 
@@ -98,12 +83,12 @@ public class SerieTests : ProvaRaldeRo
         Serie(f =>
         {
             Righe(f);
-            C<CheckBox>(f, "CheIncremento").Checked = true;
-            C<ComboBox>(f, "ComAggiornaTipi").SelectedIndex = 2;
+            Controllo<CheckBox>(f, "CheIncremento").Checked = true;
+            Controllo<ComboBox>(f, "ComAggiornaTipi").SelectedIndex = 2;
             Celle(f, 2, "120;@@+10;>@@+5", "@ v1;Staffa v2");
             f.TexQuantita.Text = "4";
             f.TexMaschera.Text = "00";
-            C<CheckBox>(f, "CheNumero").Checked = true;
+            Controllo<CheckBox>(f, "CheNumero").Checked = true;
             f.ButAzione.PerformClick();
         });
 
@@ -123,14 +108,14 @@ public class SerieTests : ProvaRaldeRo
         {
             Righe(f);
             f.TexNomeFile.Text = "staffa_x";
-            C<Button>(f, "ButNuovaColonna").PerformClick();
+            Controllo<Button>(f, "ButNuovaColonna").PerformClick();
             Celle(f, 3, "150", "", "@*Pippo");
             var messaggio = Rispondi(0);
             f.ButAzione.PerformClick();
             Assert.Contains("Msg Text 106", messaggio());
             Assert.Equal((3, 2), (f.DgvMatrice.CurrentCell.ColumnIndex, f.DgvMatrice.CurrentCell.RowIndex));
 
-            C<CheckBox>(f, "CheIncremento").Checked = true;
+            Controllo<CheckBox>(f, "CheIncremento").Checked = true;
             Celle(f, 2, "110", "", "", "ABS(-2");
             f.TexQuantita.Text = "2";
             messaggio = Rispondi(0);

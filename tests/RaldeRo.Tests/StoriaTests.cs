@@ -3,25 +3,11 @@
 using System.Windows.Forms;
 using RaldeRo;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 public class StoriaTests : ProvaRaldeRo
 {
     const string Flangia = "[SummaryInformation]\nTitolo=Flangia\n[ProjectInformation]\nDocument Number=4711\nRevision=B\n";
     const string Disegno = "[SummaryInformation]\nTitolo=Flangia\n[ModelLinks]\nflangia.par\n[Sheets]\nFoglio1;0.297;0.21;1;Default\n";
-
-    // Runs azione on the window of type T once it is shown (a modal one too), then lets it close.
-    static void Quando<T>(Action<T> azione) where T : Form
-    {
-        var timer = new Timer { Interval = 150 };
-        timer.Tick += (s, e) =>
-        {
-            if (Aperta<T>() is T form) { timer.Stop(); azione(form); }
-        };
-        timer.Start();
-    }
-
-    static C Controllo<C>(Control form, string nome) where C : Control => (C)form.Controls.Find(nome, true)[0];
 
     // An item of the bar, also inside a drop-down, by its name.
     static ToolStripItem Voce(string nome)
@@ -92,22 +78,20 @@ public class StoriaTests : ProvaRaldeRo
     {
         string ini = File.ReadAllText(Cartella + "Ini.i");
         bool salvato = Program.CS.SEst.EstInvio2D_01;
-        Quando<FrmAzioniTemp>(f =>
+        Durante<FrmAzioniTemp>(f =>
         {
             f.TmpCheInvio2D_01.Checked = !salvato;
             Assert.True(f.ButRipristina.Enabled);
             f.ButOk.PerformClick();
-        });
-        Voce("TolButTemporanei").PerformClick();
+        }, () => Voce("TolButTemporanei").PerformClick());
         Assert.Equal(!salvato, Program.PR.Tmp_EstInvio2D_01);
         Assert.True(((ToolStripButton)Voce("TolButTemporanei")).Checked);
-        Quando<FrmAzioniTemp>(f =>
+        Durante<FrmAzioniTemp>(f =>
         {
             f.ButRipristina.PerformClick();
             Assert.Equal(salvato, f.TmpCheInvio2D_01.Checked);
             f.ButOk.PerformClick();
-        });
-        Voce("TolButTemporanei").PerformClick();
+        }, () => Voce("TolButTemporanei").PerformClick());
         Assert.Equal(salvato, Program.PR.Tmp_EstInvio2D_01);
         Assert.False(((ToolStripButton)Voce("TolButTemporanei")).Checked);
         Assert.Equal(ini, File.ReadAllText(Cartella + "Ini.i"));
@@ -137,15 +121,14 @@ public class StoriaTests : ProvaRaldeRo
     [Fact]
     public void R16_SalvaConNomeCopiaLaTavolaCollegata() => Esegui(new[] { ("flangia-B.dft", Disegno), ("flangia.par", Flangia) }, () =>
     {
-        Quando<FrmSaveCopy>(f =>
+        Durante<FrmSaveCopy>(f =>
         {
             Controllo<CheckBox>(f, "CheSalvaNome").Checked = true;
             Controllo<CheckBox>(f, "CheCercaPercorso").Checked = false;
             f.TexNomeFile.Text = "flangia2";
             Controllo<CheckBox>(f, "CheIncludiDraft").Checked = true;
             f.ButSalva.PerformClick();
-        });
-        Voce("TolButSalvaCopia").PerformClick();
+        }, () => Voce("TolButSalvaCopia").PerformClick());
         Assert.True(File.Exists(Doc("flangia2.par")));
         Assert.Equal(Doc("flangia2.par"), Attivo);
         Assert.Contains("flangia2.par", File.ReadAllText(Doc("flangia2-B.dft")));
@@ -163,7 +146,7 @@ public class StoriaTests : ProvaRaldeRo
         foreach (var nome in new[] { "p100.par", "p150.par", "p200.par", "sotto/p120.par", "p120.psm" }) File.WriteAllText(lotto + nome, Flangia);
         Program.CS.SEst.PercorsoInvio = invio;
         Rispondi(0);
-        Quando<FrmSaveFolder>(f =>
+        Durante<FrmSaveFolder>(f =>
         {
             f.ComPercorsoFile.Text = lotto;
             f.ComFiltroFoldeFile.SelectedIndex = 2;
@@ -174,18 +157,16 @@ public class StoriaTests : ProvaRaldeRo
             Controllo<CheckBox>(f, "CheSottoDir").Checked = true;
             f.ButAzione.PerformClick();
             Controllo<Button>(f, "ButChiudi").PerformClick();
-        });
-        Voce("TolButSalvaDirectory").PerformClick();
+        }, () => Voce("TolButSalvaDirectory").PerformClick());
         Assert.Equal(new[] { "p100-B.stp", "p120-B.stp", "p150-B.stp" }, Directory.GetFiles(invio).Select(Path.GetFileName).OrderBy(n => n));
         // The window opens again with the choices of the last run.
         int tipo3D = -1;
         Rispondi(0);
-        Quando<FrmSaveFolder>(f =>
+        Durante<FrmSaveFolder>(f =>
         {
             tipo3D = f.ComTipoFile3D.SelectedIndex;
             Controllo<Button>(f, "ButChiudi").PerformClick();
-        });
-        Voce("TolButSalvaDirectory").PerformClick();
+        }, () => Voce("TolButSalvaDirectory").PerformClick());
         Assert.Equal(2, tipo3D);
     });
 }
