@@ -1898,7 +1898,6 @@ namespace ControlSaveDL
         /// </summary>
         public void LoadPdfImpostazioni()
         {
-            SEst.PropCustom.Clear();
             string file = DirApplicationDATI + FILE_PDF_SET;
             System.IO.TextReader reader = null;
             try
@@ -1996,7 +1995,6 @@ namespace ControlSaveDL
         /// </summary>
         public void LoadPdfImpostazioni_Globali()
         {
-            SEst.PropCustom.Clear();
             string file = DirPercorsi_Global + FILE_PDF_SET_GLOBALE;
             System.IO.TextReader reader = null;
             try

@@ -181,6 +181,10 @@ public class ImpostaTests : IDisposable
     [Fact]
     public void Custom_AggiungeSenzaDoppioni()
     {
+        // Opening a PDF settings window keeps the names that Custom.i held.
+        File.WriteAllLines(dir + ControlSave.FILE_CUSTOM, new[] { "Colore", "Finitura" });
+        Program.CS.LoadCUSTOM();
+        Esegui(() => new FrmImpostaPdf { Tag = "0" }.ShowDialog(), (typeof(FrmImpostaPdf), p => ((FrmImpostaPdf)p).ButAnnulla.PerformClick()));
         bool doppio = true;
         Esegui(() => new FrmCustom().ShowDialog(), (typeof(FrmCustom), c =>
         {
@@ -192,7 +196,7 @@ public class ImpostaTests : IDisposable
             custom.ButOk.PerformClick();
         }));
         Assert.False(doppio);
-        Assert.Equal(new[] { "Materiale" }, File.ReadAllLines(dir + ControlSave.FILE_CUSTOM));
+        Assert.Equal(new[] { "Colore", "Finitura", "Materiale" }, File.ReadAllLines(dir + ControlSave.FILE_CUSTOM));
     }
 
     [Fact]
