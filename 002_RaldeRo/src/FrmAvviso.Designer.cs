@@ -301,7 +301,7 @@ namespace RaldeRo
             Controls.Add(LabInfo2D);
             Controls.Add(LabTitolo);
             Font = new Font("Microsoft Sans Serif", 8.25F);
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            FormBorderStyle = Program.BordoStrumento;
             MinimizeBox = false;
             Name = "FrmAvviso";
             ShowInTaskbar = false;

@@ -663,9 +663,12 @@ namespace RaldeRo
         {
             // A NotifyIcon shows its ContextMenuStrip on its own only for the right button. Left
             // releases open the menu by invoking the non-public ShowContextMenu method through
-            // reflection.
+            // reflection; Mono's NotifyIcon has none, and there the menu opens at the pointer.
             if (e.Button == MouseButtons.Left)
-                typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(NotifyIcon, null);
+                if (typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic) is MethodInfo mostra)
+                    mostra.Invoke(NotifyIcon, null);
+                else
+                    NotifyIcon.ContextMenuStrip.Show(Cursor.Position);
         }
 
         private void TolMenMdxCopiaPercorso_Click(object sender, EventArgs e)

@@ -452,7 +452,7 @@ namespace RaldeRo
             {
                 // cambio BordoBarra
                 if (Visible)
-                    FormBorderStyle = Program.CS.BarraBordo ? FormBorderStyle.FixedToolWindow : FormBorderStyle.None;
+                    FormBorderStyle = Program.CS.BarraBordo ? Program.BordoStrumento : FormBorderStyle.None;
 
                 // impostazioni = true
                 if (Program.CS.BarraRidotta)

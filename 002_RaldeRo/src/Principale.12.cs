@@ -272,6 +272,18 @@ namespace RaldeRo
 
         private static FileStream blocco;
 
+        /// <summary>
+        /// True under Mono, whose Windows Forms draws a few things unlike Windows.
+        /// </summary>
+        public static readonly bool Mono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// The border of the bar (when it has one) and of the warning banner. Mono draws a caption on
+        /// a tool window even with no text and no control box, where Windows draws none: under Mono
+        /// the single border stands for it.
+        /// </summary>
+        public static readonly FormBorderStyle BordoStrumento = Mono ? FormBorderStyle.FixedSingle : FormBorderStyle.FixedToolWindow;
+
         [DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
         private static extern IntPtr GetForegroundWindow();
 
