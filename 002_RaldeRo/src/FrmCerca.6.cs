@@ -3,8 +3,8 @@
  * turns folder paths into list entries and back. DrawLista builds an entry from a full directory
  * and the search root, either path first ("..\A\B") or name first (the last folder, a USETAB
  * marker, then the relative parent). ReadLista and ScambiaLista read an entry back into path order
- * or switch it between the two layouts. Every path method expects backslash-separated paths under
- * the search root.
+ * or switch it between the two layouts. Every path method expects paths under the search root,
+ * separated by the platform's separator.
  */
 using System;
 using System.Collections.Generic;
@@ -71,8 +71,8 @@ namespace RaldeRo
                 return $"..{dir.Substring(startDir.Length)}";
 
             string percorso;
-            // With no backslash, LastIndexOf returns -1 and col becomes the whole of dir.
-            string col = dir.Substring(dir.LastIndexOf("\\") + 1);
+            // With no separator, LastIndexOf returns -1 and col becomes the whole of dir.
+            string col = dir.Substring(dir.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             // For C:\Root\A\B the value is 11 - 7 - 1 - 1 = 2, so the middle part \A\ is kept. For
             // C:\Root\A it is 0, and the entry is just the name followed by the marker.
             if (dir.Length - startDir.Length - col.Length - 1 > 0)
@@ -102,7 +102,7 @@ namespace RaldeRo
             }
             else
             {
-                dir = $"\\{lista.Substring(0, lista.LastIndexOf(USETAB))}";
+                dir = $"{Path.DirectorySeparatorChar}{lista.Substring(0, lista.LastIndexOf(USETAB))}";
                 col = "";
             }
 
@@ -116,10 +116,10 @@ namespace RaldeRo
 
             if (!nomeSx)
             {
-                int pos = lista.LastIndexOf("\\");
+                int pos = lista.LastIndexOf(Path.DirectorySeparatorChar);
                 string col = lista.Substring(pos + 1);
                 string dir = lista.Substring(0, pos + 1);
-                // A position of 2 means the last backslash comes straight after the leading dots,
+                // A position of 2 means the last separator comes straight after the leading dots,
                 // as in ..\A, so there is no parent path to keep.
                 if (pos == 2)
                     return col + USETAB;
@@ -130,7 +130,7 @@ namespace RaldeRo
             string dir2 = lista.Substring(0, pos2);
             string col2 = lista.Substring(pos2 + 3);
             if (col2 == "")
-                return $"..\\{col2}{dir2}";
+                return $"..{Path.DirectorySeparatorChar}{col2}{dir2}";
             return $"{col2}{dir2}";
 
         }

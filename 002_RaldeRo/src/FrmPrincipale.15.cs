@@ -96,6 +96,10 @@ namespace RaldeRo
                 ContextMenuStrip.Enabled = false;
 
                 Process p = Process.Start(info);
+                // The clicked control keeps the mouse until its click ends, and under Mono that
+                // grabs the pointer of the whole display: the grab is let go, so that the settings
+                // program takes clicks.
+                if (Program.Mono) { Capture = true; Capture = false; }
                 // Blocks the UI thread until the settings program closes; only exit code 0 counts
                 // as confirmed settings.
                 p.WaitForExit();

@@ -436,6 +436,15 @@ public class ListaTests : ProvaRaldeRo
                 cerca.ButCerca.PerformClick();
                 Assert.Equal(new[] { "../flangia.par", "../perno.par" }, cerca.LisPercorsoFile.Items.Cast<string>());
 
+                // Name first: the name apart from its folder, read back below for the details and
+                // the load; and path first again.
+                var nomeDir = Campo<CheckBox>(cerca, "CheNomeDir");
+                nomeDir.Checked = true;
+                nomeDir.Checked = false;
+                Assert.Equal(new[] { "../flangia.par", "../perno.par" }, cerca.LisPercorsoFile.Items.Cast<string>());
+                nomeDir.Checked = true;
+                Assert.Equal(new[] { "flangia.par \t│", "perno.par \t│" }, cerca.LisPercorsoFile.Items.Cast<string>());
+
                 // The details pane shows the selected file's properties and its preview.
                 cerca.LisPercorsoFile.SelectedIndex = 0;
                 var dettagli = Campo<ListBox>(cerca, "lisInfoFile").Items.Cast<string>().ToArray();
