@@ -462,6 +462,8 @@ namespace RaldeRo
 			// The callback stops at the first child window and takes its screen rectangle as the
 			// header area.
 			NativeMethods.EnumChildWindows(LisElementi.Handle, EnumWindowCallBack, IntPtr.Zero);
+			// This menu has no items and stays closed; Windows starts its Opening cancelled, Mono does not.
+			e.Cancel = SwitchViewMenu.Items.Count == 0;
 			if (_headerRect.Contains(Control.MousePosition))
 			{
 				// Walks the headers in display order, adding up widths until the total passes the

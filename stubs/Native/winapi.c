@@ -183,11 +183,27 @@ uint32_t GetWindowThreadProcessId(void *hwnd, int32_t *processId)
     return (uint32_t)getpid();
 }
 
-/* A window here is an X window of Mono's Windows Forms, read through libX11: the children from the
-   top of the stacking order down (each one's own children after it), the rectangle in screen
-   coordinates. */
+/* A window here is an X window of Mono's Windows Forms, read through libX11: the children that are
+   shown, from the top of the stacking order down (each one's own children after it), the rectangle
+   in screen coordinates. A hidden control (a list's unused scroll bar) is an unmapped X window, where
+   Windows has no window at all. */
 typedef unsigned long XWin;
+/* libX11's XWindowAttributes, in its own order; map_state is the one read. */
+typedef struct {
+    int x, y, width, height, border_width, depth;
+    void *visual;
+    XWin root;
+    int c_class, bit_gravity, win_gravity, backing_store;
+    unsigned long backing_planes, backing_pixel;
+    int save_under;
+    XWin colormap;
+    int map_installed, map_state;
+    long all_event_masks, your_event_mask, do_not_propagate_mask;
+    int override_redirect;
+    void *screen;
+} XAttributi;
 static void *x_display;
+static int (*x_attributes)(void *, XWin, XAttributi *);
 static int (*x_query)(void *, XWin, XWin *, XWin *, XWin **, unsigned *);
 static int (*x_geometry)(void *, XWin, XWin *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *);
 static int (*x_translate)(void *, XWin, XWin, int, int, int *, int *, XWin *);
@@ -203,6 +219,7 @@ static int x_open(void)
         x_geometry = (int (*)(void *, XWin, XWin *, int *, int *, unsigned *, unsigned *, unsigned *, unsigned *))dlsym(lib, "XGetGeometry");
         x_translate = (int (*)(void *, XWin, XWin, int, int, int *, int *, XWin *))dlsym(lib, "XTranslateCoordinates");
         x_free = (int (*)(void *))dlsym(lib, "XFree");
+        x_attributes = (int (*)(void *, XWin, XAttributi *))dlsym(lib, "XGetWindowAttributes");
         x_display = open_display(NULL);
     }
     return x_display != NULL;
@@ -214,9 +231,11 @@ static int x_children(XWin parent, int (*callback)(void *, void *), void *param)
     XWin root, up, *children = NULL;
     unsigned n = 0, i;
     int go = 1;
+    XAttributi attributi;
     if (!x_query(x_display, parent, &root, &up, &children, &n)) return 1;
     for (i = n; i > 0 && go; i--)
-        go = callback((void *)children[i - 1], param) && x_children(children[i - 1], callback, param);
+        if (x_attributes(x_display, children[i - 1], &attributi) && attributi.map_state != 0 /* IsUnmapped */)
+            go = callback((void *)children[i - 1], param) && x_children(children[i - 1], callback, param);
     if (children) x_free(children);
     return go;
 }
