@@ -21,8 +21,8 @@ namespace SessioneSE
     public class Sessione : Oggetto, SolidEdgeFramework.Application, ISEApplicationEvents_Event
     {
         // Command ids of the user's file commands (57604, save as, and 40008, save all, are the ones
-        // the code names).
-        public const int ComandoApri = 57601, ComandoChiudi = 57602, ComandoSalva = 57603, ComandoSalvaConNome = 57604, ComandoStampa = 57607, ComandoSalvaTutti = 40008;
+        // the code names) and of the switch to another document's window.
+        public const int ComandoApri = 57601, ComandoChiudi = 57602, ComandoSalva = 57603, ComandoSalvaConNome = 57604, ComandoStampa = 57607, ComandoSalvaTutti = 40008, ComandoFinestra = 65280;
 
         readonly Dictionary<string, DocumentoSE> caricati = new Dictionary<string, DocumentoSE>(StringComparer.OrdinalIgnoreCase);
         internal List<DocumentoSE> Aperti { get; } = new List<DocumentoSE>();
@@ -175,7 +175,12 @@ namespace SessioneSE
         public void ComandoAttiva(string nome)
         {
             var percorso = Percorso(nome);
-            Attiva(Aperti.First(d => string.Equals(d.FullName, percorso, StringComparison.OrdinalIgnoreCase) || string.Equals(d.Name, nome, StringComparison.OrdinalIgnoreCase)));
+            var doc = Aperti.First(d => string.Equals(d.FullName, percorso, StringComparison.OrdinalIgnoreCase) || string.Equals(d.Name, nome, StringComparison.OrdinalIgnoreCase));
+            // The window comes to the front first; the command then runs in it, as the CAD's
+            // commands run in the active window.
+            Attiva(doc);
+            Comando(ComandoFinestra, true);
+            Comando(ComandoFinestra, false);
         }
 
         // Selects the n-th component of the active assembly, or the feature or component so named.
