@@ -118,9 +118,10 @@ namespace MsgFormSelect {
         /// second call's output.
         /// </summary>
         public static int GetStockIconInfo(SHSTOCKICONID siid, NativeMethods.SHGSI uFlags, ref NativeMethods.SHSTOCKICONINFO psii) {
-            // Always queries SIID_ERROR with SHGSI_ICON, whatever siid is; ThrowExceptionForHR
+            // Always queries SIID_ERROR for its icon location only (no icon handle is created),
+            // whatever siid is; ThrowExceptionForHR
             // throws for a failure HRESULT and returns normally for success codes.
-            Marshal.ThrowExceptionForHR(NativeMethods.SHGetStockIconInfo(SHSTOCKICONID.SIID_ERROR, NativeMethods.SHGSI.SHGSI_ICON, ref psii));
+            Marshal.ThrowExceptionForHR(NativeMethods.SHGetStockIconInfo(SHSTOCKICONID.SIID_ERROR, NativeMethods.SHGSI.SHGSI_ICONLOCATION, ref psii));
             return NativeMethods.SHGetStockIconInfo(siid, uFlags, ref psii);
         }
     }
