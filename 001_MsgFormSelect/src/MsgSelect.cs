@@ -284,6 +284,9 @@ namespace MsgFormSelect
     private const int MB_ICONEXCLAMATION = 0x30;
     private const int MB_ICONINFORMATION = 0x40;
     #endregion
+
+    [System.Runtime.InteropServices.DllImport("user32.dll")]
+    private static extern bool DestroyIcon(IntPtr hIcon);
     #endregion
 
     #region Constructor
@@ -753,11 +756,12 @@ namespace MsgFormSelect
         case 6:
           // A string is loaded as an image file path; otherwise the object is cast to Image.
           if (Utente.Image is string)
-            frMsgSel.PicIcon.Image = System.Drawing.Image.FromFile((string)Utente.Image);
+            using (System.Drawing.Image imgFile = System.Drawing.Image.FromFile((string)Utente.Image)) frMsgSel.PicIcon.Image = new System.Drawing.Bitmap(imgFile);
           else
             frMsgSel.PicIcon.Image = (System.Drawing.Image)Utente.Image;
           break;
       }
+      if (stockIcon.hIcon != IntPtr.Zero) DestroyIcon(stockIcon.hIcon);
       int imgAltezza, imgLarghezza, imgDiffAltezza, imgDiffLarghezza;
       // The limits are compared against the PicIcon control's current size. For example, a 64×48
       // control with MaxImmagine.H 32 and W 0 gives differences of -32 and 0, so the image is
@@ -796,7 +800,7 @@ namespace MsgFormSelect
       // pixels below it. The number starts at the third character after "[", so "Saved[T 6]Done"
       // gives heading "Saved", a 6-pixel gap and body "Done". A marker at index 0 is ignored, and
       // a non-numeric gap adds nothing.
-      if (iLong > 0 && txTesto.IndexOf("]", iLong + 3) > 0)
+      if (iLong > 0 && iLong + 3 <= txTesto.Length && txTesto.IndexOf("]", iLong + 3) > 0)
       {
         txTit = txTesto.Substring(0, iLong);
         // Builds the heading font from the IntestaTx bold and italic flags at size Altezza in
@@ -1859,6 +1863,7 @@ namespace MsgFormSelect
         FormIn = "";
         frMsgSel.Hide();
         frMsgSel.TexInput.Text = "";
+        if (imgIcon == 6 && Utente.Image is string && frMsgSel.PicIcon.Image != null) frMsgSel.PicIcon.Image.Dispose();
         frMsgSel.PicIcon.Image = null;
         frMsgSel.Dispose();
         // Restores the owner's TopMost only when formTop was true; otherwise the owner keeps
@@ -1879,6 +1884,7 @@ namespace MsgFormSelect
         FormIn = "";
         frMsgSel.Hide();
         frMsgSel.TexInput.Text = "";
+        if (imgIcon == 6 && Utente.Image is string && frMsgSel.PicIcon.Image != null) frMsgSel.PicIcon.Image.Dispose();
         frMsgSel.PicIcon.Image = null;//Se tolto dà problemi in immagini azzerate
         frMsgSel.Dispose();
         if (MsgSelect.Form_Master != null & MsgSelect.FormMantieneTop) MsgSelect.Form_Master.TopMost = MsgSelect.Form_MasterTop;

@@ -169,6 +169,9 @@ HRESULT SHGetDesktopFolder(void **folder)
 
 int MessageBeep(int type) { (void)type; return 1; }
 
+/* An icon handle here is a libgdiplus image that Mono's Icon.FromHandle wraps: it is left to that. */
+int DestroyIcon(void *icon) { (void)icon; return 1; }
+
 /* No key is down. */
 int16_t GetAsyncKeyState(int key) { (void)key; return 0; }
 int16_t GetKeyState(int key) { (void)key; return 0; }

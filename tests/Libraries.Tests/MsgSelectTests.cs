@@ -7,7 +7,7 @@ using Xunit;
 public class MsgSelectTests
 {
     // Runs Msg while a timer acts on the open window as the user would, and notes whether it was shown.
-    static short Rispondi(Action<Form> azione, byte icona, out bool visto)
+    static short Rispondi(Action<Form> azione, byte icona, out bool visto, string testo = "Testo del messaggio")
     {
         bool v = false;
         var timer = new Timer { Interval = 300 };
@@ -23,7 +23,7 @@ public class MsgSelectTests
                 }
         };
         timer.Start();
-        short r = MsgSelect.Msg("Titolo", "Testo del messaggio", icona, 0, "Si", "No", "Annulla");
+        short r = MsgSelect.Msg("Titolo", testo, icona, 0, "Si", "No", "Annulla");
         timer.Dispose();
         visto = v;
         return r;
@@ -33,6 +33,10 @@ public class MsgSelectTests
     public void Msg_RestituisceIlPulsantePremuto()
     {
         short r = Rispondi(f => ((Button)f.Controls.Find("ButSelect_1", true)[0]).PerformClick(), 3, out bool visto);
+        Assert.True(visto);
+        Assert.Equal(1, r);
+        // A text that ends right after the heading marker is shown all the same.
+        r = Rispondi(f => ((Button)f.Controls.Find("ButSelect_1", true)[0]).PerformClick(), 3, out visto, "Avviso[T");
         Assert.True(visto);
         Assert.Equal(1, r);
     }
