@@ -40,7 +40,7 @@ namespace RaldeRo {
         //---------------------------------------------------------------------------------
         private void ChiudiApertiFileLista() {
             // Close_DelegateSE stays false while this method closes documents. It is set back to
-            // true only at the end, after the finally block has restored the application state.
+            // true in the finally block, together with the application state.
             Program.PR.Close_DelegateSE = false;
             // Collects the indices of rows whose documents were closed, so those rows can be
             // removed from a type 2 list at the end.
@@ -149,6 +149,9 @@ namespace RaldeRo {
                     Program.FrPrincipale.Se_Application.DisplayAlerts = true;
                 }
                 Program.FrPrincipale.RipristinaEventiApplicazione();
+                Program.PR.Close_DelegateSE = true;
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
+                System.Windows.Forms.Application.UseWaitCursor = false;
             }
 
             //-------------------------------------------------
@@ -368,7 +371,7 @@ namespace RaldeRo {
             // Unlike the close methods, this calls SetApplicazione(true). When it fails, nothing
             // is reset and no selection changes.
             if (Program.FrPrincipale.SetApplicazione(true)) {
-                var Selidx0 = LisElementi.SelectedIndices;
+                var Selidx0 = LisElementi.SelectedIndices.Cast<int>().ToList();
 
                 for (int i = 0; i < Selidx0.Count; i++) {
                     // Rows whose column 4 text uses ColorFileAssente are never reset.
@@ -917,9 +920,9 @@ namespace RaldeRo {
                         jib.AmbitoAzioni[(int)BomItem.Ambito.File3D] = BomItem.Stato.Aperto;
                     }
                 }
-                // Every paired item is copied into nw, changed or not, keyed by its FullName as it
-                // stands rather than lower-cased.
-                nw.Add(jib.FullName, jib);
+                // Every paired item is copied into nw, changed or not, keyed by its lower-cased
+                // FullName.
+                nw.Add(jib.FullName.ToLower(), jib);
             }
 
             // When no document was renamed, the existing collections are kept unchanged.

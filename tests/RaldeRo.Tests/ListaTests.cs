@@ -248,6 +248,15 @@ public class ListaTests : ProvaRaldeRo
             Menu(lista, "TolMenPercorsoSelezione");
             Assert.Equal(Doc("sotto.asm") + Environment.NewLine + Doc("flangia.par"), Clipboard.GetText());
 
+            // Tidying the selection: three saved rows all lose their saved colour.
+            int Salvate() => lista.LisElementi.Items.Cast<ListViewItem>().Count(r => r.SubItems[4].BackColor == lista.ColorFileSalvato);
+            Directory.CreateDirectory(Program.CS.SEst.PercorsoInvio = Cartella + "invio");
+            Seleziona(lista, "sotto.asm", "flangia.par", "piastra.psm");
+            Clic(lista, "TolButSalvaSel");
+            Assert.Equal(3, Salvate());
+            Menu(lista, "TolMenPulisceSelezione");
+            Assert.Equal(0, Salvate());
+
             // Unloading a row takes it off the list and out of the items kept.
             Seleziona(lista, "piastra.psm");
             Menu(lista, "TolMenScaricaRiga");
