@@ -358,7 +358,8 @@ namespace RaldeRo
 
                                     // newSuppres true skips numbers already in index, such as ones
                                     // reported as originally suppressed.
-                                    OutputResult(true, j, ref obj3DRel, testoScrittore);
+                                    short iAsmNumber = AssemblyRelationIndex(obj3DRel, j);
+                                    OutputResult(true, iAsmNumber, ref obj3DRel, testoScrittore);
                                 }
                             }
 
@@ -469,6 +470,22 @@ namespace RaldeRo
         }
 
         /// <summary>
+        /// Returns the position of the relation in the assembly's Relations3d collection, or
+        /// iLocal when it is not found there.
+        /// </summary>
+        private short AssemblyRelationIndex(object objRel, short iLocal)
+        {
+            dynamic objAllRelations = objSEDoc.Relations3d;
+            short iCount = Convert.ToInt16(objAllRelations.Count);
+            for (short k = 1; k <= iCount; k++)
+            {
+                object objItem = objAllRelations.Item(k);
+                if (ReferenceEquals(objItem, objRel)) { return k; }
+            }
+            return iLocal;
+        }
+
+        /// <summary>
         /// Reports one relation as "index - occurrence1 / occurrence2 - type". The number i is the
         /// key in index: with newSuppres true a number already present ends the call before
         /// anything is written. Always returns false.
@@ -512,6 +529,10 @@ namespace RaldeRo
                         if (obj3DRel.FixedParallelOffset == true)
                         {
                             rType = Program.LI.Rel_Parallelo;
+                        }
+                        else
+                        {
+                            rType = Program.LI.Rel_Assiale;
                         }
                     } 
                     catch { rType = Program.LI.Rel_Assiale; }
