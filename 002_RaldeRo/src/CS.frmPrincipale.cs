@@ -57,7 +57,7 @@ namespace RaldeRo
         /// above, and with MOVE set dx and dy give the motion.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "mouse_event", CharSet = CharSet.Auto)]
-        private static extern void mouse_event(long dwFlags, long dx, long dy, long cButtons, long dwExtraInfo);
+        private static extern void mouse_event(uint dwFlags, int dx, int dy, uint cButtons, nuint dwExtraInfo);
 
         // identifica processo principale
         [DllImport("user32.dll", ExactSpelling = true, CharSet = CharSet.Auto)]

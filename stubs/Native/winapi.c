@@ -261,7 +261,7 @@ int GetWindowRect(void *hwnd, int32_t *rect)
     return 1;
 }
 
-void mouse_event(int64_t flags, int64_t dx, int64_t dy, int64_t data, int64_t extra) { (void)flags; (void)dx; (void)dy; (void)data; (void)extra; }
+void mouse_event(uint32_t flags, int32_t dx, int32_t dy, uint32_t data, uintptr_t extra) { (void)flags; (void)dx; (void)dy; (void)data; (void)extra; }
 
 /* A hook is registered and never called. */
 static intptr_t hooks;
