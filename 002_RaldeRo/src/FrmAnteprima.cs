@@ -28,19 +28,19 @@ namespace RaldeRo
 
         private void FrmAnteprima_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // State is reset only when the close happens while the form has focus: it is hidden,
+            // State is reset only when the user or the program closes the form: it is hidden,
             // the image is dropped, and both the preview flag and the toolbar check are turned
             // off.
-            if (this.Focused)
+            if (e.CloseReason == CloseReason.UserClosing || e.CloseReason == CloseReason.None)
             {
                 this.Hide();
                 this.PicImmagine.Image = null;
                 Program.PR.Anteprima = false;
                 Program.FrPrincipale.FrMultiSP.TolTopButAnteprima.Checked = false;
+                // The close is cancelled in this case, so the form is not disposed this way and
+                // the same instance can be shown again.
+                e.Cancel = true;
             }
-            // The close is always cancelled, so the form is never disposed this way and the same
-            // instance can be shown again.
-            e.Cancel = true;
         }
 
         protected override void Dispose(bool disposing)
