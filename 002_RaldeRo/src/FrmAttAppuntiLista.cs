@@ -212,6 +212,8 @@ namespace RaldeRo
          {
             Marshal.ReleaseComObject(Se_Features);
          }
+         Se_Occurrences = null;
+         Se_Features = null;
          if (Se_SelectSet != null)
          {
             Marshal.ReleaseComObject(Se_SelectSet);
@@ -406,7 +408,7 @@ namespace RaldeRo
 
          // If the list shows a file other than the active document, it is reloaded before
          // ApreFormAttrAppunti is called.
-         if (TexPercorso.Text != ((SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument).FullName)
+         if (Program.FrPrincipale.Se_Application.ActiveDocument == null || TexPercorso.Text != ((SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument).FullName)
          {
 
             RicaricaAttributi();
@@ -469,8 +471,14 @@ namespace RaldeRo
          }
          if (Clipboard.ContainsText())
          {
-            // Changes only the grid cell; this handler writes nothing to the model.
-            DgvListaAppunti.Rows[rowEdit].Cells[COLONNA_EDIT].Value = Clipboard.GetText();
+            // Writes the pasted text to the attribute and updates the grid cell only on success.
+            NotaValore = Convert.ToString(DgvListaAppunti.Rows[rowEdit].Cells[COLONNA_EDIT].Value);
+            NotaNewValore = Clipboard.GetText();
+            int i = Convert.ToInt32(DgvListaAppunti.Rows[rowEdit].Cells[0].Value);
+            if (AssegnaValoreAttributo(i, NotaNewValore))
+            {
+               DgvListaAppunti.Rows[rowEdit].Cells[COLONNA_EDIT].Value = NotaNewValore;
+            }
          }
       }
       //----------------------------------------
@@ -576,6 +584,16 @@ namespace RaldeRo
          AssemblyDocument = null;
          PartDocument = null;
          SheeDocument = null;
+         if (Se_Occurrences != null)
+         {
+            Marshal.ReleaseComObject(Se_Occurrences);
+         }
+         if (Se_Features != null)
+         {
+            Marshal.ReleaseComObject(Se_Features);
+         }
+         Se_Occurrences = null;
+         Se_Features = null;
 
          // Nothing counts as selected unless SelezionaDalPathfindr finds the active item below.
          roWSelezionata = -1;
