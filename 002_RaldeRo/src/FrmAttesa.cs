@@ -13,7 +13,7 @@ namespace RaldeRo
     {
 
         /// <summary>
-        /// Steps taken so far: the sliding position in indeterminate mode, or pixels filled in
+        /// Steps taken so far: the sliding position in indeterminate mode, or calls counted in
         /// determinate mode.
         /// </summary>
         private int valProgresso;
@@ -117,10 +117,10 @@ namespace RaldeRo
             }
             else if (!reset & conta > 0)
             {
-                // For example, a panel of 860 with conta 4 adds 215 per call, and the bar is full
+                // For example, a panel of 860 with conta 4 moves the bar 215 per call, and the bar is full
                 // after four calls.
-                valProgresso += PanProgresBar.Width / conta;
-                PicProgresBar1.Left = -PanProgresBar.Width + valProgresso;
+                valProgresso++;
+                PicProgresBar1.Left = -PanProgresBar.Width + (int)((long)PanProgresBar.Width * valProgresso / conta);
             }
 
             // Repaints at once instead of waiting for the message loop.
