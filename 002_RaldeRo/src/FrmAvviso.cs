@@ -277,8 +277,8 @@ namespace RaldeRo
                 LabTitolo.Text = LabTitoloR.Text;
                 string myInfo = LabInfoR.Text;
                 //Solo almeno un Control Attivo
-                LabInfo2D.ForeColor = LabTitoloR.ForeColor;
-                LabInfo3D.ForeColor = LabTitoloR.ForeColor;
+                LabInfo2D.ForeColor = LabInfoR.ForeColor;
+                LabInfo3D.ForeColor = LabInfoR.ForeColor;
                 // The compact info line is built in the else branch as 2D text, separator, 3D
                 // text, and here it is split at that separator back into the two full-layout
                 // lines.
