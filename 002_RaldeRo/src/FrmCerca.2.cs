@@ -138,7 +138,9 @@ namespace RaldeRo
             GestisciPulsanti();
             ProprietaFile(temp);
             // The preview is requested at 500 by 500 pixels.
+            var vecchiaAnteprima = PicAnteprima.Image;
             PicAnteprima.Image = Thumbnails.ExtractThumbNail(fil, new System.Drawing.Size(500, 500));
+            vecchiaAnteprima?.Dispose();
         }
 
         /// <summary>
@@ -526,7 +528,7 @@ namespace RaldeRo
                 foreach (var d in System.IO.Directory.GetDirectories(sDir))
                 {
                     // The stop key is polled once per subfolder, before that folder is read.
-                    if (Program.PR.TerminaAzione(Program.CS.TastoKeyOpLunga, false))
+                    if (fermaIterazione || Program.PR.TerminaAzione(Program.CS.TastoKeyOpLunga, false))
                     {
                         fermaIterazione = true;
                         break;
@@ -674,6 +676,12 @@ namespace RaldeRo
             // FiltaFiltri may ask the user and switch ComFiltroFile to mode 4 before the scan
             // reads that index.
             string[] filter = FiltaFiltri();
+            if (filter is null)
+            {
+                TolStripLabInfo.Text = Program.LI.Nr + Convert.ToString(LisPercorsoFile.Items.Count) + "/" + Convert.ToString(LisPercorsoFile.SelectedIndices.Count);
+                return;
+            }
+
             lisInfoFile.Text = "";
             PicAnteprima.Image = null;
             LisPercorsoFile.Items.Clear();

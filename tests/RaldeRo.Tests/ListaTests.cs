@@ -469,12 +469,13 @@ public class ListaTests : ProvaRaldeRo
                 Clic(cerca, "ToolStripButAggiungi");
                 Assert.Equal(new[] { "flangia.par", "perno.par" }, Percorsi(lista));
 
-                // Refused: a wildcard outside the wildcard mode, cancelled, searches nothing.
+                // Refused: a wildcard outside the wildcard mode, cancelled, searches nothing and
+                // keeps the files found.
                 cerca.TexTestoFile.Text = "fl*";
                 var domanda = Rispondi(0);
                 cerca.ButCerca.PerformClick();
                 Assert.NotNull(domanda());
-                Assert.Empty(cerca.LisPercorsoFile.Items);
+                Assert.Equal(2, cerca.LisPercorsoFile.Items.Count);
                 Clic(cerca, "ToolStripButChiudi");
             }, () => Clic(lista, "TolTopButCerca"));
         });
