@@ -34,6 +34,7 @@ public partial class FrmCerca : Form
       bool nuovoDxf = true;
       bool continuaOut = true;
       bool azioneCtPr = false;
+      bool avviato = false;
 
       if (nuova && Program.FrPrincipale.FrMultiSP.LisElementi.Items.Count > 0)
       {
@@ -89,6 +90,7 @@ public partial class FrmCerca : Form
             }
 
             Program.FrPrincipale.FrMultiSP.BomItemsGlobal_Start(nuova);
+            avviato = true;
             Thread.CurrentThread.Join(80);
             foreach (string vis in LisPercorsoFile.SelectedItems)
             {
@@ -105,6 +107,7 @@ public partial class FrmCerca : Form
                visPth = $"{LisPercorsoFile.Tag}{ReadLista(Program.PR.Cerca_ListUseTab, visPth)}";
 
                bool abilitato = true;
+               esecuzione = false;
                if (Program.PR.PercorsoAbilitato(visPth, true))
                {
                   Cursor.Current = Cursors.WaitCursor;
@@ -162,11 +165,26 @@ public partial class FrmCerca : Form
                }
             }
 
+            avviato = false;
             Program.FrPrincipale.FrMultiSP.BomItemsGlobal_End(nuova);
          }
       }
-      catch
+      catch (Exception ex)
       {
+         if (Program.FrAttesa.Visible)
+         {
+            Program.FrAttesa.Hide();
+         }
+
+         MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+         if (CheMantieniAperti.Checked == false)
+         {
+            Program.PR.ChiudeTempDocumento(false);
+         }
+         if (avviato)
+         {
+            Program.FrPrincipale.FrMultiSP.BomItemsGlobal_End(nuova);
+         }
       }
       finally
       {
