@@ -112,6 +112,7 @@ namespace RaldeRo {
                             // Both sides are lower-cased, making the path comparison
                             // case-insensitive.
                             if (fullname.ToLower() == Program.PR.FILTRANOMEFILE(oDocSE.FullName.ToLower())) {
+                                lisInfoFile.Items.Clear();
                                 // Each type needs its own cast to pick the matching
                                 // ProprietaFileAperto overload; documents of any other type are
                                 // skipped.
