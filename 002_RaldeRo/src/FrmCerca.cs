@@ -208,9 +208,10 @@ namespace RaldeRo
             // The scroll width is only used in tab mode. For example, Cerca_HorizontalExtent 10
             // with Cerca_UnitaExtent 50 gives 500 pixels; in name-only mode it is 0.
             LisPercorsoFile.HorizontalExtent = Program.PR.Cerca_ListUseTab ? (Program.PR.Cerca_HorizontalExtent * Program.PR.Cerca_UnitaExtent) : 0;
-            // These fields are written only in FormClosed. On the first load of an instance they
-            // are still 0, so the first entry of each combo is selected, which overrides the
-            // values restored from Program.PR above.
+            // These fields take the indices saved in Program.PR, so the values restored above stay
+            // selected.
+            filtroFile = Program.PR.Cerca_Filtro;
+            tipoFile = Program.PR.Cerca_TipoFile;
             ComFiltroFile.SelectedIndex = filtroFile;
             ComTipoFile.SelectedIndex = tipoFile;
             CheMantieniAperti.Checked = Program.CS.SEst.MantieniAperti;
@@ -299,14 +300,13 @@ namespace RaldeRo
             if (nr >= Program.PR.Cerca_Dir_Sav.Count())
             {
                 // The second search runs over the same array and gives the same result as the
-                // first. A new path is only added when the saved array already holds at least one
-                // entry.
+                // first. A new path is added even when the saved array is still empty.
                 for (nr = 0; nr < Program.PR.Cerca_Dir_Sav.Count(); nr++)
                 {
                     if (ComPercorsoFile.Text == Program.PR.Cerca_Dir_Sav[nr]) { break; }
                 }
                 // lo percorso non è dentro sav
-                if ((nr >= Program.PR.Cerca_Dir_Sav.Count()) & (Program.PR.Cerca_Dir_Sav.Count() > 0))
+                if (nr >= Program.PR.Cerca_Dir_Sav.Count())
                 {
                     // aggiunge il percorso in sav
                     if (Program.PR.Cerca_Dir_Sav.Count() < Program.CS.MaxDirectorySav) { Array.Resize(ref Program.PR.Cerca_Dir_Sav, Program.PR.Cerca_Dir_Sav.Count() + 1); }
@@ -429,13 +429,12 @@ namespace RaldeRo
                 {
                     FolderBrowserDialog1.SelectedPath = ComPercorsoFile.Text;
                 }
-                FolderBrowserDialog1.ShowDialog();
-                percorso = FolderBrowserDialog1.SelectedPath;
-                // The chosen path goes to the recent paths before the empty check, so a cancelled
-                // dialog also passes its path to AggiornaPercorsiRecenti.
-                Program.PR.AggiornaPercorsiRecenti(percorso);
+                if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK) { percorso = FolderBrowserDialog1.SelectedPath; }
+                // The chosen path goes to the recent paths only after the empty check, so a
+                // cancelled dialog passes nothing to AggiornaPercorsiRecenti.
                 if (percorso != "")
                 {
+                    Program.PR.AggiornaPercorsiRecenti(percorso);
                     ComPercorsoFile.Text = percorso;
                     if (!Program.PR.Cerca_Lista_Directory)
                     {
