@@ -101,9 +101,8 @@ namespace RaldeRo
             Program.PR.PosizionaForm(this, ref Program.PR.Da_Archivio_Left, ref Program.PR.Da_Archivio_Top, Program.PR.Da_Archivio_Width, Program.PR.Da_Archivio_Height);
             CheUltimaRev.Enabled = Program.CS.RevisionUse_Flag;
             CheUltimaRev.Enabled = Program.CS.RevisionUse_Flag;
-            // The chained assignment sets both the stored setting and the checkbox to true each
-            // time the form loads.
-            CheUltimaRev.Checked = Program.PR.Da_Archivio_UltimaRev = true;
+            // The checkbox is restored from the stored setting each time the form loads.
+            CheUltimaRev.Checked = Program.PR.Da_Archivio_UltimaRev;
             LabInfo.Visible = false;
             // Stretches the panel down over the hidden label's space; with the designer sizes this
             // is 321 + 22 - 62 = 281 pixels. AzioneLista shrinks it back while it runs.
@@ -148,7 +147,10 @@ namespace RaldeRo
             Program.PR.Da_Archivio_UltimaRev = CheUltimaRev.Checked;
             // The leading "0" makes an empty box parse as 0 instead of failing: "" becomes "0" → 0
             // and "12" becomes "012" → 12.
-            Program.PR.Da_Archivio_Maschera = Convert.ToInt32("0" + TexMascheraCod.Text);
+            if (int.TryParse("0" + TexMascheraCod.Text, out int maschera))
+            {
+                Program.PR.Da_Archivio_Maschera = maschera;
+            }
         }
 
         /// <summary>
@@ -324,8 +326,8 @@ namespace RaldeRo
         }
 
         /// <summary>
-        /// Enables each menu item just before it opens. Cut and Copy-all need a non-empty
-        /// selection, Select-all needs some text left unselected, and Paste needs text on the
+        /// Enables each menu item just before it opens. Cut needs a non-empty selection, Copy-all
+        /// needs some text, Select-all needs some text left unselected, and Paste needs text on the
         /// clipboard.
         /// </summary>
         private void ComMenuGrid_Opening(object sender, System.ComponentModel.CancelEventArgs e)
@@ -333,7 +335,7 @@ namespace RaldeRo
             TolTaglia.Enabled = RicListaFile.SelectedText != "";
             TolIncolla.Enabled = Clipboard.ContainsText();
             TolSeleziona_Tut.Enabled = RicListaFile.Text != RicListaFile.SelectedText;
-            TolCopia_Tut.Enabled = RicListaFile.SelectedText != "";
+            TolCopia_Tut.Enabled = RicListaFile.Text != "";
         }
 
         /// <summary>
@@ -415,7 +417,10 @@ namespace RaldeRo
         {
             // Round-trips the mask through int so the box shows its numeric form, e.g. "007"
             // becomes "7" and "" becomes "0".
-            Program.PR.Da_Archivio_Maschera = Convert.ToInt32("0" + TexMascheraCod.Text);
+            if (int.TryParse("0" + TexMascheraCod.Text, out int maschera))
+            {
+                Program.PR.Da_Archivio_Maschera = maschera;
+            }
             TexMascheraCod.Text = Convert.ToString(Program.PR.Da_Archivio_Maschera);
             // Stops early when there is no path list and no usable default path, that is, the
             // default is off or equals "<Nativo>" compared case-insensitively.
@@ -591,6 +596,7 @@ namespace RaldeRo
         {
             Nullable<bool> eleboratoCont = false; bool errore = false;
             bool mantieni = true, dftCons = true, termina = true;
+            bool batchAperto = false;
             var hide3D = false;               
             // For a new list when the main list already has items, answer 1 cancels the whole run
             // before anything is touched.
@@ -602,9 +608,10 @@ namespace RaldeRo
             try
             {
                 // BomItemsGlobal_Start opens the batch, BomItemsGlobal_Azione is called per file
-                // and BomItemsGlobal_End closes it; End runs only if the loop exits without an
-                // exception.
+                // and BomItemsGlobal_End closes it; after an exception the error is shown and End
+                // still runs if the batch was opened.
                 Program.FrPrincipale.FrMultiSP.BomItemsGlobal_Start(nuova);
+                batchAperto = true;
 
                 bool primo = true; int numElab = 1;
                 // posChar is the character offset of the current code in the box; it must advance
@@ -623,6 +630,7 @@ namespace RaldeRo
                     lenChar = listafiles[i, 0].Length;
                     RicListaFile.SelectionStart = posChar; RicListaFile.SelectionLength = lenChar;
                     RicListaFile.Refresh();
+                    errore = false;
                     string filename;
                     // A missing or empty drawing path, including one from a failed pointer read,
                     // marks the row not found and skips opening it.
@@ -781,13 +789,19 @@ namespace RaldeRo
                     numElab += 1;
                 }
 
+                batchAperto = false;
                 Program.FrPrincipale.FrMultiSP.BomItemsGlobal_End(nuova);
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (batchAperto)
+                {
+                    batchAperto = false;
+                    Program.FrPrincipale.FrMultiSP.BomItemsGlobal_End(nuova);
+                }
             }
             finally
             {
