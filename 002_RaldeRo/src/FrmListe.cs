@@ -286,7 +286,7 @@ public class FrmListe : Form
             {
                 MsgSelect.Msg(Program.LI.Msg_Titolo_013, Program.NewLine(Program.LI.Msg_Text_015), 1, 1, Program.LI.Ok);
             }
-            else if ((errori > 1))
+            else if ((errori > 0))
             {
                 MsgSelect.Msg(Program.LI.Msg_Titolo_014, Program.NewLine(Program.LI.Msg_Text_016), 3, 1, Program.LI.Ok);
             }
