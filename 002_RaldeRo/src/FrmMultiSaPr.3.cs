@@ -315,6 +315,10 @@ namespace RaldeRo
             bool InitializeSeApp = Program.FrPrincipale.Se_Application is null;
             // RegistroPdf(true) here is matched by RegistroPdf(false) in the finally block.
             Program.FrPrincipale.RegistroPdf(true);
+            // Rows deselected during the loop are collected here so they can be selected again
+            // afterwards.
+            List<int> Jindice = new List<int>();
+            bool serverAperto = false;
             try
             {
                 TolStripTop.Enabled = false;
@@ -322,9 +326,6 @@ namespace RaldeRo
                 // SaveEstList3D_2D updates these four counters through ref; when any of them
                 // reaches 3 the loop stops.
                 int iErr3D = 0, iAddOk3D = 0, iErr2D = 0, iAddOk2D = 0;
-                // Rows deselected during the loop are collected here so they can be selected again
-                // afterwards.
-                List<int> Jindice = new List<int>();
                 Cursor.Current = Cursors.WaitCursor;
                 Application.UseWaitCursor = true;
                 InfoOperazione(1, InitializeSeApp);
@@ -361,6 +362,7 @@ namespace RaldeRo
                     }
 
                     Program.PR.ServerStampa_Open();
+                    serverAperto = true;
 
                     if (!Program.PR.LisCheckBoxActive)
                     {
@@ -558,18 +560,28 @@ namespace RaldeRo
                     {
                         ActiveDocument.Activate();
                     }
+                    serverAperto = false;
                     Program.PR.ServerStampa_Close();
                 }
                 // After the batch, ApertoAttivo(false) refreshes how open and active files are
                 // shown; it runs even when SetApplicazione failed.
                 ApertoAttivo(false);
             }
-            catch
+            catch (Exception ex)
             {
+                foreach (int Jind in Jindice)
+                {
+                    LisElementi.Items[Jind].Selected = true;
+                }
+                if (serverAperto)
+                {
+                    Program.PR.ServerStampa_Close();
+                }
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
-                // Cleanup runs even after an exception, which the empty catch above swallows.
+                // Cleanup runs even after an exception, which the catch above reports.
                 Program.FrPrincipale.RegistroPdf(false);
                 TolStripTop.Enabled = true;
                 TolStripBase.Enabled = true;
@@ -620,12 +632,13 @@ namespace RaldeRo
 
             Program.FrPrincipale.RegistroPdf(true);
             Program.PR.SviluppiItem.Clear();
+            List<int> Jindice = new List<int>();
+            bool serverAperto = false;
             try
             {
                 TolStripTop.Enabled = false;
                 TolStripBase.Enabled = false;
                 int iErr3D = 0, iAddOk3D = 0, iErr2D = 0, iAddOk2D = 0;
-                List<int> Jindice = new List<int>();
                 Cursor.Current = Cursors.WaitCursor;
                 Application.UseWaitCursor = true;
                 InfoOperazione(1, false);
@@ -653,6 +666,7 @@ namespace RaldeRo
                     }
 
                     Program.PR.ServerStampa_Open();
+                    serverAperto = true;
                     for (int index = 0; index < LisElementi.Items.Count; index += 1)
                     {
                         if (LisElementi.Items[index].SubItems[4].ForeColor != ColorFileAssente)
@@ -739,11 +753,21 @@ namespace RaldeRo
                     {
                         ActiveDocument.Activate();
                     }
+                    serverAperto = false;
                     Program.PR.ServerStampa_Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                foreach (int Jind in Jindice)
+                {
+                    LisElementi.Items[Jind].Selected = true;
+                }
+                if (serverAperto)
+                {
+                    Program.PR.ServerStampa_Close();
+                }
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
