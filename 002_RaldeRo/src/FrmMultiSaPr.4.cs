@@ -801,10 +801,10 @@ namespace RaldeRo
                                                : 9;
 
                     // Builds a four-digit zero-padded order number so that a text sort keeps load
-                    // order: row 7 gives 00007, then 0007. Numbers above 9999 keep only their last
-                    // four digits.
+                    // order: row 7 gives 00007, then 0007. Numbers above 9999 keep all their
+                    // digits.
                     var fileIndex = "0000" + Convert.ToString(indStart + buffTemp.Count);
-                    fileIndex = fileIndex.Substring(fileIndex.Length - 4);
+                    fileIndex = fileIndex.Substring(Math.Min(4, fileIndex.Length - 4));
 
                     //calcola Offset per immagini 3+
                     if (Program.PR.TipoLista != 2)
