@@ -67,7 +67,7 @@ namespace RaldeRo
             {
                 if (linFocus != null && linFocus.Index != -1 && linFocus.Selected)
                 {
-                    int indice = linFocus.Index;
+                    int indice = IndiceListaOrd(linFocus.Index);
                     indice = Program.PR.IndiceGlobalAttiva[indice];
                     var bomItem = Program.PR.BomItemsGlobal.ElementAt(indice);
                     delFile = Program.PR.FileCollegatoBomItemEsist(Program.PR.ListaDraft, bomItem);
@@ -76,7 +76,7 @@ namespace RaldeRo
             else
             {
                 // In list type 2, the focused row's own path from column 4 is used as delFile.
-                delFile = LisElementi.Items[LisElementi.FocusedItem.Index].SubItems[4].Text;
+                if (LisElementi.FocusedItem != null) delFile = LisElementi.Items[LisElementi.FocusedItem.Index].SubItems[4].Text;
             }
 
             // The preview is cleared before the rows are replaced and rebuilt by AggiornaAnteprima
@@ -476,6 +476,7 @@ namespace RaldeRo
                         {
                             SegnalaAttivoLista(Program.PR.FILTRANOMEFILE(((SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument).FullName), select);
                         }
+                        inOggi = 0;
                     }
                     catch
                     {
@@ -731,6 +732,7 @@ namespace RaldeRo
                             if (Program.PR.TipoLista == 2)
                             {
                                 LisElementi.Items[i].Remove();
+                                i--;
                                 continue;
                             }
                         }
