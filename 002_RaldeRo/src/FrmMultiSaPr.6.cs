@@ -74,14 +74,14 @@ namespace RaldeRo
                 ((dynamic)Program.PR.BomItemsGlobal
                     .ElementAt(indexBoom)).Proprieta[11, tipo] = property.Value;
                 properties = (SolidEdgeFileProperties.Properties)propertySets["Custom"];
-                // First pass writes each listed property at its own position i in the custom set,
+                // First pass writes each listed property at its configured slot,
                 // using string concatenation so that a non-string value does not throw.
                 for (int i = 0; i < properties.Count; i++)
                 {
-                    if (Program.FrPrincipale.PropCustomList.ContainsKey(properties[i].Name))
+                    if (Program.FrPrincipale.PropCustomList.TryGetValue(properties[i].Name, out num))
                     {
                         ((dynamic)Program.PR.BomItemsGlobal.ElementAt(indexBoom))
-                            .Custom[i, tipo] = "" + ((dynamic)properties[i]).Value;
+                            .Custom[num, tipo] = "" + ((dynamic)properties[i]).Value;
                     }
                 }
                 // Second pass writes the same properties again at their configured slot. For
