@@ -251,7 +251,7 @@ namespace RaldeRo
             this.TolStripTop.Size = new System.Drawing.Size(1074, 25);
             this.TolStripTop.TabIndex = 3;
             this.TolStripTop.Text = "toolStrip1";
-            this.TolStripTop.UseWaitCursor = true;
+            this.TolStripTop.UseWaitCursor = false;
             this.TolStripTop.MouseEnter += new System.EventHandler(this.TolStripTop_MouseEnter);
             // 
             // TolTopButAperti
