@@ -494,6 +494,23 @@ public partial class FrmPrincipale : Form
 		}
 		catch
 		{
+			try
+			{
+				this.UIThread(delegate
+				{
+					TolButApri.Tag = "";
+					TolButApri.Text = AzioneFile.NO_FILE;
+					TolButApri.Enabled = false;
+					if (Program.PR.FrmMultiAperta)
+					{
+						FrMultiSP.TolButApri.Text = AzioneFile.NO_FILE;
+						FrMultiSP.TolButApri.Enabled = false;
+					}
+				});
+			}
+			catch
+			{
+			}
 		}
 	}
 }
