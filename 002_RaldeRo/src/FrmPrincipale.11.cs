@@ -431,11 +431,14 @@ namespace RaldeRo
                         Program.FrAttesa.Hide();
                         ActiveDoc.Activate();
                     }
-                    RegistroPdf(false);
                 }
                 finally
                 {
                     Program.FrPrincipale.RipristinaEventiApplicazione();
+                    RegistroPdf(false);
+                    Program.FrAttesa.Hide();
+                    Cursor.Current = Cursors.Default;
+                    System.Windows.Forms.Application.UseWaitCursor = false;
                 } 
             }
             if (FrMultiSP != null){ FrMultiSP.InfoOperazione(2, false, 0, 0); }
@@ -489,6 +492,7 @@ namespace RaldeRo
             {
                 if (document.Type == DocumentTypeConstants.igDraftDocument)
                 {
+                    if (i == -1) { return; }
                     // For a draft, the value at the row's position in BomItemIndexLista indexes
                     // BomItemsGlobal_. That entry's folder plus its filtered FileName forms the
                     // key of the linked row.
