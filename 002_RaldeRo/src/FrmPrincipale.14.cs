@@ -95,6 +95,8 @@ public partial class FrmPrincipale : Form
                     else
                     {
                         Program.CS.SospendiApplicazione = !Program.CS.SospendiApplicazione;
+                        Cursor.Current = Cursors.Default;
+                        System.Windows.Forms.Application.UseWaitCursor = false;
                         return;
                     }
                 }
@@ -275,14 +277,13 @@ public partial class FrmPrincipale : Form
             // as the left edge moves left. Example: width 800, left 200, mouse 150, xPosMouseSxF
             // 10 give left 140 and width 860, capped at the limit.
             int num3 = System.Windows.Forms.Control.MousePosition.X - xPosMouseSxF;
-            num += base.Left - num3;
-            base.Width = ((num < width) ? num : width);
-            // The left edge is clamped to the area's left bound only after the width has been
-            // computed from the unclamped value.
+            // The left edge is clamped to the area's left bound before the width is computed.
             if (num3 < num2)
             {
                 num3 = num2;
             }
+            num += base.Left - num3;
+            base.Width = ((num < width) ? num : width);
             // The tooltip is hidden whenever the edge actually moves.
             if (base.Left != num3)
             {
