@@ -76,8 +76,8 @@ namespace RaldeRo
             }
             else
             {
-                Program.PR.CodForm_PausaOffsetY = frAvviso.Top;
-                Program.PR.CodForm_PausaPoY = frAvviso.Top  - Program.PR.Screen_Attivo.Y;
+                Program.PR.CodForm_PausaOffsetY = frAvviso.Top  - Program.PR.Screen_Attivo.Y;
+                Program.PR.CodForm_PausaPoY = frAvviso.Top;
             }
 
             // The program is named as it is built, by a path with the system's separator: Mono
@@ -155,7 +155,7 @@ namespace RaldeRo
                         SospendiRipristinaEventi();
                 }
 
-                Program.CS.LoadPercorsi(Program.CS.SEst.ImpostaGlobal);
+                Program.CS.LoadPercorsi(impostazioniGlobaliOk);
 
                 // When the polling timer is not running, one timer action is run directly so the
                 // new settings take effect at once.
