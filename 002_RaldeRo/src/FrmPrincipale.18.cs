@@ -208,8 +208,11 @@ public partial class FrmPrincipale : Form
                 ((SolidEdgeAssembly.AssemblyDocument)Program.FrPrincipale.Se_Application.ActiveDocument).UpdatePathfinder(SolidEdgeAssembly.AssemblyPathfinderUpdateConstants.seUpdate);
             }
         }
-        catch
-        { }
+        catch (Exception ex)
+        {
+            MsgSelect.Msg(Program.LI.Msg_Titolo_041, Program.NewLine(ex.Message), 3, 1, Program.LI.Ok, "", "", "");
+            return;
+        }
         // Focus returns to the tool strip only when the value came from a selection, not from
         // typed text.
         if (!setText)
