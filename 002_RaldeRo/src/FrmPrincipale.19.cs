@@ -332,8 +332,8 @@ namespace RaldeRo
             try
             {
                 // -1 and 1 call ProcessPathFinder with false and true, and 0 calls
-                // DocumentoPathFinder. Other values, or an exception, leave proprietaDocument with
-                // its previous value.
+                // DocumentoPathFinder. Other values leave proprietaDocument with its previous
+                // value; an exception clears it.
                 switch (inc)
                 {
                     case -1:
@@ -352,6 +352,7 @@ namespace RaldeRo
 
             catch
             {
+                Program.FrProprieta.proprietaDocument = null;
             }
 
             // Only inc 0 refreshes the bar; -1 and 1 just replace the shared document.
