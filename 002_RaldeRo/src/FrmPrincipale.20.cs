@@ -80,7 +80,7 @@ namespace RaldeRo
                 {
                     Program.FrPrincipale.Se_SelectSet.Remove(1);
                     Program.FrPrincipale.Se_SelectSet.Add(Item.ImmediateParent);
-                    return (SolidEdgeFramework.SolidEdgeDocument)Item.ImmediateParent.Parent(Item.ImmediateParent.PartDocument);
+                    return (SolidEdgeFramework.SolidEdgeDocument)Item.ImmediateParent.PartDocument;
                 }
                 return null;
             }
