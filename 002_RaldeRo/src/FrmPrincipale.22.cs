@@ -56,10 +56,10 @@ public partial class FrmPrincipale : Form
 
         Result = Program.PR.FILTRANOMEFILE(fileAttivo.FullName);
         // Only when estensione is true and the filtered name has no extension is the whole result
-        // replaced by an extension from Se_ActiveDocument.Type. For example, a part gives ".par".
+        // replaced by an extension from fileAttivo.Type. For example, a part gives ".par".
         // Other document types keep the filtered name.
         if (estensione & Path.GetExtension(Result) == "")
-          switch (Se_ActiveDocument.Type)
+          switch (fileAttivo.Type)
           {
             case DocumentTypeConstants.igDraftDocument:
               Result = ".dft";
