@@ -372,11 +372,11 @@ public partial class FrmPrincipale : Form
                     FullNamePreActive = fullName;
                 }
 
-                Program.FrPrincipale.SetButtonUndoRedo();
-                AzioneUndoRedo = false;
             }
             finally
             {
+                Program.FrPrincipale.SetButtonUndoRedo();
+                AzioneUndoRedo = false;
                 Program.FrPrincipale.RipristinaEventiApplicazione();
                 Cursor.Current = Cursors.Default;
                 Application.UseWaitCursor = false;
@@ -538,7 +538,7 @@ public partial class FrmPrincipale : Form
                 {
                     Program.FrPrincipale.Se_ActiveDocument = (SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument;
                     FullNameActive = Program.PR.FILTRANOMEFILE(Program.FrPrincipale.Se_ActiveDocument.FullName);
-                    FiltraRedoInsert(Program.PR.FILTRANOMEFILE(Program.FrPrincipale.FULLNAME_MDIfile()));
+                    FiltraUndoInsert(Program.PR.FILTRANOMEFILE(Program.FrPrincipale.FULLNAME_MDIfile()));
                 }
                 catch
                 {
@@ -651,7 +651,7 @@ public partial class FrmPrincipale : Form
                         SaltaAltaLista = MsgFormSelect.MsgSelect.Check.Value[0];
                         // The check value is added to the button code: if it is 1, Salta's 2
                         // becomes 3, the move-to-other-list choice.
-                        msgResp += SaltaAltaLista;
+                        if (msgResp == 2) msgResp += SaltaAltaLista;
                     }
                     else
                     {
