@@ -347,6 +347,8 @@ namespace RaldeRo
                             // SalvaINI. The INI, the icons and the event wiring therefore keep the
                             // previous state.
                             Program.CS.C3D.Active = !Program.CS.C3D.Active;
+                            Cursor.Current = Cursors.Default;
+                            Application.UseWaitCursor = false;
                             return;
                         }
                     }
