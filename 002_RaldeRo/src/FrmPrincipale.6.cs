@@ -461,6 +461,8 @@ namespace RaldeRo
 	        }
 	        catch
 	        {
+		        Cursor.Current = Cursors.Default;
+		        System.Windows.Forms.Application.UseWaitCursor = false;
 	        }
         }
 
