@@ -440,9 +440,8 @@ public partial class FrmPrincipale : Form
             return;
         }
         this.TimerAzioneSE = 1;
-        if (this.pausaApplicazione)
-                return; 
-        this.Titolo();
+        if (!this.pausaApplicazione)
+            this.Titolo();
         // RemoveApplicazione runs before the open-file list is emptied.
         this.RemoveApplicazione();
         this.Avviso(false, true, "", "", "");
