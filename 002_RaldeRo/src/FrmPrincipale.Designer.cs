@@ -29,6 +29,10 @@ namespace RaldeRo
                 icoPausa_Hide.Dispose();
             }
             base.Dispose(disposing);
+            if (!disposing)
+            {
+                return;
+            }
             this.frAvviso.Dispose();
             this.frControlSave.Dispose();
             this.frAnteprimaUndo.Dispose();
@@ -61,6 +65,10 @@ namespace RaldeRo
                 case SolidEdgeFramework.DocumentTypeConstants.igDraftDocument:
                     oPart = (SolidEdgeDraft.DraftDocument)mSeDoc;
                     break;
+            }
+            if (oPart == null)
+            {
+                return true;
             }
             SolidEdgeFramework.PropertySets oPropertySets = (SolidEdgeFramework.PropertySets)((dynamic)oPart).Properties;
             SolidEdgeFramework.Properties oPropertySet = null;
