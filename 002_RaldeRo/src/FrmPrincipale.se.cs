@@ -359,7 +359,7 @@ namespace RaldeRo
                     ParameterInfo parameter = parameters[i];
                     if (args.Length > i)
                     {
-                        sb.AppendFormat("{0} = '{1}',", parameter.Name, args[i]);
+                        sb.AppendFormat("{0} = '{1}', ", parameter.Name, args[i]);
                     }
                     else
                     {
