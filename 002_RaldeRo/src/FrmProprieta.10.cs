@@ -90,7 +90,7 @@ namespace RaldeRo
                     PropSet = Program.PR.PropertySets.Item("Custom");
                     // Custom item i maps to grid row 10 + i, so item 1 is row 11 and item 3 is row
                     // 13.
-                    for (int i = 1; i < PropSet.Count; i++)
+                    for (int i = 1; i <= PropSet.Count; i++)
                     {
                         // Set before validating, so the error label knows which row to name and
                         // select.
@@ -221,7 +221,7 @@ namespace RaldeRo
                 case "[?] ":
                     Titolo = Program.NewLine(Program.LI.Msg_Text_068_2b);
                     break;
-                case "%":
+                case "[N] ":
                     Titolo = Program.NewLine(Program.LI.Msg_Text_068_2c);
                     break;
                 default:

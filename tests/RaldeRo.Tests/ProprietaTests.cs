@@ -162,6 +162,18 @@ public class ProprietaTests : ProvaRaldeRo
         }, () => Evento(Program.FrPrincipale, "TolButProprieta_Click"));
         Assert.Equal("Vite TE", Attivo.Occurrences.Item(2).PartDocument.Properties("SummaryInformation").Item("Oggetto").Value);
 
+        // Only the last custom property of a component changed (flangia, Pezzi on row 12): saved too.
+        Sessione.ComandoSeleziona("1");
+        Evento(Program.FrPrincipale, "TolButPathFinder_Click");
+        Durante<FrmProprieta>(f =>
+        {
+            Assert.Equal(Doc("flangia.par"), Campo<TextBox>(f, "TexPercorso").Text);
+            Campo<CheckBox>(f, "CheCustom").Checked = true;
+            f.DgvProprieta.Rows[12].Cells[1].Value = "5";
+            Premi(f, "ButOk");
+        }, () => Evento(Program.FrPrincipale, "TolButProprieta_Click"));
+        Assert.Equal("5", Convert.ToString(Attivo.Occurrences.Item(1).PartDocument.Properties("Custom").Item("Pezzi").Value));
+
         // A file that is not open: read and written through the file properties.
         Program.FrProprieta.Tag = Doc("rondella.par");
         Durante<FrmProprieta>(f =>
