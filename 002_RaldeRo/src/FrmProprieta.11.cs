@@ -291,6 +291,7 @@ public partial class FrmProprieta
         }
         catch
         {
+            Risposta = 0;
         }
 
         // The reload comes after any exception has been swallowed, so it also runs when writing
