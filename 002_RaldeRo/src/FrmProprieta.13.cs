@@ -241,6 +241,10 @@ namespace RaldeRo
                 // the reload.
                 switch (tipoAzione)
                 {
+                    case 0:
+                        if (!Program.PR.AttivaDocumento(this.fileCollegato))
+                            Program.PR.ApreDocumento(Convert.ToString(this.fileCollegato), false);
+                        break;
                     case 1:
                         Program.FrPrincipale.Undo.FileUndo_Undo();
                         break;
