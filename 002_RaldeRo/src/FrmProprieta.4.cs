@@ -137,7 +137,7 @@ namespace RaldeRo
                     // The lookup receives the filtered model path and the trimmed revision; an
                     // empty result means no linked drawing was found, which the next test relies
                     // on.
-                    fileCollegato = Program.PR.FileCollegatoEsist(true, Program.PR.FILTRANOMEFILE(esplora.FullName), tex_Document.Trim());
+                    fileCollegato = Program.PR.FileCollegatoEsist(true, Program.PR.FILTRANOMEFILE(esplora.FullName), (tex_Document ?? "").Trim());
 
                     // Only when the lookup finds nothing and ContrTavoleNoSave is on are the open
                     // documents scanned for a drawing not yet saved to disk.
