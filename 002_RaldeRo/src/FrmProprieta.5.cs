@@ -52,7 +52,8 @@ namespace RaldeRo
 			bool documentoLetto = false;
 
 			// Only a missing application sets this flag, and the flag alone stops the final load;
-			// a swallowed exception only leaves documentoLetto false.
+			// a swallowed exception leaves documentoLetto false and clears the property sets, so
+			// the grid is loaded empty.
 			rPF_EstrNon = false;
 			try
 			{
@@ -70,6 +71,7 @@ namespace RaldeRo
 			}
 			catch
 			{
+				propertySets = null;
 			}
 			if (documentoLetto)
 			{
