@@ -157,7 +157,9 @@ namespace RaldeRo
             catch
             {
                 // Failures outside the COM block, such as in the read-only check or creating the
-                // object, return false with no message.
+                // object, show the same message and return false.
+                MsgSelect.Msg(Program.LI.Msg_Titolo_071, Program.NewLine(Program.LI.Msg_Text_069_1) + Text + Program.NewLine(Program.LI.Msg_Text_069_2),
+                              (int)MBCommands.COstitutiva, (int)MBDefaultButton.Button1, Program.LI.Ok);
                 return false;
             }
             return true;
