@@ -441,7 +441,7 @@ namespace RaldeRo
             if (Program.FrPrincipale.ProprietaAttivo)
             {
                 Tag = null;
-                if (!CambiaFileProprieta(3)) return;
+                if (!CambiaFileProprieta(3)) { Cursor.Current = Cursors.Default; Application.UseWaitCursor = false; return; }
                 Program.FrPrincipale.ProprietaAttivo = false;
                 Tag = "PathFinder";
                 // After switching to finder mode, ProprietaAttVerifica(true) runs; the reverse
@@ -451,7 +451,7 @@ namespace RaldeRo
             else
             {
                 Tag = "PathFinder";
-                if (!CambiaFileProprieta(4)) return;
+                if (!CambiaFileProprieta(4)) { Cursor.Current = Cursors.Default; Application.UseWaitCursor = false; return; }
                 Program.FrPrincipale.ProprietaAttivo = true;
                 Tag = null;
             }
