@@ -73,7 +73,7 @@ public class FrmSaveCopy : Form
     /// SetAzione compares it with its previous value to decide whether the format list must be
     /// rebuilt.
     /// </summary>
-    private string est = "";
+    private string est;
 
     private IContainer components;
 
@@ -471,8 +471,7 @@ public class FrmSaveCopy : Form
         {
             FolderBrowserDialog1.SelectedPath = ComPercorsoFile.Text;
         }
-        FolderBrowserDialog1.ShowDialog();
-        if (FolderBrowserDialog1.SelectedPath != "")
+        if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK && FolderBrowserDialog1.SelectedPath != "")
         {
             Program.PR.AggiornaPercorsiRecenti(FolderBrowserDialog1.SelectedPath);
             percorsoFile = FolderBrowserDialog1.SelectedPath;
@@ -776,13 +775,22 @@ public class FrmSaveCopy : Form
                         }
                         else
                         {
-                            Program.FrPrincipale.Se_ActiveDocument.Save();
+                            try
+                            {
+                                Program.FrPrincipale.Se_ActiveDocument.Save();
+                            }
+                            catch
+                            {
+                                documentoAttivo.Activate();
+                                throw;
+                            }
                         }
                         documentoAttivo.Activate();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -1232,8 +1240,9 @@ public class FrmSaveCopy : Form
             }
             Program.PR.ChiudeTempDocumento(false);
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
@@ -1398,8 +1407,9 @@ public class FrmSaveCopy : Form
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
@@ -1525,7 +1535,7 @@ public class FrmSaveCopy : Form
     /// </summary>
     private void SalvaFileOpzioneDraft(string newFullName, bool copia, bool aggUltimo)
     {
-        if (est == ".dft")
+        if (est == ".dft" || (est == "" && Program.FrPrincipale.Se_ActiveDocument.Type == SolidEdgeFramework.DocumentTypeConstants.igDraftDocument))
         {
             switch ((ComFormato.SelectedIndex > 0) ? Program.CS.FormatiSave2D[ComFormato.SelectedIndex - 1, 3] : "2d")
             {
