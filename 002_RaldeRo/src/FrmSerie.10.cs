@@ -105,6 +105,8 @@ namespace RaldeRo
                     // skips just this column.
                     if (risp == 0)
                     {
+                        dynamic copiaAperta = null;
+                        SolidEdgeDraft.DraftDocument draftAperto = null;
                         try
                         {
                             if ((Program.PR.Serie_SalvaDraft))
@@ -125,6 +127,7 @@ namespace RaldeRo
                                     System.IO.File.Copy(draftcollegato, draftalmodel);
 #pragma warning restore CA1416
                                     Program.PR.ApreDraftCollegato(draftalmodel, ref dtd, false);
+                                    draftAperto = dtd;
                                 }
                             }
 
@@ -144,6 +147,7 @@ namespace RaldeRo
 
                             //recupero le istanze di documento
                             SolidEdgeFramework.SolidEdgeDocument sdd = (SolidEdgeFramework.SolidEdgeDocument)Program.FrPrincipale.Se_Application.ActiveDocument;
+                            copiaAperta = sdd;
 
                             // Only part and sheet-metal documents assign oDocumentoSE and sv; both
                             // types expose Variables, which is queried just below.
@@ -426,6 +430,21 @@ namespace RaldeRo
                             // series then goes on to the next column unless the end check stops
                             // it.
                             MsgFormSelect.MsgSelect.Msg(Program.LI.Msg_Titolo_100, Program.NewLine(Program.LI.Msg_Text_104_1) + System.IO.Path.GetFileName(nomeFile) + Program.NewLine(Program.LI.Msg_Text_104_2), 3, 1, Program.LI.Ok, "", "", "");
+                            try
+                            {
+                                if (draftAperto is object)
+                                {
+                                    ChiudiDocumento(draftAperto);
+                                }
+
+                                if (copiaAperta is object)
+                                {
+                                    ChiudiDocumento(copiaAperta);
+                                }
+                            }
+                            catch
+                            {
+                            }
                         }
                         finally
                         {
