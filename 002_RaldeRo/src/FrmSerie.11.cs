@@ -324,6 +324,8 @@ namespace RaldeRo
                                         // moves on to the next copy.
                                         try
                                         {
+                                            oFile = null;
+                                            docDraft = null;
 
                                             //Verifico se trovato draft
 
@@ -509,7 +511,7 @@ namespace RaldeRo
                                                     // verifica se variabile è attiva
 
 
-                                                    if (rigaIncremento[i].attivo != 0 | (vetIncremento.Length > a && vetIncremento[a] != ""))
+                                                    if (vetIncremento.Length > a && (rigaIncremento[i].attivo != 0 | vetIncremento[a] != ""))
                                                     {
 
                                                         // Recuo valore incremento corrente
@@ -754,6 +756,20 @@ namespace RaldeRo
                                         }
                                         catch
                                         {
+                                            try
+                                            {
+                                                if (docDraft != null)
+                                                {
+                                                    ChiudiDocumento(docDraft);
+                                                }
+                                                if (oFile != null)
+                                                {
+                                                    ChiudiDocumento((dynamic)oFile);
+                                                }
+                                            }
+                                            catch
+                                            {
+                                            }
                                             // This message is shown without an owner window,
                                             // unlike the others; processing then continues with
                                             // the next copy.
