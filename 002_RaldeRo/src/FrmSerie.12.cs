@@ -171,9 +171,9 @@ namespace RaldeRo
                                 else
                                     bytes[index] = (byte)se.valoreIni;
                                 num -= (int)(byte)num3;
-                                // A result inside the gap is moved across it, so in mode 3 '9'
+                                // A digit stepped past '9' is moved across the gap, so in mode 3 '9'
                                 // plus one (58) becomes 'A' (65).
-                                if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] < se.valoreMid_B)
+                                if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] - num3 <= se.valoreMid_A)
                                     bytes[index] += (byte)se.valoreDif;
                                 if ((int)bytes[index] > se.valoreTer)
                                 {
@@ -241,7 +241,7 @@ namespace RaldeRo
                                 else
                                     bytes[index] = (byte)se.valoreIni;
                                 num4 -= (int)(byte)num3;
-                                if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] < se.valoreMid_B)
+                                if ((int)bytes[index] < se.valoreMid_B & (int)bytes[index] + num3 >= se.valoreMid_B)
                                     bytes[index] -= (byte)se.valoreDif;
                                 if ((int)bytes[index] < se.valoreIni)
                                 {
@@ -330,13 +330,13 @@ namespace RaldeRo
                                 // A padding space takes a full range, where one step gives the
                                 // first symbol. In capitals, "Y" plus 3 fills Y to Z (1 step) and
                                 // then adds 'B' (2 steps), giving "ZB".
-                                num3 = se.valoreTer - se.valoreIni + 1;
+                                num3 = se.valoreTer - se.valoreIni - se.valoreDif + 1;
                                 if (num3 > num)
                                     num3 = num;
                                 bytes[index] = (byte)(se.valoreIni - 1 + num3);
                             }
                             num -= (int)(byte)num3;
-                            if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] < se.valoreMid_B)
+                            if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] - num3 <= se.valoreMid_A)
                                 bytes[index] += (byte)se.valoreDif;
                             if (num == 0)
                                 break;
@@ -372,7 +372,7 @@ namespace RaldeRo
                                 bytes[index] = (byte)(se.valoreIni - 1 - num3);
                             }
                             num4 -= (int)(byte)num3;
-                            if ((int)bytes[index] > se.valoreMid_A & (int)bytes[index] < se.valoreMid_B)
+                            if ((int)bytes[index] < se.valoreMid_B & (int)bytes[index] + num3 >= se.valoreMid_B)
                                 bytes[index] -= (byte)se.valoreDif;
                             if (num4 == 0)
                                 break;

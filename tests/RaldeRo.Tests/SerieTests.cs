@@ -90,6 +90,13 @@ public class SerieTests : ProvaRaldeRo
             f.TexMaschera.Text = "00";
             Controllo<CheckBox>(f, "CheNumero").Checked = true;
             f.ButAzione.PerformClick();
+            // Digits then capitals, no mask: 8 plus 10 jumps the gap after '9' to 'I'.
+            f.CheAlfabeticoMa.Checked = true;
+            f.TexValoreStart.Text = "8";
+            f.TexIncremento.Text = "10";
+            f.TexQuantita.Text = "2";
+            f.TexMaschera.Text = "";
+            f.ButAzione.PerformClick();
         });
 
         var attesi = new[] { ("01", "0.12", "Staffa v1"), ("02", "0.13", "Staffa v2"), ("03", "0.135", "Staffa"), ("04", "0.14", "Staffa") };
@@ -97,6 +104,7 @@ public class SerieTests : ProvaRaldeRo
             Assert.Subset(new HashSet<string>(File.ReadAllLines(Doc("staffa_" + n + ".par"))),
                 new HashSet<string> { "Lunghezza:dim=" + lunghezza, "Titolo=" + titolo, "Spessore=0.005", "Peso:double=1.5" });
         Assert.False(File.Exists(Doc("staffa_05.par")));
+        Assert.Equal(new[] { "staffa_8.par", "staffa_I.par" }, Directory.GetFiles(Cartella + "doc", "staffa_?.par").Select(Path.GetFileName).OrderBy(n => n));
     });
 
     // A formula that cannot be computed stops the series before any file is written and puts the
