@@ -100,7 +100,7 @@ namespace RaldeRo
             application = (SolidEdgeFramework.Application)GetActiveComObject("SolidEdge.Application");
             SolidEdgeFramework.SolidEdgeDocument documentx = (SolidEdgeFramework.SolidEdgeDocument)application.ActiveDocument;
             // Only the name with extension; the M, HM and Num values below are parsed out of it.
-            string fileName = Path.GetFileName(documentx.FullName);
+            string fileName = documentx != null ? Path.GetFileName(documentx.FullName) : "";
             string chInput = "";
             string par = "";
             int pos = 0;
@@ -145,12 +145,12 @@ namespace RaldeRo
             }
             catch (Exception ex)
             {
-                // Only an exception whose message contains "cartella" ends the click; any other is
-                // dropped and the row is still built.
+                // Any exception from the checks ends the click before the row is built.
                 if (ex.Message.Contains("cartella"))
                 {
                     return;
                 }
+                return;
 
             }
 
@@ -168,12 +168,11 @@ namespace RaldeRo
                     switch (frmMessag.ShowDialog())
                     {
                         case DialogResult.OK:
-                            chInput = "CODE_Regola = " + txtNum.Text.Trim();
+                            chInput = "CODE_Regola = '" + txtNum.Text.Trim().Replace("'", "''") + "'";
                             // FirstOrDefault gives null when no row matches, and IndexOf then
-                            // returns -1, so only a row found at a positive index is offered for
-                            // replacement.
+                            // returns -1, so any row found is offered for replacement.
                             pos = dList.IndexOf(ds.Tables[0].Select(chInput).FirstOrDefault());
-                            if (pos > 0)
+                            if (pos >= 0)
                             {
                                 if (MessageBox.Show("Regola gia presente in elenco,\nsi desidera aggiornale le informazioni?", "SolidEdge File", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                 {
@@ -183,6 +182,8 @@ namespace RaldeRo
                                 dList.RemoveAt(pos);
                             }
                             break;
+                        default:
+                            return;
                     }
                 }
 
@@ -202,8 +203,8 @@ namespace RaldeRo
                 try
                 {
                     pos = chInput.IndexOf(" ");
-                    // If the closing separator is missing, Substring throws and par keeps the tail
-                    // already taken; with no ')' at all it stays empty.
+                    // If the closing separator is missing, Substring throws and par is reset to
+                    // empty; with no ')' at all it stays empty.
                     if (pos > 0)
                     {
                         par = fileName.Substring(pos + 1);
@@ -225,6 +226,7 @@ namespace RaldeRo
                 }
                 catch (Exception)
                 {
+                    par = "";
                 }
 
                 myDataRow["M"] = par.PadRight(8, ' ').Substring(0, 8).Trim();
@@ -277,14 +279,14 @@ namespace RaldeRo
                 }
                 myDataRow["Объем"] = Int32.Parse(txtVolume.Text).ToString("D" + "6");
 
-                // With a positive model code, a row found by the code filter at a positive index
-                // is removed and the new row inserted at the same index, keeping its place;
-                // otherwise the new row is appended.
+                // With a positive model code, a row found by the code and name filter at a
+                // positive index is removed and the new row inserted at the same index, keeping
+                // its place; otherwise the new row is appended.
                 if (int.Parse(txtNumMod.Text) > 0)
                 {
-                    chInput = "CODE_Regola = " + txtNum.Text.Trim();
-                    par = "Nome_Regola = " + txtTerminale.Text.Trim();
-                    pos = dList.IndexOf(ds.Tables[0].Select(chInput, par).FirstOrDefault());
+                    chInput = "CODE_Regola = '" + txtNum.Text.Trim().Replace("'", "''") + "'";
+                    par = "Nome_Regola = '" + txtTerminale.Text.Trim().Replace("'", "''") + "'";
+                    pos = dList.IndexOf(ds.Tables[0].Select(chInput + " AND " + par).FirstOrDefault());
                     if (pos > 0)
                     {
                         dList.RemoveAt(pos);
@@ -309,19 +311,19 @@ namespace RaldeRo
                     case 10: //MC
                         evririaProgram.myDbTestStampiMC serieMC = new evririaProgram.myDbTestStampiMC(new evririaProgram.myVarWS().UsoWS, evririaProgram.myVarGlobal.sWsLogin, evririaProgram.myVarGlobal.sWsPassword);
                         //definisco il nuovo stato del documento
-                        myDataRow = ds.Tables[0].Rows.Find(txtNum.Text.Trim() + txtTerminale.Text.Trim() + "-" + txtVolume.Text.Trim() + txtNumProg.Text.Trim());
+                        myDataRow = ds.Tables[0].Rows.Find(myDataRow["Numero"]);
                         res = serieMC.setDocInfo(myDataRow);
                         break;
                     case 20: //TW
                         evririaProgram.myDbTestStampiTW serieTW = new evririaProgram.myDbTestStampiTW(new evririaProgram.myVarWS().UsoWS, evririaProgram.myVarGlobal.sWsLogin, evririaProgram.myVarGlobal.sWsPassword);
                         //definisco il nuovo stato del documento
-                        myDataRow = ds.Tables[0].Rows.Find(txtNum.Text.Trim() + txtTerminale.Text.Trim() + "-" + txtVolume.Text.Trim() + txtNumProg.Text.Trim());
+                        myDataRow = ds.Tables[0].Rows.Find(myDataRow["Numero"]);
                         res = serieTW.setDocInfo(myDataRow);
                         break;
                     case 30: //SS
                         evririaProgram.myDbTestStampiSS serieSS = new evririaProgram.myDbTestStampiSS(new evririaProgram.myVarWS().UsoWS, evririaProgram.myVarGlobal.sWsLogin, evririaProgram.myVarGlobal.sWsPassword);
                         //definisco il nuovo stato del documento
-                        myDataRow = ds.Tables[0].Rows.Find(txtNum.Text.Trim() + txtTerminale.Text.Trim() + "-" + txtVolume.Text.Trim() + txtNumProg.Text.Trim());
+                        myDataRow = ds.Tables[0].Rows.Find(myDataRow["Numero"]);
                         res = serieSS.setDocInfo(myDataRow);
                         break;
                     default:
@@ -336,10 +338,10 @@ namespace RaldeRo
                 {
                     if (MessageBox.Show("Regola gia presente in elenco,\nsi desidera aggiornale le informazioni?", "SolidEdge File", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        chInput = "CODE_Regola = " + txtNum.Text.Trim();
-                        par = "Nome_Regola = " + txtTerminale.Text.Trim();
-                        pos = dList.IndexOf(ds.Tables[0].Select(chInput, par).FirstOrDefault());
-                        if (pos != 0)
+                        chInput = "CODE_Regola = '" + txtNum.Text.Trim().Replace("'", "''") + "'";
+                        par = "Nome_Regola = '" + txtTerminale.Text.Trim().Replace("'", "''") + "'";
+                        pos = dList.IndexOf(ds.Tables[0].Select(chInput + " AND " + par).FirstOrDefault());
+                        if (pos >= 0)
                             dList.RemoveAt(pos);
                     }
                     else
@@ -355,15 +357,15 @@ namespace RaldeRo
                 var pos1 = ds.Tables[0].Copy().AsEnumerable().OrderBy(r => r.Field<string>("CODE_Regola")).CopyToDataTable();
                 dgListData.DataSource = pos1;
 
-                // Stays disabled until the end of the method enables it again, so an early return
-                // after this point leaves it off.
+                // Stays disabled until the end of the method, or an early return after this
+                // point, enables it again.
                 cmdAggiungi.Enabled = false;
             }
             catch (Exception ex)
             {
                 // Errors only reach the console, tagged by model code; execution then continues to
                 // the document steps.
-                switch (Int32.Parse(txtNumMod.Text))
+                switch (Int32.TryParse(txtNumMod.Text, out int codMod) ? codMod : 0)
                 {
                     case 10: //MC
                         Console.WriteLine("Errore in MC" + ex.Message);
@@ -390,6 +392,7 @@ namespace RaldeRo
             if (application.ActiveDocumentType != SolidEdgeConstants.DocumentTypeConstants.igAssemblyDocument)
             {
                 MessageBox.Show("Non si tratta di un documento di Solid Edge gestibile!");
+                cmdAggiungi.Enabled = true;
                 return;
             }
 
@@ -397,7 +400,10 @@ namespace RaldeRo
             if (Int32.Parse(txtVolume.Text) > 999999)
             {
                 if (MessageBox.Show("Quantità limitata alle ultime sei cifre, prosegue?", "SolidEdge File", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    cmdAggiungi.Enabled = true;
                     return;
+                }
                 txtVolume.Text = (Int32.Parse(txtVolume.Text) % 1000000).ToString();
             }
 
@@ -412,7 +418,7 @@ namespace RaldeRo
             {
                 par = "M=";
                 pos = fileName.IndexOf(par);
-                if (pos != 0)
+                if (pos >= 0)
                 {
                     // fileName itself becomes the text after "M=", so the Num= and Объем= searches
                     // below look only in this remainder. Example: "P(M=12 Num=5-x)" gives M "12
@@ -448,11 +454,10 @@ namespace RaldeRo
                 par = "Num=";
                 chInput = fileName;
                 pos = chInput.IndexOf(par);
-                if (pos != 0)
+                if (pos >= 0)
                 {
                     chInput = chInput.Substring(pos + par.Length);
-                    if (chInput.IndexOf("-") > 0)
-                        par = chInput.Substring(0, chInput.IndexOf("-"));
+                    par = chInput.IndexOf("-") > 0 ? chInput.Substring(0, chInput.IndexOf("-")) : "";
                 }
                 else
                 {
@@ -479,7 +484,7 @@ namespace RaldeRo
                 par = "Объем=";
                 chInput = fileName;
                 pos = chInput.IndexOf(par);
-                if (pos != 0)
+                if (pos >= 0)
                 {
                     chInput = chInput.Substring(pos + par.Length);
                     if (chInput.IndexOf(" ") > 0)
