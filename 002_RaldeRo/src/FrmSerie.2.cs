@@ -63,10 +63,11 @@ namespace RaldeRo
             }
             if (ComTipo.SelectedIndex < 2)
             {
-                // The value is scaled by fattoreCon, rounded to hundredths and then raised by
-                // 0.0001 so that the text always has digits after the separator; for example 5
-                // becomes "5.0001", and the next line cuts it to "5.00".
-                nome = Convert.ToString(Math.Round(Convert.ToDouble(valoriComTipo[ComNome.SelectedIndex]) * fattoreCon * 100D) / 100D + 0.0001D);
+                // The value is scaled by fattoreCon, rounded to hundredths and then moved 0.0001
+                // away from zero so that the text always has digits after the separator; for
+                // example 5 becomes "5.0001", and the next line cuts it to "5.00".
+                double valore = Math.Round(Convert.ToDouble(valoriComTipo[ComNome.SelectedIndex]) * fattoreCon * 100D) / 100D;
+                nome = Convert.ToString(valore + (valore < 0 ? -0.0001D : 0.0001D));
                 // Keeps the characters up to and including the decOk position plus two more, so
                 // exactly two decimals remain.
                 nome = nome.Substring(0, nome.IndexOf(decOk) + 3);
