@@ -50,6 +50,7 @@ namespace RaldeRo
 					datiVariabili.ValoreTempVar = dimension.Value;
 					datiVariabili.Formula = (dimension.Formula.Trim() != "");
 					datiVariabili.SoloLettura = dimension.IsReadOnly;
+					datiVariabili.Sopprime = false;
 					variabili_SE.Add(exposeName, datiVariabili);
 					continue;
 				}
