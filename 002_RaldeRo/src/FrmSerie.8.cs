@@ -292,7 +292,7 @@ namespace RaldeRo
                                 if (tipo != TYPE_OPERANDO[2] && tipo.IndexOf(SIMBOLO_P_CUSTOM) == -1)
                                 {
                                     variabili_SE.TryGetValue(nomeVarPro, out DatiCor_);
-                                    DatiCor_.ValoreNewVar = Convert.ToDouble(DatiCor_.ValoreTempVar) / fattoreCon;
+                                    DatiCor_.ValoreNewVar = Convert.ToDouble(DatiCor_.ValoreTempVar);
                                     variabili_SE[nomeVarPro] = DatiCor_;
                                 }
                                 else
@@ -685,7 +685,7 @@ namespace RaldeRo
                     {
                         if (colonna == 3 & oldMaschera.Length > 1 && oldMaschera.Substring(0, 2) == "@@")
                         {
-                            newMaschera = oldMaschera.Substring(1);
+                            oldMaschera = oldMaschera.Substring(1);
                         }                                                                       // elimina @@ su C1;
                         if (oldMaschera.Length > 1 && oldMaschera.Substring(0, 2) == "@@")
                         {
