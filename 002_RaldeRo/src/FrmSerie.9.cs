@@ -261,7 +261,7 @@ namespace RaldeRo
                         {
                             if (!ValoreVariabileProprieta(tipo, 31, ref s2))
                                 return false;
-                            s3 = SigliVirgolette(s3);
+                            s2 = SigliVirgolette(s2);
                         }
                         maschera = s1 + s2;
                         break;
