@@ -78,8 +78,8 @@ namespace RaldeRo
         /// Removes every space outside double-quoted sections and keeps the spaces inside them.
         /// Quoted spaces are first swapped for form feeds, all remaining spaces are dropped, and
         /// then the form feeds turn back into spaces; for example IF( "a b" = X ) becomes IF("a
-        /// b"=X). Returns false when a substring step throws, and in that case maschera keeps the
-        /// quote pairs already handled and still contains its spaces.
+        /// b"=X). Returns false when a quote is unclosed or a substring step throws, and in that
+        /// case maschera keeps the quote pairs already handled and still contains its spaces.
         /// </summary>
         private bool EliminaSpazi(ref string maschera)
         {
@@ -99,6 +99,10 @@ namespace RaldeRo
                     if (i != -1)
                     {
                         int j = maschera.IndexOf("\"", i + 1);
+                        if (j == -1)
+                        {
+                            return false;
+                        }
 
                         prima = maschera.Substring(0, i);
                         nel = maschera.Substring(i, j - i + 1);
@@ -186,6 +190,9 @@ namespace RaldeRo
                     int x;
 
                     anchor = "";
+                    funzione = "";
+                    aperte = 0;
+                    chiuse = 0;
                     index = maschera.IndexOf("IF(", index);
                     if (index != -1)
                     {
@@ -202,9 +209,9 @@ namespace RaldeRo
                         }
 
                         // The condition runs from the IF( to the first colon of the truncated
-                        // mask, searched from the start of the mask, so quarry still includes the
+                        // mask, searched from the IF( onward, so quarry still includes the
                         // leading "IF(".
-                        x = maschera.IndexOf(":");
+                        x = maschera.IndexOf(":", index);
                         quarry = maschera.Substring(index, x - index);
                         // Connectors are looked up in the order XOR, then AND, then OR. A
                         // condition holding more than one is split at XOR if present, otherwise at
