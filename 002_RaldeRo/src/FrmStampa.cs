@@ -153,8 +153,7 @@ namespace RaldeRo
                 Array.Resize(ref papSizesName, prDoc.PrinterSettings.PaperSizes.Count);
                 for (int t = 0; t < prDoc.PrinterSettings.PaperSizes.Count; t++)
                 {
-                    pkSize = prDoc.PrinterSettings.PaperSizes[t];
-                    papSizesName[t] = pkSize.PaperName;
+                    papSizesName[t] = prDoc.PrinterSettings.PaperSizes[t].PaperName;
                     ComPaperSize.Items.Add(papSizesName[t]);
                 }
                 Cursor = Cursors.Default;
@@ -224,7 +223,8 @@ namespace RaldeRo
         {
             // The "0" prefix makes an empty box parse as 0; "3" becomes "03", which is 3 and so at
             // least 2, turning the box SandyBrown to flag multiple copies.
-            Color col = Convert.ToInt16("0" + TexCopie.Text) < 2 ? SystemColors.Window : Color.SandyBrown;
+            short copie;
+            Color col = short.TryParse("0" + TexCopie.Text, out copie) && copie < 2 ? SystemColors.Window : Color.SandyBrown;
             if (TexCopie.BackColor != col) { TexCopie.BackColor = col; }
         }
 
@@ -267,7 +267,8 @@ namespace RaldeRo
             }
 
             // An empty box or 0 becomes one copy.
-            Program.PR.CopieStampa[1] = Convert.ToInt16("0" + TexCopie.Text);
+            short copie;
+            Program.PR.CopieStampa[1] = short.TryParse("0" + TexCopie.Text, out copie) ? copie : short.MaxValue;
             if (Program.PR.CopieStampa[1] == 0) { Program.PR.CopieStampa[1] = 1; }
             Program.PR.Fascicola[1] =  CheFascicola.Checked;
             Program.PR.PrinteColorAsBlack[1] = CheColorBn.Checked;
