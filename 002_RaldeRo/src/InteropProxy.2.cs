@@ -186,7 +186,7 @@ namespace RaldeRo
                         // The path is recorded once in noProcessati_, the class-level list of
                         // files that could not be read.
                         if (!noProcessati_.ContainsKey(fullname3D)) { noProcessati_.Add(fullname3D, fullname3D); }
-                        if (!bomItems.ContainsKey(fullname3D.ToLower()))
+                        if (!bomItems.ContainsKey(bi.FullName.ToLower()))
                         {
                             if (tipo == SolidEdgeFramework.DocumentTypeConstants.igAssemblyDocument)
                             {
@@ -251,7 +251,7 @@ namespace RaldeRo
                     }
                 }
             }
-            else if (!bomItems.ContainsKey(fullname3D.ToLower()))
+            else if (!bomItems.ContainsKey(bi.FullName.ToLower()))
             {
                 // With statoFile3D 0 or 3, the row is marked generic and the drawing flag depends
                 // only on the type. All 3D cells are set to empty strings, so the grid shows
