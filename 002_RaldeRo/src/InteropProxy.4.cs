@@ -250,6 +250,7 @@ namespace RaldeRo
             Int32 IND_APERTI = 0;
             SolidEdgeDraft.DraftDocument d = null;
             Dictionary<string, int> doc_aperti = new Dictionary<string, int>();
+            object documentoPassato = document;
 
             while (Program.FrPrincipale.Se_Application.Documents.Count > IND_APERTI)
             {
@@ -373,7 +374,7 @@ namespace RaldeRo
             }
 
             // Only d is released. The document passed in is not released here.
-            if (d != null)
+            if (d != null && !ReferenceEquals(d, documentoPassato))
             {
                 Marshal.ReleaseComObject(d);
                 d = null;
