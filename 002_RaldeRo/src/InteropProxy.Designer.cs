@@ -65,6 +65,7 @@ namespace RaldeRo
             {
                 if (draftDocument != null)
                 {
+                    if (si != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(si);
                     si = (SolidEdgeFramework.SummaryInfo)draftDocument.SummaryInfo;
                     bomItemTemp.StatoFile2D = BomItem.StatoFileCAD.OK;
 
