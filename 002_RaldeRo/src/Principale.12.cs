@@ -215,8 +215,9 @@ namespace RaldeRo
         {
             if (!alert)
             {
+                using Form owner = new Form() { TopMost = true };
                 MessageBox.Show(
-                    new Form() { TopMost = true },
+                    owner,
                     "In = " + Display_alerts_Ds + " Out = " + Display_alerts_Ab + "\n" + "value = " + value
                     + " SE value = " + alert + "\n"
                     + "Eventi = " + Display_alerts_Eventi
