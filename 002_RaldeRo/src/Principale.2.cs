@@ -302,6 +302,13 @@ namespace RaldeRo
                             dd.Add(100 + i, i);
                         }
                     }
+                    // Each column moved aside above then takes the lowest display position still
+                    // free in its layout, so every position below Col_Visualizzabili is used once.
+                    for (int i = 0; i < Program.PR.Col_Visualizzabili; i++)
+                    {
+                        if (d.ContainsKey(100 + i)) { DatiColonne[i, 0].IndexView = PrimaPosizioneLibera(d, i); }
+                        if (dd.ContainsKey(100 + i)) { DatiColonne[i, 1].IndexView = PrimaPosizioneLibera(dd, i); }
+                    }
                     // The same lowering pass runs again on the repaired values, so any column i
                     // whose position i is still free is brought down toward i once more.
                     for (int i = 0; i < Program.PR.Col_Visualizzabili; i++)
@@ -516,6 +523,17 @@ namespace RaldeRo
         }
 
         /// <summary>
+        /// Returns the lowest display position not yet in the map and records it for the column.
+        /// </summary>
+        private int PrimaPosizioneLibera(System.Collections.Generic.Dictionary<int, int> mappa, int colonna)
+        {
+            int p = 0;
+            while (mappa.ContainsKey(p)) { p++; }
+            mappa.Add(p, colonna);
+            return p;
+        }
+
+        /// <summary>
         /// Applies a saved position and size to a form. Only when both x and y hold
         /// VALORE_MINIMO_INT is the form centred on the primary screen. The centred values are then
         /// written back through the ref parameters, so the caller's stored position stops being the
@@ -655,12 +673,11 @@ namespace RaldeRo
                 Program.PR.DatiBarra.TolButOpzioni = Convert.ToDecimal(file1.ReadLine()) != 0;
 
             }
-            catch (IndexOutOfRangeException) { return false; }
+            catch (Exception) { return false; }
             finally
             {
-                // Only IndexOutOfRangeException is turned into false. Other exceptions, such as
-                // FormatException from a non-numeric line, reach the caller once this block has
-                // closed the file.
+                // Any exception, such as FormatException from a non-numeric line, is turned into
+                // false once this block has closed the file.
                 if (file1 != null) { file1.Close(); }
             }
             return true;
