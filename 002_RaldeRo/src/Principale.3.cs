@@ -387,7 +387,7 @@ namespace RaldeRo
       System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
       System.Windows.Forms.Application.UseWaitCursor = true;
 
-      if (!File.Exists(legeredoc)) { return; }
+      if (!File.Exists(legeredoc)) { System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default; System.Windows.Forms.Application.UseWaitCursor = false; return; }
       if (Program.FrPrincipale.FrMultiSP is not null) { Program.FrPrincipale.FrMultiSP.InfoOperazione(1, AggEventoAvvio, 0, 0); }
 
       System.IO.TextReader reader = null;
@@ -413,7 +413,7 @@ namespace RaldeRo
           if (AggEventoAvvio & Program.FrPrincipale.Se_Application is not null)
           {
             AggEventoAvvio = false;
-            Program.FrPrincipale.FrMultiSP.InfoOperazione(1,false);
+            Program.FrPrincipale.FrMultiSP?.InfoOperazione(1,false);
           }
         }
       }
