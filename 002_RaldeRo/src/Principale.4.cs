@@ -323,6 +323,9 @@ namespace RaldeRo {
         /// </summary>
         public void AggiornaColori(int index, string chiaveFile3D) {
             if ((Program.PR.TipoLista != 2)) {
+                if (index == -1) {
+                    return;
+                }
                 string FileColl = Program.PR.FileCollegatoEsist(true, chiaveFile3D, Program.FrPrincipale.FrMultiSP.LisElementi.Items[index].SubItems[ColonnaUsoRevisione(index)].Text);
                 index = Program.FrPrincipale.FrMultiSP.IndiceListaOrd(FileColl);
                 if ((index != -1)) {
