@@ -425,7 +425,7 @@ namespace RaldeRo
                                         tempSheetMetalDocument.Activate();
                                     }
                                     else
-                                        Program.PR.SolidoCaricato(Program.FrPrincipale.Se_Application.Documents, draftDocument, true, r, i);
+                                        Program.PR.SolidoCaricato(Program.FrPrincipale.Se_Application.Documents, stPath, true, r);
 
                                     // Aggiorno i FlatPatterns presenti prima di eseguire lo sviluppo
                                     ////////// NEW 2018-07-05 corretta situaz. che evitava i msg. di file non agg.to!!!
@@ -461,6 +461,7 @@ namespace RaldeRo
                                         // Only a part that this method opened is closed here; a
                                         // part that was already open stays open.
                                         tempSheetMetalDocument.Close();
+                                        tempSheetMetalDocument = null;
                                         Program.FrPrincipale.Se_Application.DoIdle();
                                     }
                                 } // finally e try
