@@ -223,8 +223,8 @@ namespace RaldeRo
                                             w.SetTerminator(w, 0, 0, 0, false);
                                             w.Style.TerminatorType = DimTermTypeConstants.igDimStyleTermFilled;
                                             // Each balloon is kept so the hide pass can delete it;
-                                            // BalloonList is cleared only at the start of a show
-                                            // pass.
+                                            // BalloonList is cleared at the start of a show pass
+                                            // and once the hide pass has deleted the balloons.
                                             BalloonList.Add(w);
                                         }
                                         else
@@ -236,6 +236,7 @@ namespace RaldeRo
                                             {
                                                 BalloonList[j].Delete();
                                             }
+                                            BalloonList.Clear();
                                         }
                                         break;
                                     case 1:         // prop
@@ -263,7 +264,8 @@ namespace RaldeRo
                                         // pass.
                                         if (LivMsgExFdSt)
                                         {
-                                            LivMsgExFdSt = !Si.Layers.Item(MsgText).IsEmpty;
+                                            try { LivMsgExFdSt = !Si.Layers.Item(MsgText).IsEmpty; }
+                                            catch { LivMsgExFdSt = false; }
                                         }
                                         //--------------------
                                         if (vedi)
@@ -276,8 +278,12 @@ namespace RaldeRo
                                             // the same pair back by index ss-1.
                                             if (LivMsgExFdSt)
                                             {
-                                                retvLivAct = !SheetAct.Layers.Item(MsgText).IsShownInContext(Si);
-                                                if (Fi != null) { retvLivFon = !SheetAct.Layers.Item(MsgText).IsShownInContext(Si); }
+                                                try
+                                                {
+                                                    retvLivAct = !SheetAct.Layers.Item(MsgText).IsShownInContext(Si);
+                                                    if (Fi != null) { retvLivFon = !Fi.Layers.Item(MsgText).IsShownInContext(Si); }
+                                                }
+                                                catch { }
                                             }
                                             LivelloMsgVisibile.Add(new List<bool>() { retvLivAct, retvLivFon });
                                         }
@@ -338,7 +344,11 @@ namespace RaldeRo
                                 if (LivMsgExActSt)
                                 {
                                     retvLivAct = (SheetAct.Layers.Item(Program.CS.NomeHideLivello).IsShownInContext(Si)) ? true : false;
-                                    if (Fi != null) { retvLivFon = (SheetAct.Layers.Item(Program.CS.NomeHideLivello).IsShownInContext(Si)) ? true : false; }
+                                    if (Fi != null)
+                                    {
+                                        try { retvLivFon = (Fi.Layers.Item(Program.CS.NomeHideLivello).IsShownInContext(Si)) ? true : false; }
+                                        catch { retvLivFon = false; }
+                                    }
                                 }
                                 LivelloHideVisibile.Add(new List<bool>() { retvLivAct, retvLivFon });
                             }
