@@ -432,8 +432,11 @@ namespace RaldeRo
                         Program.FrPrincipale.Se_Application.DisplayAlerts = Program.PR.ChiediConferma;
                         try
                         {
+                            int aperti = Program.FrPrincipale.Se_Application.Documents.Count;
                             Document.Close();
                             Program.FrPrincipale.Se_Application.DoIdle();
+                            // A document that was closed leaves its place to the next one.
+                            if (Program.FrPrincipale.Se_Application.Documents.Count < aperti) i--;
                         }
                         catch
                         {
@@ -443,11 +446,8 @@ namespace RaldeRo
                         }
                         finally
                         {
-                            // Alerts are set back on only when they were on before the close.
-                            if (displayAlerts)
-                            {
-                                Program.FrPrincipale.Se_Application.DisplayAlerts = true;
-                            }
+                            // Alerts are set back to what they were before the close.
+                            Program.FrPrincipale.Se_Application.DisplayAlerts = displayAlerts;
                         }
                     }
                 }
@@ -770,7 +770,7 @@ namespace RaldeRo
 
             try
             {
-                for (int j = 1; j < sheets.Count; j++)
+                for (int j = 1; j <= sheets.Count; j++)
                 {
                     drawingViews = sheets.Item(j).DrawingViews;
 
