@@ -279,9 +279,10 @@ namespace RaldeRo
             }
             else
             {
-                // With one file left and a choice already stored, risp stays 0 and the method
-                // returns true.
+                // With one file left and a choice already stored, the choice is replayed the same
+                // way without showing the dialog.
                 if (azioneMessaggio == 0) risp = MsgSelect.Msg(Titolo, Testo, 3, 2, Program.LI.Si, Program.LI.No);
+                else risp = azioneMessaggio - 1;
             }
             return risp == 0;
         }
