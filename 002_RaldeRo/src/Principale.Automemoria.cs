@@ -359,18 +359,24 @@ namespace RaldeRo
 
             System.Printing.PrintQueueCollection myPrintQueues = printServer.GetPrintQueues(queueProperties);
 
+            bool trovato = false;
             foreach (System.Printing.PrintQueue printer in myPrintQueues)
             {
-                if (printer.FullName == printerName)
+                if (!trovato && printer.FullName == printerName)
                 {
+                    trovato = true;
                     // With set false the call only checks that the queue exists; with set true it
                     // also keeps the queue in ServStampa for status polling.
                     if (set)
+                    {
                         ServStampa.Queue = printer;
-                    return true;
+                        continue;
+                    }
                 }
+                printer.Dispose();
             }
-            return false;
+            printServer.Dispose();
+            return trovato;
         }
 
 
