@@ -101,6 +101,7 @@ namespace Imposta
 
             if (CheRinomina.Checked)
             {
+                ComPropCustom.Tag = ComPropCustom.Text.Trim();
                 ButAggiungi.Text = Lingue.Lingua.Ok;
                 ComPropCustom.Focus();
             }
@@ -160,6 +161,8 @@ namespace Imposta
 
         private void ButAggiungi_Click(object sender, EventArgs e)
         {
+            if (CheRinomina.Checked && VerificaVarSE()) { return; }
+
             AggiungiRinomina();
         }
 
@@ -170,10 +173,10 @@ namespace Imposta
             int index = ComPropCustom.SelectedIndex;
             string item_to_delete = ComPropCustom.Text.Trim();
             // Position before removal, used below to pick a neighbour when nothing was selected.
-            int index_to_delete = ComPropCustom.Items.IndexOf(item_to_delete);
+            int index_to_delete = ComPropCustom.FindStringExact(item_to_delete);
 
             propCustomTemp.Remove(item_to_delete);
-            ComPropCustom.Items.Remove(item_to_delete);
+            if (index_to_delete != -1) { ComPropCustom.Items.RemoveAt(index_to_delete); }
 
             if (ComPropCustom.Items.Count > 0 & index < ComPropCustom.Items.Count)
             {
@@ -341,7 +344,7 @@ namespace Imposta
         {
             // Both sides are lowercased and the name is wrapped in pipes, so only whole entries
             // match. For example, "title" matches "|title|" but not "|subtitle|".
-            if ((ControlSaveDL.ControlSave.PropertySets.Tutte.ToLower()).IndexOf("|" + ComPropCustom.Text.ToLower() + "|") != -1)
+            if ((ControlSaveDL.ControlSave.PropertySets.Tutte.ToLower()).IndexOf("|" + ComPropCustom.Text.Trim().ToLower() + "|") != -1)
             {
                 // True tells the caller to abandon the add after the message has been shown.
                 MsgFormSelect.MsgSelect.Msg(Lingue.Lingua.Msg_Titolo_015, Program.NewLine(Lingue.Lingua.Msg_Text_016), 3, 1, Lingue.Lingua.Ok, "", "", "");

@@ -197,6 +197,19 @@ public class ImpostaTests : IDisposable
         }));
         Assert.False(doppio);
         Assert.Equal(new[] { "Colore", "Finitura", "Materiale" }, File.ReadAllLines(dir + ControlSave.FILE_CUSTOM));
+
+        // A typed name (not picked from the list) is renamed in its place; the others stay.
+        Esegui(() => new FrmCustom().ShowDialog(), (typeof(FrmCustom), c =>
+        {
+            var custom = (FrmCustom)c;
+            // Typed in the combo's edit box: setting Text would pick the name from the list.
+            ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(custom.ComPropCustom)).Text = "Colore";
+            custom.CheRinomina.Checked = true;
+            custom.ComPropCustom.Text = "Tinta";
+            custom.ButAggiungi.PerformClick();
+            custom.ButOk.PerformClick();
+        }));
+        Assert.Equal(new[] { "Tinta", "Finitura", "Materiale" }, File.ReadAllLines(dir + ControlSave.FILE_CUSTOM));
     }
 
     [Fact]
