@@ -812,13 +812,13 @@ public class FrmGlobali : Form
         {
             Program.CS.SEst.MsgFile_Ambito = 2;
         }
-        // The "0" prefix parses an empty box as 0. A scale of 0 is replaced by 1. For example, an
+        // An empty box is parsed as 0. A scale of 0 is replaced by 1. For example, an
         // empty box gives "0", then 0, then 1, and "05" gives 5.
-        int num = Convert.ToInt16("0" + TexScalaNota.Text);
+        int num = Convert.ToInt16((TexScalaNota.Text == "") ? "0" : TexScalaNota.Text);
         Program.CS.SEst.MsgFile_Nota.Scala = ((num > 0) ? num : 1);
-        Program.CS.SEst.MsgFile_Nota.Angolo = Convert.ToInt16("0" + TexAngoloNota.Text);
-        Program.CS.SEst.MsgFile_Nota.OrX = Convert.ToInt16("0" + TexOrXNota.Text);
-        Program.CS.SEst.MsgFile_Nota.OrY = Convert.ToInt16("0" + TexOrYNota.Text);
+        Program.CS.SEst.MsgFile_Nota.Angolo = Convert.ToInt16((TexAngoloNota.Text == "") ? "0" : TexAngoloNota.Text);
+        Program.CS.SEst.MsgFile_Nota.OrX = Convert.ToInt16((TexOrXNota.Text == "") ? "0" : TexOrXNota.Text);
+        Program.CS.SEst.MsgFile_Nota.OrY = Convert.ToInt16((TexOrYNota.Text == "") ? "0" : TexOrYNota.Text);
         // The list on screen has not yet been copied to its array, so it is flushed first. Its
         // maximum is captured at the same time, before both maxima are stored.
         ImpostaDatiFiltriGl(set: false, gruppo_Filtri);
@@ -858,6 +858,7 @@ public class FrmGlobali : Form
         RadMsgNota.Checked = msgFile_Modalita == 0;
         RadMsgProprieta.Checked = msgFile_Modalita == 1;
         RadMsgLivello.Checked = msgFile_Modalita == 2;
+        SetCampiMsgArchivio();
         CheUtilizzatoMArc.Checked = Program.CS.SEst.MsgFile_PropUtil;
         LabPosMsgArchivio.Visible = Program.CS.SEst.MsgFile_Modalita == 2;
         PanPosMsgArchivio.Visible = Program.CS.SEst.MsgFile_Modalita == 2;
