@@ -41,7 +41,7 @@ public partial class FrmImposta : Form
                     else if (scr.Bounds.Left < scrP.Bounds.Left)
                         width += Math.Abs(scrP.Bounds.Left - scr.Bounds.Left);
                     if (scr.Bounds.Top < scrP.Bounds.Top)
-                        height += Math.Abs(scr.Bounds.Top) - Math.Abs(scr.Bounds.Bottom);
+                        height += scrP.Bounds.Top - scr.Bounds.Top;
                     else if (scr.Bounds.Bottom > scrP.Bounds.Bottom)
                         height += scr.Bounds.Bottom - scrP.Bounds.Bottom;
                 }
