@@ -286,7 +286,7 @@ namespace Imposta
       // Turning revision use on or off changes which message colours apply, so ColoriMessaggio is
       // run again.
       GroRevisione.Enabled = CheUsaRev.Checked;
-      CheAttivaRev.Enabled = CheUsaRev.Checked;
+      CheAttivaRev.Enabled = CheUsaRev.Checked & CheAttivo3D.Checked;
       TexRevisione.Enabled = CheUsaRev.Checked & CheAttivo3D.Checked & CheAttivaRev.Checked;
       ColoriMessaggio();
     }
