@@ -308,7 +308,7 @@ public partial class FrmImposta : Form
         var path = "";
 
         // A new owner form carries the PrimoPiano top-most state to the folder dialog.
-        var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
+        using var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
         FolderBrowserDialog1.ShowDialog(form);
         path = FolderBrowserDialog1.SelectedPath;
         // The DialogResult is not checked. The box takes whatever SelectedPath holds after the
@@ -322,7 +322,7 @@ public partial class FrmImposta : Form
         var path = "";
 
         // Same owner-form approach and SelectedPath handling as the double-click handler above.
-        var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
+        using var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
         FolderBrowserDialog1.ShowDialog(form);
         path = FolderBrowserDialog1.SelectedPath;
         if (path != "")
@@ -454,7 +454,8 @@ public partial class FrmImposta : Form
         ColorDialog1.Color = Program.CS.SEst.InvioFiltro_ColTesto;
         // The dialog starts at the stored colour, so closing it without a choice writes the same
         // colour back.
-        ColorDialog1.ShowDialog(new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+        using var ownerForm = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
+        ColorDialog1.ShowDialog(ownerForm);
         CheColoreFiltro.ForeColor = ColorDialog1.Color;
         Program.CS.SEst.InvioFiltro_ColTesto = ColorDialog1.Color;
     }
@@ -642,7 +643,7 @@ public partial class FrmImposta : Form
 
         CheRinominaFiltroAz.Enabled = ComCValoreFiltroAz.Items.Count > 0;
         // Adding stays possible while the count is below the number in TexMaxValori.
-        ButAggiungiFiltro.Enabled = ComCValoreFiltroAz.Items.Count < Convert.ToInt32(TexMaxValori.Text);
+        ButAggiungiFiltro.Enabled = ComCValoreFiltroAz.Items.Count < Convert.ToInt32("0" + TexMaxValori.Text);
         LabNumFiltroAz.Text = ComCValoreFiltroAz.Items.Count.ToString();
 
         // The selection stays at the same index when one remains there. Example: deleting B from
@@ -761,6 +762,7 @@ public partial class FrmImposta : Form
             // Tag "Percorso" opens the key dialog in its path-change mode.
             fchiave.Tag = "Percorso";
             fchiave.ShowDialog();
+            fchiave.Dispose();
             if (Program.TestoChiaveGLOBALI == null) return;
 
             if (Program.CS.ValoreCodeUtente(Program.TestoChiaveGLOBALI, false) != ControlSave.ChiaveGLOBALI &
