@@ -316,8 +316,8 @@ public partial class FrmImposta : Form
       {
         // The group and filter indexes are recomputed while the old language is still active,
         // before StartLingua below switches the names.
-        Program.CS.ProprietadGetCompoIndex(true, gr_Tipo, comCampoRev_Tx, ref gr_IndPr_Nome);
-        Program.CS.ProprietadGetCompoIndex(true, fi_Tipo, comCampoRev_Tx, ref fi_IndPr_Nome);
+        Program.CS.ProprietadGetCompoIndex(true, gr_Tipo, gr_Nome, ref gr_IndPr_Nome);
+        Program.CS.ProprietadGetCompoIndex(true, fi_Tipo, fi_Nome, ref fi_IndPr_Nome);
       }
       // The language is saved before the early return, so it is stored even when only the start-up
       // language differed.
