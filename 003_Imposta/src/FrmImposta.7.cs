@@ -30,6 +30,7 @@ namespace Imposta
         MsgFormSelect.MsgSelect.Msg(Lingue.Lingua.Msg_Titolo_008, Program.NewLine(Lingue.Lingua.Msg_Text_008),
                                     1, 1, Lingue.Lingua.Esci, "", "", "");
         Application.Exit();
+        return;
       }
 
       // Runs after the LoadINI check, so the global values are loaded on top of the ones just
