@@ -262,7 +262,10 @@ namespace Imposta
                 // [Rif. : https://learn.microsoft.com/en-us/dotnet/api/system.windows.forms.folderbrowserdialog.showdialog?view=windowsdesktop-6.0#system-windows-forms-folderbrowserdialog-showdialog(system-windows-forms-iwin32window)]
 
                 // Seleziona percorso standard.
-                FolderBrowserDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });  // '°'v.3.3.3
+                using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+                {
+                    if (FolderBrowserDialog1.ShowDialog(proprietario) != DialogResult.OK) return;  // '°'v.3.3.3
+                }
 
                 // Copia risultato.
                 string PercorsoSelezionato = FolderBrowserDialog1.SelectedPath;
@@ -329,7 +332,10 @@ namespace Imposta
         private void TexPredef_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Seleziona percorso standard.
-            FolderBrowserDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });  // '°'v.3.3.3
+            using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+            {
+                if (FolderBrowserDialog1.ShowDialog(proprietario) != DialogResult.OK) return;  // '°'v.3.3.3
+            }
 
             // Copia risultato.
             string PercorsoSelezionato = FolderBrowserDialog1.SelectedPath;
@@ -378,7 +384,10 @@ namespace Imposta
             // [Leggere : DgvPercorsi.CurrentCell.Value = Variabile di una stringa ricavata dal percorso utilizzando FolderBrowserDialog1].
 
             // Seleziona percorso standard.
-            FolderBrowserDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });  // '°'v.3.3.3
+            using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+            {
+                if (FolderBrowserDialog1.ShowDialog(proprietario) != DialogResult.OK) return;  // '°'v.3.3.3
+            }
 
             // Copia risultato.
             string PercorsoSelezionato = FolderBrowserDialog1.SelectedPath;
@@ -477,17 +486,16 @@ namespace Imposta
             {
                 string Fil = DgvPercorsi.Columns[0].HeaderText;
                 bool filtroAmmesso = false;
-                // An empty filter is always rejected. A repeated filter is rejected unless
-                // duplicates are enabled, in which case the save goes on.
+                // An empty filter is always rejected. FiltroDoppio skips repeats when duplicates
+                // are enabled, so any other filter returned here is rejected as well.
                 if (Convert.ToString(DgvPercorsi.Rows[iSequ].Cells[0].Value) == "")
                 {
                     MsgSelect.Msg(Lingue.Lingua.Msg_Titolo_010_p1 + Fil + Lingue.Lingua.Msg_Titolo_010_p2, Program.NewLine(Lingue.Lingua.Msg_Text_010_p1) + Fil + Program.NewLine(Lingue.Lingua.Msg_Text_010_p2) + Fil + Program.NewLine(Lingue.Lingua.Msg_Text_010_p3), 3, 1, Lingue.Lingua.Ok, "", "", "");
                 }
-                else if (!Program.CS.SEst.FiltriDoppi)
+                else
                 {
                     MsgSelect.Msg(Lingue.Lingua.Msg_Titolo_010_p1 + Fil + Lingue.Lingua.Msg_Titolo_010_p2, Program.NewLine(Lingue.Lingua.Msg_Text_011_p1) + Fil + Program.NewLine(Lingue.Lingua.Msg_Text_011_p2), 3, 1, Lingue.Lingua.Ok, "", "", "");
                 }
-                else filtroAmmesso = true;
                 if (!filtroAmmesso)
                 {
                     DgvPercorsi.ClearSelection();
@@ -584,7 +592,8 @@ namespace Imposta
 
         /// <summary>
         /// Returns the index of the first unacceptable filter, or -1. A filter is unacceptable if
-        /// it holds "§" twice, is empty, or repeats an earlier one. Example: "ab§cd§" finds "§" at
+        /// it holds "§" twice, is empty, or repeats an earlier one while duplicates are disabled.
+        /// Example: "ab§cd§" finds "§" at
         /// 2 and then at 5, so its row is returned. "ab§cd" finds none after 2, so it goes on to
         /// the duplicate test.
         /// </summary>
@@ -612,7 +621,7 @@ namespace Imposta
                     // read.
                     ComparaFiltri.Add(filtro, Convert.ToString(iSequIni));
                 }
-                else return iSequIni;
+                else if (filtro == "" || !Program.CS.SEst.FiltriDoppi) return iSequIni;
             }
             return -1;
         }
