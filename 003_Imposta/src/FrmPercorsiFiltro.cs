@@ -125,7 +125,7 @@ namespace Imposta
             // A double-click on a header has RowIndex -1 and never matches the current row. The
             // browse button's state serves as the check that the cell is a path cell on a real
             // row.
-            if (e.RowIndex != DgvPercorsiFiltro.CurrentRow.Index || !ButBrowsePercorso.Enabled ) return;
+            if (e.RowIndex != DgvPercorsiFiltro.CurrentRow.Index || e.ColumnIndex < 0 || !ButBrowsePercorso.Enabled ) return;
 
                                                                           // cambia la cella corrente per riposizionarsi sulla cella cliccata
             DgvPercorsiFiltro.CurrentCell = DgvPercorsiFiltro[0, 0];
@@ -133,7 +133,8 @@ namespace Imposta
 
             // The dialog's owner is a new form whose TopMost follows Program.PrimoPiano, so the
             // dialog stacks the way that setting asks.
-            FolderBrowserDialog1.ShowDialog(new Form{ TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+            using (var owner = new Form{ TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+                if (FolderBrowserDialog1.ShowDialog(owner) != DialogResult.OK) return;
 
                                                                           // in SelectedPath mette il percorso prescelto
             var str = FolderBrowserDialog1.SelectedPath;
@@ -192,7 +193,8 @@ namespace Imposta
         {
             // The value goes to the current cell, which this button's enablement keeps in the path
             // column of a real row.
-            FolderBrowserDialog1.ShowDialog(new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+            using (var owner = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+                if (FolderBrowserDialog1.ShowDialog(owner) != DialogResult.OK) return;
 
                                                                           // in SelectedPath mette il percorso prescelto
             var str = FolderBrowserDialog1.SelectedPath;
