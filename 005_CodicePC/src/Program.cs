@@ -49,6 +49,7 @@ namespace CodicePC
                 ApplicationConfiguration.Initialize();
                 System.Windows.Forms.Application.Run(new FrmCodePC());
             }
+            GC.KeepAlive(mutex);
         }
 
         /// <summary>
