@@ -549,7 +549,7 @@ namespace RaldeRo
 			{
 				FolderBrowserDialog1.SelectedPath = TexPercorso.Text;
 			}
-			FolderBrowserDialog1.ShowDialog();
+			if (FolderBrowserDialog1.ShowDialog() != DialogResult.OK) return;
 			text = FolderBrowserDialog1.SelectedPath;
 			Program.PR.AggiornaPercorsiRecenti(text);
 			// An empty selection leaves TexPercorso unchanged.

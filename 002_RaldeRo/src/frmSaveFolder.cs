@@ -493,12 +493,11 @@ namespace RaldeRo
             if (RadCercaCartelle.Checked)
             {
                 if (Directory.Exists(ComPercorsoFile.Text)) FolderBrowserDialog1.SelectedPath = ComPercorsoFile.Text;
-                FolderBrowserDialog1.ShowDialog();
-                percorso = FolderBrowserDialog1.SelectedPath;
-                Program.PR.AggiornaPercorsiRecenti(percorso);
+                if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK) percorso = FolderBrowserDialog1.SelectedPath;
 
                 if (percorso != "")
                 {
+                    Program.PR.AggiornaPercorsiRecenti(percorso);
                     ComPercorsoFile.Text = percorso;
 
                     // Only the recent list is grown here, and only if the path is not already

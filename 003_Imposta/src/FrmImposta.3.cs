@@ -678,9 +678,12 @@ namespace Imposta
 
     private void TexPercorsoGlobal_MouseDoubleClick(Object sender, MouseEventArgs e)
     {
-      // Only a non-empty selected path replaces the current text, so an empty selection leaves the
-      // field unchanged.
-      FolderBrowserDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+      // Only a non-empty path chosen with Ok replaces the current text, so a cancelled dialog or
+      // an empty selection leaves the field unchanged.
+      using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+      {
+        if (FolderBrowserDialog1.ShowDialog(proprietario) != DialogResult.OK) return;
+      }
       string sNuovoPercorso = FolderBrowserDialog1.SelectedPath;
       if (sNuovoPercorso != "")
       {
@@ -691,7 +694,10 @@ namespace Imposta
     private void ButBrowseGlob_Click(Object sender, EventArgs e)
     {
       // Same folder choice as double-clicking the path field.
-      FolderBrowserDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+      using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+      {
+        if (FolderBrowserDialog1.ShowDialog(proprietario) != DialogResult.OK) return;
+      }
       string sNuovoPercorso = FolderBrowserDialog1.SelectedPath;
       if (sNuovoPercorso != "")
       {

@@ -309,10 +309,10 @@ public partial class FrmImposta : Form
 
         // A new owner form carries the PrimoPiano top-most state to the folder dialog.
         using var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
-        FolderBrowserDialog1.ShowDialog(form);
+        if (FolderBrowserDialog1.ShowDialog(form) != DialogResult.OK) return;
         path = FolderBrowserDialog1.SelectedPath;
-        // The DialogResult is not checked. The box takes whatever SelectedPath holds after the
-        // dialog closes and is left unchanged only when that value is empty.
+        // The box takes the path chosen with Ok and is left unchanged when the dialog is
+        // cancelled or the path is empty.
         if (path != "")
             TexPercorsoInvio.Text = path;
     }
@@ -323,7 +323,7 @@ public partial class FrmImposta : Form
 
         // Same owner-form approach and SelectedPath handling as the double-click handler above.
         using var form = new Form { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano };
-        FolderBrowserDialog1.ShowDialog(form);
+        if (FolderBrowserDialog1.ShowDialog(form) != DialogResult.OK) return;
         path = FolderBrowserDialog1.SelectedPath;
         if (path != "")
             TexPercorsoInvio.Text = path;
