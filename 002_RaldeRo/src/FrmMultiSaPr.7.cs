@@ -186,11 +186,11 @@ namespace RaldeRo
 			{
 				LisElementi.BackColor = ((Program.PR.Tmp_InvioFiltro_Active != 2) ? ColorBackDefault : ColorBackFiltroVedi);
 				// Once Items.Clear has run, the captured item is no longer in the list, so its
-				// Index is -1 and no file is kept for reselection. Otherwise the row goes through
-				// IndiceGlobalAttiva: if row 3 shows item 17, IndiceGlobalAttiva[3] is 17.
+				// Index is -1 and no file is kept for reselection. Otherwise the row's load order
+				// goes through IndiceGlobalAttiva: if it shows item 17, IndiceGlobalAttiva[order] is 17.
 				if (listViewItem != null && listViewItem.Index != -1 && listViewItem.Selected)
 				{
-					index = listViewItem.Index;
+					index = IndiceListaOrd(listViewItem.Index);
 					index = Program.PR.IndiceGlobalAttiva[index];
 					BomItem bomItem = Program.PR.BomItemsGlobal.ElementAt(index);
 					text2 = Program.PR.FileCollegatoBomItemEsist(Program.PR.ListaDraft, bomItem);
