@@ -571,8 +571,10 @@ namespace RaldeRo
             }
             else
             {
-                // While suspended only the vertical offset is kept, as the pause position.
-                Program.PR.CodForm_PausaPoY = Top - (int)Program.PR.Screen_Attivo.Y;
+                // While suspended only the vertical place is kept, as the pause position and its
+                // offset from the screen origin.
+                Program.PR.CodForm_PausaPoY = Top;
+                Program.PR.CodForm_PausaOffsetY = Top - (int)Program.PR.Screen_Attivo.Y;
             }
         }
     }
