@@ -75,7 +75,7 @@ namespace RaldeRo
             catch
             {
             }
-            var file = Program.PR.FileCollegatoEsist(true, Program.PR.FILTRANOMEFILE(doc.FullName), testo.Trim());
+            var file = Program.PR.FileCollegatoEsist(true, Program.PR.FILTRANOMEFILE(doc.FullName), (testo ?? "").Trim());
             // AttivaDocumento returns false when the file could not be brought forward; only then
             // is it opened, with false as the second argument.
             var fileOpen = Program.PR.AttivaDocumento(file);

@@ -1604,7 +1604,7 @@ public class FrmSaveCopy : Form
                         // The existing draft is located before the model is saved, while FullName
                         // still holds the original path. The new draft name is derived from the
                         // new model path and the same revision.
-                        string draftOrigine = Program.PR.FileCollegatoEsist(modDraft: true, Program.FrPrincipale.Se_ActiveDocument.FullName, revisione.Trim());
+                        string draftOrigine = Program.PR.FileCollegatoEsist(modDraft: true, Program.FrPrincipale.Se_ActiveDocument.FullName, (revisione ?? "").Trim());
                         string draftNuovo = Program.PR.FileDraftCollegato(newFullName, revisione);
                         if (copia)
                         {
