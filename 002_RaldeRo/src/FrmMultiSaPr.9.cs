@@ -464,6 +464,7 @@ namespace RaldeRo
 						break;
 					pathX = fileX;
 					scrivi = true;
+					statoBarra = false;
 					if (pathX == "" || !Program.PR.PercorsoAbilitato(pathX, true) || !Program.PR.PercorsoAbilitato(pathX, true))
 						continue;
 					
@@ -582,6 +583,7 @@ namespace RaldeRo
 						break;
 					pathX = fileX;
 					bool processa = true;
+					statoBarra = false;
 					if (!Program.PR.PercorsoAbilitato(pathX, true))
 						continue;
 
