@@ -95,8 +95,8 @@ namespace RaldeRo
     /// <summary>
     /// Returns false and leaves the current flags untouched when the file is missing or its marker
     /// line is "-1". A missing trailing line reads as null, which Convert.ToDecimal treats as 0, so
-    /// that flag loads as false. A non-numeric line throws FormatException, which is not caught
-    /// here.
+    /// that flag loads as false. A non-numeric line throws FormatException, which also returns
+    /// false.
     /// </summary>
     public bool LoadSetBARRALIST()
     {
@@ -126,7 +126,7 @@ namespace RaldeRo
 
         Program.PR.DatiBarraList.ApriFile = Convert.ToDecimal(reader.ReadLine()) != 0; // 09
       }
-      catch (IndexOutOfRangeException)
+      catch (Exception)
       {
         return false;
       }
