@@ -346,7 +346,8 @@ namespace RaldeRo
                 if (File_INI != null) { File_INI.Close(); }
             }
             //Copia dati di default
-            MessageBox.Show(new Form() { TopMost = true },
+            using Form owner = new Form() { TopMost = true };
+            MessageBox.Show(owner,
                 Program.LI.Mes_Testo_01_p1 + "\n" + Program.LI.Mes_Testo_01_p2, Program.LI.Mes_Titolo_01, MessageBoxButtons.OK, (MessageBoxIcon)TYPE_DATA);
             // Reached after any exception or a missing terminator: the user has been warned, every
             // field is replaced by its default, and the method still reports true.

@@ -582,7 +582,8 @@ namespace Imposta
       ColorDialog1.Color = PanColForm.BackColor;
       // A new form is passed as owner with TopMost set from Program.PrimoPiano, so the dialog can
       // appear above this window when it is kept in front.
-      ColorDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+      using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+        ColorDialog1.ShowDialog(proprietario);
       PanColForm.BackColor = ColorDialog1.Color;
       if (Program.CS.C3D.CodForm_ColorCodice)
       {
@@ -594,7 +595,8 @@ namespace Imposta
     private void ButColTitolo_Click(object sender, EventArgs e)
     {
       ColorDialog1.Color = labColTitolo.ForeColor;
-      ColorDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+      using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+        ColorDialog1.ShowDialog(proprietario);
       labColTitolo.ForeColor = ColorDialog1.Color;
       if (Program.CS.C3D.CodForm_ColorCodice)
       {
@@ -606,7 +608,8 @@ namespace Imposta
     private void ButColNote_Click(object sender, EventArgs e)
     {
       ColorDialog1.Color = labColNote.ForeColor;
-      ColorDialog1.ShowDialog(new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano });
+      using (var proprietario = new Form() { TopMost = Program.PrimoPiano, TopLevel = Program.PrimoPiano })
+        ColorDialog1.ShowDialog(proprietario);
       labColNote.ForeColor = ColorDialog1.Color;
       if (Program.CS.C3D.CodForm_ColorCodice)
       {
