@@ -494,7 +494,7 @@ partial class Principale :IDisposable
                     else if (scr.Bounds.Left < precedente.Bounds.Left)
                         width += Math.Abs(precedente.Bounds.Left - scr.Bounds.Left);
                     if (scr.Bounds.Top < precedente.Bounds.Top)
-                        height += Math.Abs(scr.Bounds.Top) - Math.Abs(scr.Bounds.Bottom);
+                        height += precedente.Bounds.Top - scr.Bounds.Top;
                     else if (scr.Bounds.Bottom > precedente.Bounds.Bottom)
                         height += scr.Bounds.Bottom - precedente.Bounds.Bottom;
                 }
