@@ -175,12 +175,13 @@ public partial class FrmImposta : Form
     Program.CS.SEst.MsgFile_Name = Program.CS.ProprietadGetCompoIndex(false, Program.CS.SEst.MsgFile_Type, comCampoMsg_Tx, ref Program.CS.SEst.MsgFile_IndPr_Name);
     Program.CS.SEst.MsgFile_Testo = TexMsg.Text;
     Program.CS.SEst.MsgFile_Ambito = RadMsgFoglio.Checked ? 0 : RadMsgSfondo.Checked ? 1 : RadMsgEntrambi.Checked ? 2 : Program.CS.SEst.MsgFile_Ambito;
-    // An empty or zero scale is saved as 1, e.g. "" → 0 → 1, while "3" stays 3.
-    short temp = Convert.ToInt16("0" + TexScalaNota.Text);
+    // An empty or zero scale is saved as 1, e.g. "" → 0 → 1, while "3" stays 3; a negative angle
+    // or origin keeps its sign.
+    short temp = Convert.ToInt16((TexScalaNota.Text == "") ? "0" : TexScalaNota.Text);
     Program.CS.SEst.MsgFile_Nota.Scala = temp > 0 ? temp : (short)1;
-    Program.CS.SEst.MsgFile_Nota.Angolo = Convert.ToInt16("0" + TexAngoloNota.Text);
-    Program.CS.SEst.MsgFile_Nota.OrX = Convert.ToInt16("0" + TexOrXNota.Text);
-    Program.CS.SEst.MsgFile_Nota.OrY = Convert.ToInt16("0" + TexOrYNota.Text);
+    Program.CS.SEst.MsgFile_Nota.Angolo = Convert.ToInt16((TexAngoloNota.Text == "") ? "0" : TexAngoloNota.Text);
+    Program.CS.SEst.MsgFile_Nota.OrX = Convert.ToInt16((TexOrXNota.Text == "") ? "0" : TexOrXNota.Text);
+    Program.CS.SEst.MsgFile_Nota.OrY = Convert.ToInt16((TexOrYNota.Text == "") ? "0" : TexOrYNota.Text);
 
     // **3D->2D**
 
@@ -231,11 +232,11 @@ public partial class FrmImposta : Form
     Program.CS.SEst.MsgFileInvio_Testo = TexMsgInvio.Text;
     Program.CS.SEst.MsgFileInvio_Ambito = RadMsgFoglioInv.Checked ? 0 : RadMsgSfondoInv.Checked ? 1 : RadMsgEntrambiInv.Checked ? 2 : Program.CS.SEst.MsgFileInvio_Ambito;
     // Same rules as the archive note: empty fields become 0 and a scale of 0 becomes 1.
-    temp = Convert.ToInt16("0" + TexScalaNotaInv.Text);
+    temp = Convert.ToInt16((TexScalaNotaInv.Text == "") ? "0" : TexScalaNotaInv.Text);
     Program.CS.SEst.MsgFileInvio_Nota.Scala = temp > 0 ? temp : (short)1;
-    Program.CS.SEst.MsgFileInvio_Nota.Angolo = Convert.ToInt16("0" + TexAngoloNotaInv.Text);
-    Program.CS.SEst.MsgFileInvio_Nota.OrX = Convert.ToInt16("0" + TexOrXNotaInv.Text);
-    Program.CS.SEst.MsgFileInvio_Nota.OrY = Convert.ToInt16("0" + TexOrYNotaInv.Text);
+    Program.CS.SEst.MsgFileInvio_Nota.Angolo = Convert.ToInt16((TexAngoloNotaInv.Text == "") ? "0" : TexAngoloNotaInv.Text);
+    Program.CS.SEst.MsgFileInvio_Nota.OrX = Convert.ToInt16((TexOrXNotaInv.Text == "") ? "0" : TexOrXNotaInv.Text);
+    Program.CS.SEst.MsgFileInvio_Nota.OrY = Convert.ToInt16((TexOrYNotaInv.Text == "") ? "0" : TexOrYNotaInv.Text);
 
     // 3D>2D - Selezione File 3D (Opzioni)
     Program.CS.SEst.EstInvio3D_01 = CheInvio3D_01.Checked;        // Elimina prima i precedenti 2D associati
