@@ -200,6 +200,7 @@ namespace Imposta
       // Mode 0, 1 and 2 select note, property or level. The position label and panel are visible
       // only for mode 2, and the property-use box only for mode 1, e.g. mode 0 hides all three.
       int temp = Program.CS.SEst.MsgFile_Modalita; RadMsgNota.Checked = (temp == 0); RadMsgProprieta.Checked = (temp == 1); RadMsgLivello.Checked = (temp == 2);
+      SetCampiMsgArchivio();
       CheUtilizzatoMArc.Checked  = Program.CS.SEst.MsgFile_PropUtil;
       LabPosMsgArchivio.Visible  = Program.CS.SEst.MsgFile_Modalita == 2;
       PanPosMsgArchivio.Visible  = Program.CS.SEst.MsgFile_Modalita == 2;
@@ -258,6 +259,7 @@ namespace Imposta
       // The same mapping as the archive message above, reusing temp, with the same visibility
       // rules for the send-side label, panel and property-use box.
       temp = Program.CS.SEst.MsgFileInvio_Modalita; RadMsgNotaInvio.Checked = (temp == 0); RadMsgPropInvio.Checked = (temp == 1); RadMsgLivInvio.Checked = (temp == 2);
+      SetCampiMsgInvio();
       CheUtilizzatoMInv.Checked = Program.CS.SEst.MsgFileInvio_PropUtil;
       LabPosMsgInvio.Visible = Program.CS.SEst.MsgFileInvio_Modalita == 2;
       PanPosMsgInvio.Visible = Program.CS.SEst.MsgFileInvio_Modalita == 2;
