@@ -26,10 +26,10 @@ namespace RaldeRo
         {
             if (e.KeyChar == '\r')
             {
-                // Prefixing "0" lets an empty box parse as 0 instead of throwing. The next two
-                // lines clamp the value into minTab..maxTab, so an empty box ends up at minTab
-                // whenever minTab is above zero.
-                Program.PR.Cerca_LisPosTab = Convert.ToInt32("0" + TexTab.Text);
+                // Prefixing "0" lets an empty box parse as 0, and text that is no number, such as
+                // pasted letters, gives 0 too. The next two lines clamp the value into
+                // minTab..maxTab, so an empty box ends up at minTab whenever minTab is above zero.
+                int.TryParse("0" + TexTab.Text, out Program.PR.Cerca_LisPosTab);
                 Program.PR.Cerca_LisPosTab = Program.PR.Cerca_LisPosTab > minTab ? Program.PR.Cerca_LisPosTab : minTab;
                 Program.PR.Cerca_LisPosTab = Program.PR.Cerca_LisPosTab < maxTab ? Program.PR.Cerca_LisPosTab : maxTab;
                 TexTab.Text = Convert.ToString(Program.PR.Cerca_LisPosTab);
@@ -58,7 +58,7 @@ namespace RaldeRo
         /// </summary>
         private void TexTab_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            int temp = Convert.ToInt32("0" + TexTab.Text);
+            int.TryParse("0" + TexTab.Text, out int temp);
             if (temp < minTab | temp > maxTab)
             {
                 TexTab.ForeColor = System.Drawing.Color.Red;
