@@ -995,11 +995,15 @@ namespace RaldeRo
                 {
                     // The thumbnail goes to whichever preview is active: the floating window when
                     // unlocked, the docked picture box when locked.
+                    var vecchiaAnteprima = FrAnteprima.PicImmagine.Image;
                     FrAnteprima.CaricaImmagine(Thumbnails.ExtractThumbNail(fiStampa, new System.Drawing.Size(500, 500)));
+                    vecchiaAnteprima?.Dispose();
                 }
                 else
                 {
+                    var vecchiaAnteprima = PicImmagineLok.Image;
                     PicImmagineLok.Image = Thumbnails.ExtractThumbNail(fiStampa, new System.Drawing.Size(500, 500));
+                    vecchiaAnteprima?.Dispose();
                 }
             }
             else
