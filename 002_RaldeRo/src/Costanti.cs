@@ -2,8 +2,8 @@
  * Holds the named constants that the forms use for bar modes, window offsets, mouse placement
  * actions, component levels, custom property types and message codes. Each value is the one the
  * code beside it uses as a number: bar modes 0 to 3 as Imposta saves them, the offset of 3 pixels
- * that FrmPrincipale.5 adds for a maximized window, the PosizionaFormPrincipale actions 0, 1 and 2
- * its callers pass, the LivComponenti levels 0 to 4, the Principale TYPE_ codes, and the icon and
+ * that PosizionaFormPrincipale adds for a maximized window and the actions 0, 1 and 2 its
+ * callers pass, the LivComponenti levels 0 to 4, the Principale TYPE_ codes, and the icon and
  * default-button numbers of MsgSelect.Msg.
  */
 namespace RaldeRo

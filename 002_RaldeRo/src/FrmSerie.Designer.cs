@@ -1,537 +1,828 @@
-#nullable disable
+/*
+ * Builds the series dialog: the action tool strip, the target folder row, the grid with its
+ * floating editor, the operand group, the per-column and increment naming groups (shown one at a
+ * time), the draft, send and update options and the action buttons, each wired to its handler.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace RaldeRo
 {
-    partial class FrmSerie
+    public partial class FrmSerie : Form
     {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
+        /// Creates and lays out the controls declared in FrmSerie.cs. Captions are placeholders
+        /// that the constructor localizes; TolStrAzione gets its three items (save, print, both)
+        /// here because the constructor replaces them by index. ImgList holds the enabled (0) and
+        /// disabled (1) image of ButSalvaSerieFile, both blank.
         /// </summary>
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSerie));
-            dgListData = new DataGridView();
-            cODERegolaDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            nomeRegolaDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            uMDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            uPDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            lPDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            таблицаDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            rIGADataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            mMDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            mDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            numDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            объемDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            прочертDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            проектDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            cognomeComponenteDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            misuraDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
-            labelLettura = new Label();
-            txtNumProg = new TextBox();
-            txtNumMod = new TextBox();
-            TxtModello = new TextBox();
-            txtTerminale = new TextBox();
-            txtNum = new TextBox();
-            txtVolume = new TextBox();
-            label7 = new Label();
-            lblStatoGet = new Label();
-            LbLotto = new Label();
-            lblData = new Label();
-            label2 = new Label();
-            label4 = new Label();
-            txtCognomeComponente = new TextBox();
-            txtMisura = new TextBox();
-            label10 = new Label();
-            cmdAggiungi = new Button();
-            label12 = new Label();
-            LblRitardoInvio = new Label();
-            lblFilePath = new Label();
-            lblNomeFile = new Label();
-            lblProgetto = new Label();
-            ((System.ComponentModel.ISupportInitialize)dgListData).BeginInit();
+            components = new Container();
+            TolStrip = new ToolStrip();
+            TolStrAzione = new ToolStripComboBox();
+            TolButTemporanei = new ToolStripButton();
+            TolButStampante = new ToolStripButton();
+            TolButOpzioni = new ToolStripButton();
+            LabPercorso = new Label();
+            TexPercorso = new TextBox();
+            ButSelDirectory = new Button();
+            ButRicNativo = new Button();
+            ButRicarica = new Button();
+            PanGriglia = new Panel();
+            PanEdit = new Panel();
+            RicTexEdit = new RichTextBox();
+            ContextMenuEdit = new ContextMenuStrip(components);
+            TolStripSelTutto = new ToolStripMenuItem();
+            TolStripCopia = new ToolStripMenuItem();
+            TolStripIncolla = new ToolStripMenuItem();
+            TolStripSeparator1 = new ToolStripSeparator();
+            TolStripIncollaTipo = new ToolStripMenuItem();
+            DgvMatrice = new DataGridView();
+            Valore = new DataGridViewTextBoxColumn();
+            Percorso = new DataGridViewTextBoxColumn();
+            Incremento = new DataGridViewTextBoxColumn();
+            SerieViewMenu = new ContextMenuStrip(components);
+            TolMenRinominaColonna = new ToolStripMenuItem();
+            TolMenElimiaColonna = new ToolStripMenuItem();
+            TolMenSpostaRiga = new ToolStripMenuItem();
+            TolStripSu = new ToolStripMenuItem();
+            TolStripGiu = new ToolStripMenuItem();
+            TolMenEliminaRiga = new ToolStripMenuItem();
+            TolMenNumCampi = new ToolStripMenuItem();
+            GroOperando = new GroupBox();
+            LabTipo = new Label();
+            ComTipo = new ComboBox();
+            ChePrCustom = new CheckBox();
+            LabNome = new Label();
+            ComNome = new ComboBox();
+            panel1 = new Panel();
+            RadPiu = new RadioButton();
+            RadMeno = new RadioButton();
+            RadPer = new RadioButton();
+            RadDiviso = new RadioButton();
+            RadNessuno = new RadioButton();
+            ButNuovaRiga = new Button();
+            ButIncolla = new Button();
+            GroNomeFile = new GroupBox();
+            LabNomeFile = new Label();
+            TexNomeFile = new TextBox();
+            ButIncollaNome = new Button();
+            ButNuovaColonna = new Button();
+            LabNumeroFile = new Label();
+            GroIncremento = new GroupBox();
+            LabNomeFileInc = new Label();
+            ComNomeFile = new ComboBox();
+            LabNomeInc = new Label();
+            LabNomeFileTx = new Label();
+            TexTestoNome = new TextBox();
+            LabSeparatore = new Label();
+            TexSeparatore = new TextBox();
+            LabMaschera = new Label();
+            TexMaschera = new TextBox();
+            CheMascheraDx = new CheckBox();
+            LabQuantita = new Label();
+            TexQuantita = new TextBox();
+            ButMaxNum = new Button();
+            LabIncremento = new Label();
+            TexIncremento = new TextBox();
+            CheIncCampi = new CheckBox();
+            LabTipoInc = new Label();
+            CheNumero = new CheckBox();
+            CheAlfabeticoMa = new CheckBox();
+            CheAlfabeticoMi = new CheckBox();
+            LabStartInc = new Label();
+            TexValoreStart = new TextBox();
+            GroOpzioni = new GroupBox();
+            CheSalvaDraft = new CheckBox();
+            CheAggiornaDraft = new CheckBox();
+            CheSalvaInvio = new CheckBox();
+            GroSalvaInvio = new GroupBox();
+            CheSalvaInvioAtt = new CheckBox();
+            CheSalvaInvio2D = new CheckBox();
+            CheIncremento = new CheckBox();
+            ChePropFormule = new CheckBox();
+            CheSovrascrivi = new CheckBox();
+            LabAggTipi = new Label();
+            ComAggiornaTipi = new ComboBox();
+            LabNota = new Label();
+            ImgList = new ImageList(components);
+            ButSalvaSerieFile = new Button();
+            ButAzione = new Button();
+            ButChiudi = new Button();
+            FolderBrowserDialog1 = new FolderBrowserDialog();
+            TolStrip.SuspendLayout();
+            PanGriglia.SuspendLayout();
+            PanEdit.SuspendLayout();
+            ContextMenuEdit.SuspendLayout();
+            ((ISupportInitialize)DgvMatrice).BeginInit();
+            SerieViewMenu.SuspendLayout();
+            GroOperando.SuspendLayout();
+            panel1.SuspendLayout();
+            GroNomeFile.SuspendLayout();
+            GroIncremento.SuspendLayout();
+            GroOpzioni.SuspendLayout();
+            GroSalvaInvio.SuspendLayout();
             SuspendLayout();
-            // 
-            // dgListData
-            // 
-            dgListData.AllowUserToAddRows = false;
-            dgListData.AllowUserToDeleteRows = false;
-            dgListData.AutoGenerateColumns = false;
-            dgListData.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dgListData.Columns.AddRange(new DataGridViewColumn[] { cODERegolaDataGridViewTextBoxColumn, nomeRegolaDataGridViewTextBoxColumn, uMDataGridViewTextBoxColumn, uPDataGridViewTextBoxColumn, lPDataGridViewTextBoxColumn, таблицаDataGridViewTextBoxColumn, rIGADataGridViewTextBoxColumn, mMDataGridViewTextBoxColumn, mDataGridViewTextBoxColumn, numDataGridViewTextBoxColumn, объемDataGridViewTextBoxColumn, прочертDataGridViewTextBoxColumn, проектDataGridViewTextBoxColumn, cognomeComponenteDataGridViewTextBoxColumn, misuraDataGridViewTextBoxColumn });
-            dgListData.DataSource = SerieDataSetBindingSource;
-            dgListData.Location = new Point(8, 309);
-            dgListData.Margin = new Padding(2);
-            dgListData.Name = "dgListData";
-            dgListData.ReadOnly = true;
-            dgListData.RowHeadersWidth = 51;
-            dgListData.RowTemplate.Height = 29;
-            dgListData.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgListData.Size = new Size(1022, 237);
-            dgListData.TabIndex = 89;
-            // 
-            // cODERegolaDataGridViewTextBoxColumn
-            // 
-            cODERegolaDataGridViewTextBoxColumn.DataPropertyName = "CODE_Regola";
-            cODERegolaDataGridViewTextBoxColumn.HeaderText = "Regola#";
-            cODERegolaDataGridViewTextBoxColumn.MinimumWidth = 6;
-            cODERegolaDataGridViewTextBoxColumn.Name = "cODERegolaDataGridViewTextBoxColumn";
-            cODERegolaDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // nomeRegolaDataGridViewTextBoxColumn
-            // 
-            nomeRegolaDataGridViewTextBoxColumn.DataPropertyName = "Nome_Regola";
-            nomeRegolaDataGridViewTextBoxColumn.HeaderText = "Nome Regola";
-            nomeRegolaDataGridViewTextBoxColumn.MinimumWidth = 6;
-            nomeRegolaDataGridViewTextBoxColumn.Name = "nomeRegolaDataGridViewTextBoxColumn";
-            nomeRegolaDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // uMDataGridViewTextBoxColumn
-            // 
-            uMDataGridViewTextBoxColumn.DataPropertyName = "UM";
-            uMDataGridViewTextBoxColumn.HeaderText = "UM";
-            uMDataGridViewTextBoxColumn.MinimumWidth = 6;
-            uMDataGridViewTextBoxColumn.Name = "uMDataGridViewTextBoxColumn";
-            uMDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // uPDataGridViewTextBoxColumn
-            // 
-            uPDataGridViewTextBoxColumn.DataPropertyName = "UP";
-            uPDataGridViewTextBoxColumn.HeaderText = "UP";
-            uPDataGridViewTextBoxColumn.MinimumWidth = 6;
-            uPDataGridViewTextBoxColumn.Name = "uPDataGridViewTextBoxColumn";
-            uPDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // lPDataGridViewTextBoxColumn
-            // 
-            lPDataGridViewTextBoxColumn.DataPropertyName = "LP";
-            lPDataGridViewTextBoxColumn.HeaderText = "LP";
-            lPDataGridViewTextBoxColumn.MinimumWidth = 6;
-            lPDataGridViewTextBoxColumn.Name = "lPDataGridViewTextBoxColumn";
-            lPDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // таблицаDataGridViewTextBoxColumn
-            // 
-            таблицаDataGridViewTextBoxColumn.DataPropertyName = "Таблица";
-            таблицаDataGridViewTextBoxColumn.HeaderText = "Table";
-            таблицаDataGridViewTextBoxColumn.MinimumWidth = 6;
-            таблицаDataGridViewTextBoxColumn.Name = "таблицаDataGridViewTextBoxColumn";
-            таблицаDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // rIGADataGridViewTextBoxColumn
-            // 
-            rIGADataGridViewTextBoxColumn.DataPropertyName = "RIGA";
-            rIGADataGridViewTextBoxColumn.HeaderText = "RO#";
-            rIGADataGridViewTextBoxColumn.MinimumWidth = 6;
-            rIGADataGridViewTextBoxColumn.Name = "rIGADataGridViewTextBoxColumn";
-            rIGADataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // mMDataGridViewTextBoxColumn
-            // 
-            mMDataGridViewTextBoxColumn.DataPropertyName = "MM";
-            mMDataGridViewTextBoxColumn.HeaderText = "ID#";
-            mMDataGridViewTextBoxColumn.MinimumWidth = 6;
-            mMDataGridViewTextBoxColumn.Name = "mMDataGridViewTextBoxColumn";
-            mMDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // mDataGridViewTextBoxColumn
-            // 
-            mDataGridViewTextBoxColumn.DataPropertyName = "M";
-            mDataGridViewTextBoxColumn.HeaderText = "M#";
-            mDataGridViewTextBoxColumn.MinimumWidth = 6;
-            mDataGridViewTextBoxColumn.Name = "mDataGridViewTextBoxColumn";
-            mDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // numDataGridViewTextBoxColumn
-            // 
-            numDataGridViewTextBoxColumn.DataPropertyName = "Num";
-            numDataGridViewTextBoxColumn.HeaderText = "N#";
-            numDataGridViewTextBoxColumn.MinimumWidth = 6;
-            numDataGridViewTextBoxColumn.Name = "numDataGridViewTextBoxColumn";
-            numDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // объемDataGridViewTextBoxColumn
-            // 
-            объемDataGridViewTextBoxColumn.DataPropertyName = "Объем";
-            объемDataGridViewTextBoxColumn.HeaderText = "Volume";
-            объемDataGridViewTextBoxColumn.MinimumWidth = 6;
-            объемDataGridViewTextBoxColumn.Name = "объемDataGridViewTextBoxColumn";
-            объемDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // прочертDataGridViewTextBoxColumn
-            // 
-            прочертDataGridViewTextBoxColumn.DataPropertyName = "Прочерт";
-            прочертDataGridViewTextBoxColumn.HeaderText = "Prochert";
-            прочертDataGridViewTextBoxColumn.MinimumWidth = 6;
-            прочертDataGridViewTextBoxColumn.Name = "прочертDataGridViewTextBoxColumn";
-            прочертDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // проектDataGridViewTextBoxColumn
-            // 
-            проектDataGridViewTextBoxColumn.DataPropertyName = "Проект";
-            проектDataGridViewTextBoxColumn.HeaderText = "Project#";
-            проектDataGridViewTextBoxColumn.MinimumWidth = 6;
-            проектDataGridViewTextBoxColumn.Name = "проектDataGridViewTextBoxColumn";
-            проектDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // cognomeComponenteDataGridViewTextBoxColumn
-            // 
-            cognomeComponenteDataGridViewTextBoxColumn.DataPropertyName = "CognomeComponente";
-            cognomeComponenteDataGridViewTextBoxColumn.HeaderText = "Component's Name";
-            cognomeComponenteDataGridViewTextBoxColumn.MinimumWidth = 6;
-            cognomeComponenteDataGridViewTextBoxColumn.Name = "cognomeComponenteDataGridViewTextBoxColumn";
-            cognomeComponenteDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // misuraDataGridViewTextBoxColumn
-            // 
-            misuraDataGridViewTextBoxColumn.DataPropertyName = "Misura";
-            misuraDataGridViewTextBoxColumn.HeaderText = "Measure";
-            misuraDataGridViewTextBoxColumn.MinimumWidth = 6;
-            misuraDataGridViewTextBoxColumn.Name = "misuraDataGridViewTextBoxColumn";
-            misuraDataGridViewTextBoxColumn.ReadOnly = true;
-            // 
-            // labelLettura
-            // 
-            labelLettura.Location = new Point(10, 88);
-            labelLettura.Margin = new Padding(2, 0, 2, 0);
-            labelLettura.Name = "labelLettura";
-            labelLettura.Size = new Size(253, 17);
-            labelLettura.TabIndex = 117;
-            labelLettura.Text = "Reading";
-            // 
-            // txtNumProg
-            // 
-            txtNumProg.Location = new Point(264, 82);
-            txtNumProg.Margin = new Padding(2);
-            txtNumProg.MaxLength = 3;
-            txtNumProg.Name = "txtNumProg";
-            txtNumProg.Size = new Size(64, 23);
-            txtNumProg.TabIndex = 6;
-            txtNumProg.Text = "000";
-            txtNumProg.TextAlign = HorizontalAlignment.Center;
-            // 
-            // txtNumMod
-            // 
-            txtNumMod.Location = new Point(264, 39);
-            txtNumMod.Margin = new Padding(2);
-            txtNumMod.MaxLength = 3;
-            txtNumMod.Name = "txtNumMod";
-            txtNumMod.ReadOnly = true;
-            txtNumMod.Size = new Size(64, 23);
-            txtNumMod.TabIndex = 2;
-            txtNumMod.Text = "000";
-            txtNumMod.TextAlign = HorizontalAlignment.Center;
-            // 
-            // TxtModello
-            // 
-            TxtModello.Location = new Point(332, 38);
-            TxtModello.Margin = new Padding(2);
-            TxtModello.MaxLength = 255;
-            TxtModello.Name = "TxtModello";
-            TxtModello.ReadOnly = true;
-            TxtModello.Size = new Size(256, 23);
-            TxtModello.TabIndex = 3;
-            // 
-            // txtTerminale
-            // 
-            txtTerminale.Location = new Point(264, 59);
-            txtTerminale.Margin = new Padding(2);
-            txtTerminale.MaxLength = 20;
-            txtTerminale.Name = "txtTerminale";
-            txtTerminale.Size = new Size(598, 23);
-            txtTerminale.TabIndex = 5;
-            // 
-            // txtNum
-            // 
-            txtNum.Location = new Point(396, 82);
-            txtNum.Margin = new Padding(2);
-            txtNum.MaxLength = 5;
-            txtNum.Name = "txtNum";
-            txtNum.Size = new Size(92, 23);
-            txtNum.TabIndex = 7;
-            txtNum.Text = "95132";
-            txtNum.TextAlign = HorizontalAlignment.Center;
-            // 
-            // txtVolume
-            // 
-            txtVolume.Location = new Point(492, 82);
-            txtVolume.Margin = new Padding(2);
-            txtVolume.MaxLength = 7;
-            txtVolume.Name = "txtVolume";
-            txtVolume.Size = new Size(86, 23);
-            txtVolume.TabIndex = 8;
-            txtVolume.Text = "000000";
-            txtVolume.TextAlign = HorizontalAlignment.Center;
-            // 
-            // label7
-            // 
-            label7.BorderStyle = BorderStyle.FixedSingle;
-            label7.Location = new Point(264, 22);
-            label7.Margin = new Padding(2, 0, 2, 0);
-            label7.Name = "label7";
-            label7.Size = new Size(64, 17);
-            label7.TabIndex = 110;
-            label7.Text = "Progress";
-            label7.TextAlign = ContentAlignment.TopCenter;
-            // 
-            // lblStatoGet
-            // 
-            lblStatoGet.AutoSize = true;
-            lblStatoGet.Font = new Font("Segoe UI", 9F);
-            lblStatoGet.Location = new Point(518, 1);
-            lblStatoGet.Margin = new Padding(2, 0, 2, 0);
-            lblStatoGet.Name = "lblStatoGet";
-            lblStatoGet.Size = new Size(88, 15);
-            lblStatoGet.TabIndex = 125;
-            lblStatoGet.Text = "File Path Errato";
-            lblStatoGet.Visible = false;
-            lblStatoGet.Paint += lblStatoGet_Paint;
-            // 
-            // LbLotto
-            // 
-            LbLotto.BorderStyle = BorderStyle.FixedSingle;
-            LbLotto.Location = new Point(13, 17);
-            LbLotto.Margin = new Padding(2, 0, 2, 0);
-            LbLotto.Name = "LbLotto";
-            LbLotto.Size = new Size(250, 17);
-            LbLotto.TabIndex = 115;
-            LbLotto.Text = "Manual Frequency Selection";
-            // 
-            // lblData
-            // 
-            lblData.BorderStyle = BorderStyle.FixedSingle;
-            lblData.Location = new Point(964, 93);
-            lblData.Margin = new Padding(2, 0, 2, 0);
-            lblData.Name = "lblData";
-            lblData.Size = new Size(90, 23);
-            lblData.TabIndex = 119;
-            lblData.Text = "Label5";
-            lblData.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // label2
-            // 
-            label2.BorderStyle = BorderStyle.FixedSingle;
-            label2.Location = new Point(332, 22);
-            label2.Margin = new Padding(2, 0, 2, 0);
-            label2.Name = "label2";
-            label2.Size = new Size(255, 17);
-            label2.TabIndex = 111;
-            label2.Text = "Component Name";
-            label2.TextAlign = ContentAlignment.TopCenter;
-            // 
-            // label4
-            // 
-            label4.BorderStyle = BorderStyle.FixedSingle;
-            label4.Location = new Point(396, 65);
-            label4.Margin = new Padding(2, 0, 2, 0);
-            label4.Name = "label4";
-            label4.Size = new Size(92, 17);
-            label4.TabIndex = 113;
-            label4.Text = "Code of Operation";
-            // 
-            // txtCognomeComponente
-            // 
-            txtCognomeComponente.BackColor = SystemColors.Control;
-            txtCognomeComponente.BorderStyle = BorderStyle.FixedSingle;
-            txtCognomeComponente.Location = new Point(594, 148);
-            txtCognomeComponente.Margin = new Padding(2);
-            txtCognomeComponente.Name = "txtCognomeComponente";
-            txtCognomeComponente.Size = new Size(268, 24);
-            txtCognomeComponente.TabIndex = 13;
-            txtCognomeComponente.TextAlign = HorizontalAlignment.Center;
-            // 
-            // txtMisura
-            // 
-            txtMisura.BackColor = SystemColors.Control;
-            txtMisura.BorderStyle = BorderStyle.FixedSingle;
-            txtMisura.Location = new Point(863, 148);
-            txtMisura.Margin = new Padding(2);
-            txtMisura.Name = "txtMisura";
-            txtMisura.Size = new Size(91, 24);
-            txtMisura.TabIndex = 14;
-            txtMisura.TextAlign = HorizontalAlignment.Center;
-            // 
-            // label10
-            // 
-            label10.BorderStyle = BorderStyle.FixedSingle;
-            label10.Location = new Point(594, 127);
-            label10.Margin = new Padding(2, 0, 2, 0);
-            label10.Name = "label10";
-            label10.Size = new Size(268, 21);
-            label10.TabIndex = 123;
-            label10.Text = "Component's Name";
-            label10.TextAlign = ContentAlignment.TopCenter;
-            // 
-            // cmdAggiungi
-            // 
-            cmdAggiungi.BackColor = Color.LightCyan;
-            cmdAggiungi.FlatAppearance.BorderSize = 0;
-            cmdAggiungi.FlatStyle = FlatStyle.Flat;
-            cmdAggiungi.Image = Properties.Resources.Plus16x16;
-            cmdAggiungi.Location = new Point(1028, 148);
-            cmdAggiungi.Margin = new Padding(2);
-            cmdAggiungi.Name = "cmdAggiungi";
-            cmdAggiungi.Size = new Size(28, 25);
-            cmdAggiungi.TabIndex = 15;
-            cmdAggiungi.UseVisualStyleBackColor = false;
-            cmdAggiungi.Click += cmdAggiungi_Click;
-            // 
-            // label12
-            // 
-            label12.BorderStyle = BorderStyle.FixedSingle;
-            label12.Location = new Point(863, 127);
-            label12.Margin = new Padding(2, 0, 2, 0);
-            label12.Name = "label12";
-            label12.Size = new Size(86, 21);
-            label12.TabIndex = 124;
-            label12.Text = "Misura";
-            // 
-            // LblRitardoInvio
-            // 
-            LblRitardoInvio.BorderStyle = BorderStyle.FixedSingle;
-            LblRitardoInvio.Font = new Font("Segoe UI", 13.8F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            LblRitardoInvio.Location = new Point(8, 234);
-            LblRitardoInvio.Margin = new Padding(2, 0, 2, 0);
-            LblRitardoInvio.Name = "LblRitardoInvio";
-            LblRitardoInvio.Size = new Size(1050, 58);
-            LblRitardoInvio.TabIndex = 122;
-            LblRitardoInvio.Text = "File Path Errato";
-            LblRitardoInvio.TextAlign = ContentAlignment.MiddleCenter;
-            LblRitardoInvio.Paint += LblRitardoInvio_Paint;
-            // 
-            // lblFilePath
-            // 
-            lblFilePath.BorderStyle = BorderStyle.FixedSingle;
-            lblFilePath.Location = new Point(5, 55);
-            lblFilePath.Margin = new Padding(2, 0, 2, 0);
-            lblFilePath.Name = "lblFilePath";
-            lblFilePath.Size = new Size(253, 17);
-            lblFilePath.TabIndex = 126;
-            lblFilePath.Text = "Programs";
-            // 
-            // lblNomeFile
-            // 
-            lblNomeFile.BorderStyle = BorderStyle.FixedSingle;
-            lblNomeFile.Location = new Point(5, 73);
-            lblNomeFile.Margin = new Padding(2, 0, 2, 0);
-            lblNomeFile.Name = "lblNomeFile";
-            lblNomeFile.Size = new Size(253, 17);
-            lblNomeFile.TabIndex = 127;
-            lblNomeFile.Text = "Programs";
-            // 
-            // lblProgetto
-            // 
-            lblProgetto.BorderStyle = BorderStyle.FixedSingle;
-            lblProgetto.Location = new Point(5, 37);
-            lblProgetto.Margin = new Padding(2, 0, 2, 0);
-            lblProgetto.Name = "lblProgetto";
-            lblProgetto.Size = new Size(253, 17);
-            lblProgetto.TabIndex = 128;
-            lblProgetto.Text = "Program";
-            // 
-            // FrmSerie
-            // 
-            AutoScaleDimensions = new SizeF(96F, 96F);
-            AutoScaleMode = AutoScaleMode.Dpi;
-            ClientSize = new Size(1060, 552);
-            ControlBox = false;
-            Controls.Add(lblProgetto);
-            Controls.Add(lblNomeFile);
-            Controls.Add(lblFilePath);
-            Controls.Add(lblStatoGet);
-            Controls.Add(LbLotto);
-            Controls.Add(label10);
-            Controls.Add(LblRitardoInvio);
-            Controls.Add(label12);
-            Controls.Add(cmdAggiungi);
-            Controls.Add(txtMisura);
-            Controls.Add(txtCognomeComponente);
-            Controls.Add(txtVolume);
-            Controls.Add(txtMisura);
-            Controls.Add(txtNum);
-            Controls.Add(txtTerminale);
-            Controls.Add(TxtModello);
-            Controls.Add(txtNumMod);
-            Controls.Add(dgListData);
-            Controls.Add(txtNumProg);
-            Controls.Add(labelLettura);
-            Controls.Add(lblData);
-            Controls.Add(label2);
-            Controls.Add(label4);
-            Controls.Add(label7);
-            Icon = (Icon)resources.GetObject("$this.Icon");
-            Margin = new Padding(2);
-            MaximizeBox = false;
-            MinimizeBox = false;
+            TolStrip.GripStyle = ToolStripGripStyle.Hidden;
+            TolStrip.Items.AddRange(new ToolStripItem[] { TolStrAzione, TolButTemporanei, TolButStampante, TolButOpzioni });
+            TolStrip.Location = new Point(0, 0);
+            TolStrip.Name = "TolStrip";
+            TolStrip.Size = new Size(797, 25);
+            TolStrip.TabIndex = 0;
+            TolStrAzione.DropDownStyle = ComboBoxStyle.DropDownList;
+            TolStrAzione.Items.AddRange(new object[] { " Salva", " Stampa", " Salva e Stampa" });
+            TolStrAzione.Name = "TolStrAzione";
+            TolStrAzione.Size = new Size(130, 25);
+            TolStrAzione.DropDown += TolStrAzione_DropDown;
+            TolStrAzione.DropDownClosed += TolStrAzione_DropDownClosed;
+            TolStrAzione.SelectedIndexChanged += TolStrAzione_SelectedIndexChanged;
+            TolButTemporanei.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            TolButTemporanei.Name = "TolButTemporanei";
+            TolButTemporanei.Size = new Size(80, 22);
+            TolButTemporanei.Text = "Temporanee";
+            TolButTemporanei.Click += TolButTemporanei_Click;
+            TolButStampante.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            TolButStampante.Name = "TolButStampante";
+            TolButStampante.Size = new Size(70, 22);
+            TolButStampante.Text = "Stampante";
+            TolButStampante.Click += TolButStampante_Click;
+            TolButOpzioni.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            TolButOpzioni.Name = "TolButOpzioni";
+            TolButOpzioni.Size = new Size(80, 22);
+            TolButOpzioni.Text = "Impostazioni";
+            TolButOpzioni.Click += TolButOpzioni_Click;
+            LabPercorso.AutoSize = true;
+            LabPercorso.Location = new Point(6, 33);
+            LabPercorso.Name = "LabPercorso";
+            LabPercorso.Size = new Size(55, 13);
+            LabPercorso.TabIndex = 1;
+            LabPercorso.Text = "Percorso :";
+            TexPercorso.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            TexPercorso.Location = new Point(70, 30);
+            TexPercorso.Name = "TexPercorso";
+            TexPercorso.Size = new Size(557, 20);
+            TexPercorso.TabIndex = 2;
+            TexPercorso.TextChanged += TexPercorso_TextChanged;
+            ButSelDirectory.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            ButSelDirectory.Location = new Point(631, 29);
+            ButSelDirectory.Name = "ButSelDirectory";
+            ButSelDirectory.Size = new Size(30, 22);
+            ButSelDirectory.TabIndex = 3;
+            ButSelDirectory.Text = "...";
+            ButSelDirectory.UseVisualStyleBackColor = true;
+            ButSelDirectory.Click += ButSelDirectory_Click;
+            ButRicNativo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            ButRicNativo.Enabled = false;
+            ButRicNativo.Location = new Point(663, 29);
+            ButRicNativo.Name = "ButRicNativo";
+            ButRicNativo.Size = new Size(30, 22);
+            ButRicNativo.TabIndex = 4;
+            ButRicNativo.Text = "<";
+            ButRicNativo.UseVisualStyleBackColor = true;
+            ButRicNativo.Click += ButRicNativo_Click;
+            ButRicarica.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            ButRicarica.Location = new Point(697, 29);
+            ButRicarica.Name = "ButRicarica";
+            ButRicarica.Size = new Size(94, 22);
+            ButRicarica.TabIndex = 5;
+            ButRicarica.Text = "Ricarica";
+            ButRicarica.UseVisualStyleBackColor = true;
+            ButRicarica.Click += ButRicarica_Click;
+            PanGriglia.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            PanGriglia.Controls.Add(PanEdit);
+            PanGriglia.Controls.Add(DgvMatrice);
+            PanGriglia.Location = new Point(6, 56);
+            PanGriglia.Name = "PanGriglia";
+            PanGriglia.Size = new Size(490, 206);
+            PanGriglia.TabIndex = 6;
+            PanEdit.BackColor = Color.Azure;
+            PanEdit.Controls.Add(RicTexEdit);
+            PanEdit.Location = new Point(0, 0);
+            PanEdit.Name = "PanEdit";
+            PanEdit.Size = new Size(150, 21);
+            PanEdit.TabIndex = 1;
+            PanEdit.Visible = false;
+            RicTexEdit.BackColor = Color.Azure;
+            RicTexEdit.BorderStyle = BorderStyle.None;
+            RicTexEdit.ContextMenuStrip = ContextMenuEdit;
+            RicTexEdit.DetectUrls = false;
+            RicTexEdit.Dock = DockStyle.Fill;
+            RicTexEdit.Location = new Point(0, 0);
+            RicTexEdit.Name = "RicTexEdit";
+            RicTexEdit.ScrollBars = RichTextBoxScrollBars.None;
+            RicTexEdit.Size = new Size(150, 21);
+            RicTexEdit.TabIndex = 0;
+            RicTexEdit.Text = "";
+            RicTexEdit.MouseDown += RicTexEdit_MouseDown;
+            ContextMenuEdit.Items.AddRange(new ToolStripItem[] { TolStripSelTutto, TolStripCopia, TolStripIncolla, TolStripSeparator1, TolStripIncollaTipo });
+            ContextMenuEdit.Name = "ContextMenuEdit";
+            ContextMenuEdit.ShowImageMargin = false;
+            ContextMenuEdit.Size = new Size(160, 98);
+            ContextMenuEdit.Opening += ContextMenuEdit_Opening;
+            TolStripSelTutto.Name = "TolStripSelTutto";
+            TolStripSelTutto.Size = new Size(159, 22);
+            TolStripSelTutto.Text = "Seleziona tutto";
+            TolStripSelTutto.Click += TolStripSelTutto_Click;
+            TolStripCopia.Name = "TolStripCopia";
+            TolStripCopia.Size = new Size(159, 22);
+            TolStripCopia.Text = "Copia";
+            TolStripCopia.Click += TolStripCopia_Click;
+            TolStripIncolla.Name = "TolStripIncolla";
+            TolStripIncolla.Size = new Size(159, 22);
+            TolStripIncolla.Text = "Incolla";
+            TolStripIncolla.Click += TolStripIncolla_Click;
+            TolStripSeparator1.Name = "TolStripSeparator1";
+            TolStripSeparator1.Size = new Size(156, 6);
+            TolStripIncollaTipo.Name = "TolStripIncollaTipo";
+            TolStripIncollaTipo.Size = new Size(159, 22);
+            TolStripIncollaTipo.Text = "Incolla";
+            TolStripIncollaTipo.Click += TolStripIncollaTipo_Click;
+            DgvMatrice.AllowUserToAddRows = false;
+            DgvMatrice.AllowUserToDeleteRows = false;
+            DgvMatrice.AllowUserToResizeRows = false;
+            DgvMatrice.BackgroundColor = SystemColors.Window;
+            DgvMatrice.ColumnHeadersHeight = 23;
+            DgvMatrice.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            DgvMatrice.Columns.AddRange(new DataGridViewColumn[] { Valore, Percorso, Incremento });
+            DgvMatrice.Dock = DockStyle.Fill;
+            DgvMatrice.Location = new Point(0, 0);
+            DgvMatrice.MultiSelect = false;
+            DgvMatrice.Name = "DgvMatrice";
+            DgvMatrice.ReadOnly = true;
+            DgvMatrice.RowHeadersVisible = false;
+            DgvMatrice.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            DgvMatrice.Size = new Size(490, 206);
+            DgvMatrice.TabIndex = 0;
+            DgvMatrice.CellMouseClick += DgvMatrice_CellMouseClick;
+            DgvMatrice.CellMouseDown += DgvMatrice_CellMouseDown;
+            DgvMatrice.CellMouseUp += DgvMatrice_CellMouseUp;
+            DgvMatrice.ColumnHeaderMouseClick += DgvMatrice_ColumnHeaderMouseClick;
+            DgvMatrice.ColumnWidthChanged += DgvMatrice_ColumnWidthChanged;
+            DgvMatrice.MouseMove += DgvMatrice_MouseMove;
+            DgvMatrice.MouseUp += DgvMatrice_MouseUp;
+            Valore.HeaderText = "Tipo";
+            Valore.Name = "Valore";
+            Valore.ReadOnly = true;
+            Valore.SortMode = DataGridViewColumnSortMode.NotSortable;
+            Valore.Width = 90;
+            Percorso.HeaderText = "Originale";
+            Percorso.Name = "Percorso";
+            Percorso.ReadOnly = true;
+            Percorso.SortMode = DataGridViewColumnSortMode.NotSortable;
+            Percorso.Width = 200;
+            Incremento.HeaderText = "Incremento";
+            Incremento.Name = "Incremento";
+            Incremento.SortMode = DataGridViewColumnSortMode.NotSortable;
+            Incremento.Width = 180;
+            SerieViewMenu.Items.AddRange(new ToolStripItem[] { TolMenRinominaColonna, TolMenElimiaColonna, TolMenSpostaRiga, TolMenEliminaRiga, TolMenNumCampi });
+            SerieViewMenu.Name = "SerieViewMenu";
+            SerieViewMenu.ShowImageMargin = false;
+            SerieViewMenu.Size = new Size(170, 114);
+            SerieViewMenu.Closing += SerieViewMenu_Closing;
+            TolMenRinominaColonna.Name = "TolMenRinominaColonna";
+            TolMenRinominaColonna.Size = new Size(169, 22);
+            TolMenRinominaColonna.Text = "Rinomina colonna";
+            TolMenRinominaColonna.Click += TolMenRinominaColonna_Click;
+            TolMenElimiaColonna.Name = "TolMenElimiaColonna";
+            TolMenElimiaColonna.Size = new Size(169, 22);
+            TolMenElimiaColonna.Text = "Elimina colonna";
+            TolMenElimiaColonna.Click += TolMenElimiaColonna_Click;
+            TolMenSpostaRiga.DropDownItems.AddRange(new ToolStripItem[] { TolStripSu, TolStripGiu });
+            TolMenSpostaRiga.Name = "TolMenSpostaRiga";
+            TolMenSpostaRiga.Size = new Size(169, 22);
+            TolMenSpostaRiga.Text = "Sposta riga";
+            TolMenSpostaRiga.DropDownOpening += TolMenSpostaRiga_DropDownOpening;
+            TolStripSu.Name = "TolStripSu";
+            TolStripSu.Size = new Size(100, 22);
+            TolStripSu.Text = "Su";
+            TolStripSu.Click += TolStripSu_Click;
+            TolStripGiu.Name = "TolStripGiu";
+            TolStripGiu.Size = new Size(100, 22);
+            TolStripGiu.Text = "Giù";
+            TolStripGiu.Click += TolStripGiu_Click;
+            TolMenEliminaRiga.Name = "TolMenEliminaRiga";
+            TolMenEliminaRiga.Size = new Size(169, 22);
+            TolMenEliminaRiga.Text = "Elimina riga";
+            TolMenEliminaRiga.Click += TolMenEliminaRiga_Click;
+            TolMenNumCampi.Name = "TolMenNumCampi";
+            TolMenNumCampi.Size = new Size(169, 22);
+            TolMenNumCampi.Text = "Numero campi :";
+            GroOperando.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            GroOperando.Controls.Add(LabTipo);
+            GroOperando.Controls.Add(ComTipo);
+            GroOperando.Controls.Add(ChePrCustom);
+            GroOperando.Controls.Add(LabNome);
+            GroOperando.Controls.Add(ComNome);
+            GroOperando.Controls.Add(panel1);
+            GroOperando.Controls.Add(ButNuovaRiga);
+            GroOperando.Controls.Add(ButIncolla);
+            GroOperando.Location = new Point(502, 52);
+            GroOperando.Name = "GroOperando";
+            GroOperando.Size = new Size(289, 120);
+            GroOperando.TabIndex = 7;
+            GroOperando.TabStop = false;
+            GroOperando.Text = "Operando";
+            LabTipo.AutoSize = true;
+            LabTipo.Location = new Point(6, 20);
+            LabTipo.Name = "LabTipo";
+            LabTipo.Size = new Size(37, 13);
+            LabTipo.TabIndex = 0;
+            LabTipo.Text = "Tipo :";
+            ComTipo.DropDownStyle = ComboBoxStyle.DropDownList;
+            ComTipo.FormattingEnabled = true;
+            ComTipo.Location = new Point(60, 17);
+            ComTipo.Name = "ComTipo";
+            ComTipo.Size = new Size(120, 21);
+            ComTipo.TabIndex = 1;
+            ComTipo.SelectedIndexChanged += ComTipo_SelectedIndexChanged;
+            ChePrCustom.AutoSize = true;
+            ChePrCustom.Enabled = false;
+            ChePrCustom.Location = new Point(188, 19);
+            ChePrCustom.Name = "ChePrCustom";
+            ChePrCustom.Size = new Size(61, 17);
+            ChePrCustom.TabIndex = 2;
+            ChePrCustom.Text = "Custom";
+            ChePrCustom.UseVisualStyleBackColor = true;
+            ChePrCustom.CheckedChanged += ChePrCustom_CheckedChanged;
+            LabNome.AutoSize = true;
+            LabNome.Location = new Point(6, 46);
+            LabNome.Name = "LabNome";
+            LabNome.Size = new Size(41, 13);
+            LabNome.TabIndex = 3;
+            LabNome.Text = "Nome :";
+            ComNome.DropDownStyle = ComboBoxStyle.DropDownList;
+            ComNome.DropDownWidth = 260;
+            ComNome.FormattingEnabled = true;
+            ComNome.Location = new Point(60, 43);
+            ComNome.Name = "ComNome";
+            ComNome.Size = new Size(223, 21);
+            ComNome.TabIndex = 4;
+            ComNome.SelectedIndexChanged += ComNome_SelectedIndexChanged;
+            panel1.Controls.Add(RadPiu);
+            panel1.Controls.Add(RadMeno);
+            panel1.Controls.Add(RadPer);
+            panel1.Controls.Add(RadDiviso);
+            panel1.Controls.Add(RadNessuno);
+            panel1.Location = new Point(6, 67);
+            panel1.Name = "panel1";
+            panel1.Size = new Size(277, 22);
+            panel1.TabIndex = 5;
+            RadPiu.AutoSize = true;
+            RadPiu.Enabled = false;
+            RadPiu.Location = new Point(0, 2);
+            RadPiu.Name = "RadPiu";
+            RadPiu.Size = new Size(31, 17);
+            RadPiu.TabIndex = 0;
+            RadPiu.Text = "+";
+            RadPiu.UseVisualStyleBackColor = true;
+            RadMeno.AutoSize = true;
+            RadMeno.Enabled = false;
+            RadMeno.Location = new Point(44, 2);
+            RadMeno.Name = "RadMeno";
+            RadMeno.Size = new Size(28, 17);
+            RadMeno.TabIndex = 1;
+            RadMeno.Text = "-";
+            RadMeno.UseVisualStyleBackColor = true;
+            RadPer.AutoSize = true;
+            RadPer.Enabled = false;
+            RadPer.Location = new Point(88, 2);
+            RadPer.Name = "RadPer";
+            RadPer.Size = new Size(29, 17);
+            RadPer.TabIndex = 2;
+            RadPer.Text = "*";
+            RadPer.UseVisualStyleBackColor = true;
+            RadDiviso.AutoSize = true;
+            RadDiviso.Enabled = false;
+            RadDiviso.Location = new Point(132, 2);
+            RadDiviso.Name = "RadDiviso";
+            RadDiviso.Size = new Size(30, 17);
+            RadDiviso.TabIndex = 3;
+            RadDiviso.Text = "/";
+            RadDiviso.UseVisualStyleBackColor = true;
+            RadNessuno.AutoSize = true;
+            RadNessuno.Location = new Point(176, 2);
+            RadNessuno.Name = "RadNessuno";
+            RadNessuno.Size = new Size(66, 17);
+            RadNessuno.TabIndex = 4;
+            RadNessuno.Text = "Nessuno";
+            RadNessuno.UseVisualStyleBackColor = true;
+            ButNuovaRiga.Location = new Point(6, 90);
+            ButNuovaRiga.Name = "ButNuovaRiga";
+            ButNuovaRiga.Size = new Size(136, 24);
+            ButNuovaRiga.TabIndex = 6;
+            ButNuovaRiga.Text = "Nuova riga";
+            ButNuovaRiga.UseVisualStyleBackColor = true;
+            ButNuovaRiga.Click += ButNuovaRiga_Click;
+            ButIncolla.Enabled = false;
+            ButIncolla.Location = new Point(147, 90);
+            ButIncolla.Name = "ButIncolla";
+            ButIncolla.Size = new Size(136, 24);
+            ButIncolla.TabIndex = 7;
+            ButIncolla.Text = "Incolla";
+            ButIncolla.UseVisualStyleBackColor = true;
+            ButIncolla.Click += ButIncolla_Click;
+            GroNomeFile.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            GroNomeFile.Controls.Add(LabNomeFile);
+            GroNomeFile.Controls.Add(TexNomeFile);
+            GroNomeFile.Controls.Add(ButIncollaNome);
+            GroNomeFile.Controls.Add(ButNuovaColonna);
+            GroNomeFile.Controls.Add(LabNumeroFile);
+            GroNomeFile.Location = new Point(502, 176);
+            GroNomeFile.Name = "GroNomeFile";
+            GroNomeFile.Size = new Size(289, 188);
+            GroNomeFile.TabIndex = 8;
+            GroNomeFile.TabStop = false;
+            GroNomeFile.Text = "Crea file per nome";
+            LabNomeFile.AutoSize = true;
+            LabNomeFile.Location = new Point(6, 22);
+            LabNomeFile.Name = "LabNomeFile";
+            LabNomeFile.Size = new Size(60, 13);
+            LabNomeFile.TabIndex = 0;
+            LabNomeFile.Text = "Nome file :";
+            TexNomeFile.Location = new Point(96, 19);
+            TexNomeFile.Name = "TexNomeFile";
+            TexNomeFile.Size = new Size(150, 20);
+            TexNomeFile.TabIndex = 1;
+            ButIncollaNome.Location = new Point(250, 18);
+            ButIncollaNome.Name = "ButIncollaNome";
+            ButIncollaNome.Size = new Size(33, 22);
+            ButIncollaNome.TabIndex = 2;
+            ButIncollaNome.Text = "<";
+            ButIncollaNome.UseVisualStyleBackColor = true;
+            ButIncollaNome.Click += ButIncollaNome_Click;
+            ButNuovaColonna.Location = new Point(96, 45);
+            ButNuovaColonna.Name = "ButNuovaColonna";
+            ButNuovaColonna.Size = new Size(150, 24);
+            ButNuovaColonna.TabIndex = 3;
+            ButNuovaColonna.Text = "Nuova colonna";
+            ButNuovaColonna.UseVisualStyleBackColor = true;
+            ButNuovaColonna.Click += ButNuovaColonna_Click;
+            LabNumeroFile.AutoSize = true;
+            LabNumeroFile.Location = new Point(6, 80);
+            LabNumeroFile.Name = "LabNumeroFile";
+            LabNumeroFile.Size = new Size(40, 13);
+            LabNumeroFile.TabIndex = 4;
+            LabNumeroFile.Text = "File N :";
+            GroIncremento.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            GroIncremento.Controls.Add(LabNomeFileInc);
+            GroIncremento.Controls.Add(ComNomeFile);
+            GroIncremento.Controls.Add(LabNomeInc);
+            GroIncremento.Controls.Add(LabNomeFileTx);
+            GroIncremento.Controls.Add(TexTestoNome);
+            GroIncremento.Controls.Add(LabSeparatore);
+            GroIncremento.Controls.Add(TexSeparatore);
+            GroIncremento.Controls.Add(LabMaschera);
+            GroIncremento.Controls.Add(TexMaschera);
+            GroIncremento.Controls.Add(CheMascheraDx);
+            GroIncremento.Controls.Add(LabQuantita);
+            GroIncremento.Controls.Add(TexQuantita);
+            GroIncremento.Controls.Add(ButMaxNum);
+            GroIncremento.Controls.Add(LabIncremento);
+            GroIncremento.Controls.Add(TexIncremento);
+            GroIncremento.Controls.Add(CheIncCampi);
+            GroIncremento.Controls.Add(LabTipoInc);
+            GroIncremento.Controls.Add(CheNumero);
+            GroIncremento.Controls.Add(CheAlfabeticoMa);
+            GroIncremento.Controls.Add(CheAlfabeticoMi);
+            GroIncremento.Controls.Add(LabStartInc);
+            GroIncremento.Controls.Add(TexValoreStart);
+            GroIncremento.Location = new Point(502, 176);
+            GroIncremento.Name = "GroIncremento";
+            GroIncremento.Size = new Size(289, 188);
+            GroIncremento.TabIndex = 9;
+            GroIncremento.TabStop = false;
+            GroIncremento.Text = "Crea file per incremento";
+            LabNomeFileInc.AutoSize = true;
+            LabNomeFileInc.Location = new Point(6, 20);
+            LabNomeFileInc.Name = "LabNomeFileInc";
+            LabNomeFileInc.Size = new Size(60, 13);
+            LabNomeFileInc.TabIndex = 0;
+            LabNomeFileInc.Text = "Nome file :";
+            ComNomeFile.DropDownStyle = ComboBoxStyle.DropDownList;
+            ComNomeFile.FormattingEnabled = true;
+            ComNomeFile.Location = new Point(96, 17);
+            ComNomeFile.Name = "ComNomeFile";
+            ComNomeFile.Size = new Size(187, 21);
+            ComNomeFile.TabIndex = 1;
+            ComNomeFile.SelectedIndexChanged += ComNomeFile_SelectedIndexChanged;
+            LabNomeInc.AutoSize = true;
+            LabNomeInc.Location = new Point(6, 44);
+            LabNomeInc.Name = "LabNomeInc";
+            LabNomeInc.Size = new Size(41, 13);
+            LabNomeInc.TabIndex = 2;
+            LabNomeInc.Text = "Nome :";
+            LabNomeFileTx.AutoEllipsis = true;
+            LabNomeFileTx.Location = new Point(96, 44);
+            LabNomeFileTx.Name = "LabNomeFileTx";
+            LabNomeFileTx.Size = new Size(110, 13);
+            LabNomeFileTx.TabIndex = 3;
+            TexTestoNome.Location = new Point(96, 41);
+            TexTestoNome.Name = "TexTestoNome";
+            TexTestoNome.Size = new Size(110, 20);
+            TexTestoNome.TabIndex = 4;
+            TexTestoNome.Visible = false;
+            LabSeparatore.AutoSize = true;
+            LabSeparatore.Location = new Point(210, 44);
+            LabSeparatore.Name = "LabSeparatore";
+            LabSeparatore.Size = new Size(32, 13);
+            LabSeparatore.TabIndex = 5;
+            LabSeparatore.Text = "Sep :";
+            TexSeparatore.Location = new Point(250, 41);
+            TexSeparatore.Name = "TexSeparatore";
+            TexSeparatore.Size = new Size(33, 20);
+            TexSeparatore.TabIndex = 6;
+            TexSeparatore.Text = "_";
+            LabMaschera.AutoSize = true;
+            LabMaschera.Location = new Point(6, 68);
+            LabMaschera.Name = "LabMaschera";
+            LabMaschera.Size = new Size(62, 13);
+            LabMaschera.TabIndex = 7;
+            LabMaschera.Text = "Maschera :";
+            TexMaschera.Location = new Point(96, 65);
+            TexMaschera.Name = "TexMaschera";
+            TexMaschera.Size = new Size(100, 20);
+            TexMaschera.TabIndex = 8;
+            CheMascheraDx.AutoSize = true;
+            CheMascheraDx.Location = new Point(204, 67);
+            CheMascheraDx.Name = "CheMascheraDx";
+            CheMascheraDx.Size = new Size(39, 17);
+            CheMascheraDx.TabIndex = 9;
+            CheMascheraDx.Text = "Dx";
+            CheMascheraDx.UseVisualStyleBackColor = true;
+            LabQuantita.AutoSize = true;
+            LabQuantita.Location = new Point(6, 92);
+            LabQuantita.Name = "LabQuantita";
+            LabQuantita.Size = new Size(53, 13);
+            LabQuantita.TabIndex = 10;
+            LabQuantita.Text = "Quantità :";
+            TexQuantita.Location = new Point(96, 89);
+            TexQuantita.Name = "TexQuantita";
+            TexQuantita.Size = new Size(50, 20);
+            TexQuantita.TabIndex = 11;
+            TexQuantita.KeyPress += TexQuantita_KeyPress;
+            ButMaxNum.Location = new Point(150, 88);
+            ButMaxNum.Name = "ButMaxNum";
+            ButMaxNum.Size = new Size(46, 22);
+            ButMaxNum.TabIndex = 12;
+            ButMaxNum.Text = "Max";
+            ButMaxNum.UseVisualStyleBackColor = true;
+            ButMaxNum.Click += ButMaxNum_Click;
+            LabIncremento.AutoSize = true;
+            LabIncremento.Location = new Point(6, 116);
+            LabIncremento.Name = "LabIncremento";
+            LabIncremento.Size = new Size(67, 13);
+            LabIncremento.TabIndex = 13;
+            LabIncremento.Text = "Incremento :";
+            TexIncremento.Location = new Point(96, 113);
+            TexIncremento.Name = "TexIncremento";
+            TexIncremento.Size = new Size(50, 20);
+            TexIncremento.TabIndex = 14;
+            TexIncremento.Text = "1";
+            TexIncremento.KeyPress += TexIncremento_KeyPress;
+            CheIncCampi.AutoSize = true;
+            CheIncCampi.Location = new Point(150, 115);
+            CheIncCampi.Name = "CheIncCampi";
+            CheIncCampi.Size = new Size(90, 17);
+            CheIncCampi.TabIndex = 15;
+            CheIncCampi.Text = "# Per campo";
+            CheIncCampi.UseVisualStyleBackColor = true;
+            CheIncCampi.CheckedChanged += CheIncCampi_CheckedChanged;
+            LabTipoInc.AutoSize = true;
+            LabTipoInc.Location = new Point(6, 140);
+            LabTipoInc.Name = "LabTipoInc";
+            LabTipoInc.Size = new Size(37, 13);
+            LabTipoInc.TabIndex = 16;
+            LabTipoInc.Text = "Tipo :";
+            CheNumero.AutoSize = true;
+            CheNumero.Location = new Point(96, 139);
+            CheNumero.Name = "CheNumero";
+            CheNumero.Size = new Size(44, 17);
+            CheNumero.TabIndex = 17;
+            CheNumero.Text = "0-9";
+            CheNumero.UseVisualStyleBackColor = true;
+            CheNumero.CheckedChanged += CheNumero_CheckedChanged;
+            CheAlfabeticoMa.AutoSize = true;
+            CheAlfabeticoMa.Location = new Point(150, 139);
+            CheAlfabeticoMa.Name = "CheAlfabeticoMa";
+            CheAlfabeticoMa.Size = new Size(46, 17);
+            CheAlfabeticoMa.TabIndex = 18;
+            CheAlfabeticoMa.Text = "A-Z";
+            CheAlfabeticoMa.UseVisualStyleBackColor = true;
+            CheAlfabeticoMa.CheckedChanged += CheAlfabeticoMa_CheckedChanged;
+            CheAlfabeticoMi.AutoSize = true;
+            CheAlfabeticoMi.Location = new Point(204, 139);
+            CheAlfabeticoMi.Name = "CheAlfabeticoMi";
+            CheAlfabeticoMi.Size = new Size(44, 17);
+            CheAlfabeticoMi.TabIndex = 19;
+            CheAlfabeticoMi.Text = "a-z";
+            CheAlfabeticoMi.UseVisualStyleBackColor = true;
+            CheAlfabeticoMi.CheckedChanged += CheAlfabeticoMi_CheckedChanged;
+            LabStartInc.AutoSize = true;
+            LabStartInc.Location = new Point(6, 164);
+            LabStartInc.Name = "LabStartInc";
+            LabStartInc.Size = new Size(82, 13);
+            LabStartInc.TabIndex = 20;
+            LabStartInc.Text = "Valore iniziale :";
+            TexValoreStart.Location = new Point(96, 161);
+            TexValoreStart.Name = "TexValoreStart";
+            TexValoreStart.Size = new Size(110, 20);
+            TexValoreStart.TabIndex = 21;
+            TexValoreStart.Text = "1";
+            GroOpzioni.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            GroOpzioni.Controls.Add(CheSalvaDraft);
+            GroOpzioni.Controls.Add(CheAggiornaDraft);
+            GroOpzioni.Location = new Point(6, 266);
+            GroOpzioni.Name = "GroOpzioni";
+            GroOpzioni.Size = new Size(160, 60);
+            GroOpzioni.TabIndex = 10;
+            GroOpzioni.TabStop = false;
+            GroOpzioni.Text = "Opzioni draft";
+            CheSalvaDraft.AutoSize = true;
+            CheSalvaDraft.Location = new Point(8, 19);
+            CheSalvaDraft.Name = "CheSalvaDraft";
+            CheSalvaDraft.Size = new Size(52, 17);
+            CheSalvaDraft.TabIndex = 0;
+            CheSalvaDraft.Text = "Salva";
+            CheSalvaDraft.UseVisualStyleBackColor = true;
+            CheSalvaDraft.CheckedChanged += CheSalvaDraft_CheckedChanged;
+            CheAggiornaDraft.AutoSize = true;
+            CheAggiornaDraft.Location = new Point(8, 37);
+            CheAggiornaDraft.Name = "CheAggiornaDraft";
+            CheAggiornaDraft.Size = new Size(66, 17);
+            CheAggiornaDraft.TabIndex = 1;
+            CheAggiornaDraft.Text = "Aggiorna";
+            CheAggiornaDraft.UseVisualStyleBackColor = true;
+            CheAggiornaDraft.CheckedChanged += CheAggiornaDraft_CheckedChanged;
+            CheSalvaInvio.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            CheSalvaInvio.AutoSize = true;
+            CheSalvaInvio.Location = new Point(172, 265);
+            CheSalvaInvio.Name = "CheSalvaInvio";
+            CheSalvaInvio.Size = new Size(150, 17);
+            CheSalvaInvio.TabIndex = 11;
+            CheSalvaInvio.Text = "Salva in modalità invio 3D";
+            CheSalvaInvio.UseVisualStyleBackColor = true;
+            CheSalvaInvio.CheckedChanged += CheSalvaInvio_CheckedChanged;
+            GroSalvaInvio.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            GroSalvaInvio.Controls.Add(CheSalvaInvioAtt);
+            GroSalvaInvio.Controls.Add(CheSalvaInvio2D);
+            GroSalvaInvio.Location = new Point(172, 280);
+            GroSalvaInvio.Name = "GroSalvaInvio";
+            GroSalvaInvio.Size = new Size(196, 46);
+            GroSalvaInvio.TabIndex = 12;
+            GroSalvaInvio.TabStop = false;
+            CheSalvaInvioAtt.AutoSize = true;
+            CheSalvaInvioAtt.Location = new Point(6, 10);
+            CheSalvaInvioAtt.Name = "CheSalvaInvioAtt";
+            CheSalvaInvioAtt.Size = new Size(120, 17);
+            CheSalvaInvioAtt.TabIndex = 0;
+            CheSalvaInvioAtt.Text = "Includi file attivo";
+            CheSalvaInvioAtt.UseVisualStyleBackColor = true;
+            CheSalvaInvioAtt.CheckedChanged += CheSalvaInvioAtt_CheckedChanged;
+            CheSalvaInvio2D.AutoSize = true;
+            CheSalvaInvio2D.Location = new Point(6, 26);
+            CheSalvaInvio2D.Name = "CheSalvaInvio2D";
+            CheSalvaInvio2D.Size = new Size(80, 17);
+            CheSalvaInvio2D.TabIndex = 1;
+            CheSalvaInvio2D.Text = "Formati 2D";
+            CheSalvaInvio2D.UseVisualStyleBackColor = true;
+            CheSalvaInvio2D.CheckedChanged += CheSalvaInvio2D_CheckedChanged;
+            CheIncremento.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            CheIncremento.AutoSize = true;
+            CheIncremento.Location = new Point(6, 332);
+            CheIncremento.Name = "CheIncremento";
+            CheIncremento.Size = new Size(120, 17);
+            CheIncremento.TabIndex = 13;
+            CheIncremento.Text = "Modalità incremento";
+            CheIncremento.UseVisualStyleBackColor = true;
+            CheIncremento.CheckedChanged += CheIncremento_CheckedChanged;
+            ChePropFormule.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            ChePropFormule.AutoSize = true;
+            ChePropFormule.Location = new Point(172, 332);
+            ChePropFormule.Name = "ChePropFormule";
+            ChePropFormule.Size = new Size(140, 17);
+            ChePropFormule.TabIndex = 14;
+            ChePropFormule.Text = "Proprietà con formule";
+            ChePropFormule.UseVisualStyleBackColor = true;
+            ChePropFormule.CheckedChanged += ChePropFormule_CheckedChanged;
+            CheSovrascrivi.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            CheSovrascrivi.AutoSize = true;
+            CheSovrascrivi.Location = new Point(134, 407);
+            CheSovrascrivi.Name = "CheSovrascrivi";
+            CheSovrascrivi.Size = new Size(150, 17);
+            CheSovrascrivi.TabIndex = 15;
+            CheSovrascrivi.Text = "Conferma sovrascrittura";
+            CheSovrascrivi.UseVisualStyleBackColor = true;
+            CheSovrascrivi.CheckedChanged += CheSovrascrivi_CheckedChanged;
+            LabAggTipi.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            LabAggTipi.AutoSize = true;
+            LabAggTipi.Location = new Point(6, 357);
+            LabAggTipi.Name = "LabAggTipi";
+            LabAggTipi.Size = new Size(34, 13);
+            LabAggTipi.TabIndex = 16;
+            LabAggTipi.Text = "Tipi :";
+            ComAggiornaTipi.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            ComAggiornaTipi.DropDownStyle = ComboBoxStyle.DropDownList;
+            ComAggiornaTipi.FormattingEnabled = true;
+            ComAggiornaTipi.Location = new Point(70, 354);
+            ComAggiornaTipi.Name = "ComAggiornaTipi";
+            ComAggiornaTipi.Size = new Size(296, 21);
+            ComAggiornaTipi.TabIndex = 17;
+            ComAggiornaTipi.SelectedIndexChanged += ComAggiornaTipi_SelectedIndexChanged;
+            LabNota.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            LabNota.AutoEllipsis = true;
+            LabNota.ForeColor = SystemColors.GrayText;
+            LabNota.Location = new Point(6, 380);
+            LabNota.Name = "LabNota";
+            LabNota.Size = new Size(490, 18);
+            LabNota.TabIndex = 18;
+            ImgList.ColorDepth = ColorDepth.Depth32Bit;
+            ImgList.ImageSize = new Size(16, 16);
+            ImgList.Images.Add(new Bitmap(16, 16));
+            ImgList.Images.Add(new Bitmap(16, 16));
+            ButSalvaSerieFile.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            ButSalvaSerieFile.ImageAlign = ContentAlignment.MiddleLeft;
+            ButSalvaSerieFile.Location = new Point(6, 402);
+            ButSalvaSerieFile.Name = "ButSalvaSerieFile";
+            ButSalvaSerieFile.Size = new Size(120, 26);
+            ButSalvaSerieFile.TabIndex = 19;
+            ButSalvaSerieFile.Text = "Salva serie";
+            ButSalvaSerieFile.TextAlign = ContentAlignment.MiddleRight;
+            ButSalvaSerieFile.UseVisualStyleBackColor = true;
+            ButSalvaSerieFile.Click += ButSalvaSerieFile_Click;
+            ButAzione.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ButAzione.Location = new Point(611, 402);
+            ButAzione.Name = "ButAzione";
+            ButAzione.Size = new Size(88, 26);
+            ButAzione.TabIndex = 20;
+            ButAzione.Text = "Azione";
+            ButAzione.UseVisualStyleBackColor = true;
+            ButAzione.Click += ButAzione_Click;
+            ButChiudi.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ButChiudi.Location = new Point(703, 402);
+            ButChiudi.Name = "ButChiudi";
+            ButChiudi.Size = new Size(88, 26);
+            ButChiudi.TabIndex = 21;
+            ButChiudi.Text = "Chiudi";
+            ButChiudi.UseVisualStyleBackColor = true;
+            ButChiudi.Click += ButChiudi_Click;
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(797, 432);
+            Controls.Add(TolStrip);
+            Controls.Add(LabPercorso);
+            Controls.Add(TexPercorso);
+            Controls.Add(ButSelDirectory);
+            Controls.Add(ButRicNativo);
+            Controls.Add(ButRicarica);
+            Controls.Add(PanGriglia);
+            Controls.Add(GroOperando);
+            Controls.Add(GroNomeFile);
+            Controls.Add(GroIncremento);
+            Controls.Add(GroOpzioni);
+            Controls.Add(CheSalvaInvio);
+            Controls.Add(GroSalvaInvio);
+            Controls.Add(CheIncremento);
+            Controls.Add(ChePropFormule);
+            Controls.Add(CheSovrascrivi);
+            Controls.Add(LabAggTipi);
+            Controls.Add(ComAggiornaTipi);
+            Controls.Add(LabNota);
+            Controls.Add(ButSalvaSerieFile);
+            Controls.Add(ButAzione);
+            Controls.Add(ButChiudi);
+            MinimumSize = new Size(813, 471);
             Name = "FrmSerie";
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "Serie List";
-            FormClosed += FrmSerie_FormClosed;
+            StartPosition = FormStartPosition.Manual;
+            Text = "Serie di";
             FormClosing += FrmSerie_FormClosing;
-            ((System.ComponentModel.ISupportInitialize)dgListData).EndInit();
+            FormClosed += FrmSerie_FormClosed;
+            Load += FrmSerie_Load;
+            Shown += FrmSerie_Shown;
+            ResizeEnd += FrmSerie_ResizeEnd;
+            TolStrip.ResumeLayout(false);
+            TolStrip.PerformLayout();
+            PanGriglia.ResumeLayout(false);
+            PanEdit.ResumeLayout(false);
+            ContextMenuEdit.ResumeLayout(false);
+            ((ISupportInitialize)DgvMatrice).EndInit();
+            SerieViewMenu.ResumeLayout(false);
+            GroOperando.ResumeLayout(false);
+            GroOperando.PerformLayout();
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
+            GroNomeFile.ResumeLayout(false);
+            GroNomeFile.PerformLayout();
+            GroIncremento.ResumeLayout(false);
+            GroIncremento.PerformLayout();
+            GroOpzioni.ResumeLayout(false);
+            GroOpzioni.PerformLayout();
+            GroSalvaInvio.ResumeLayout(false);
+            GroSalvaInvio.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
         }
-
-        #endregion
-        private System.Windows.Forms.DataGridView dgListData;
-        private System.Windows.Forms.Label labelLettura;
-        private System.Windows.Forms.TextBox txtNumProg;
-        private System.Windows.Forms.TextBox txtNumMod;
-        private System.Windows.Forms.TextBox TxtModello;
-        private System.Windows.Forms.TextBox txtTerminale;
-        private System.Windows.Forms.TextBox txtNum;
-        private System.Windows.Forms.TextBox txtVolume;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label lblStatoGet;
-        private System.Windows.Forms.Label LbLotto;
-        private System.Windows.Forms.Label lblData;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox txtCognomeComponente;
-        private System.Windows.Forms.TextBox txtMisura;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Button cmdAggiungi;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Label LblRitardoInvio;
-        private System.Windows.Forms.DataGridViewTextBoxColumn cODERegolaDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn nomeRegolaDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn uMDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn uPDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn lPDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn таблицаDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn rIGADataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn mMDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn mDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn numDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn объемDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn прочертDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn проектDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn cognomeComponenteDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn misuraDataGridViewTextBoxColumn;
-
-        private System.Windows.Forms.Label lblFilePath;
-        private System.Windows.Forms.Label lblNomeFile;
-        private System.Windows.Forms.Label lblProgetto;
     }
 }

@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace RaldeRo
-{
-	public partial class FrmCerca : Form
-	{
-	}
-}
