@@ -23,13 +23,8 @@ namespace RaldeRo
         {
             //Call the imported function with the cursor's current position
 
-            mouse_event(0x0020, 0, 0, 0, 0);
-            mouse_event(0x0040, 0, 0, 0, 0);
-
-            //
-            // 0x0020 = Middle button press event
-            // 0x0040 = Middle button release event
-            //
+            mouse_event(MOUSEEVENTF_MIDDLEDOWN, 0, 0, 0, 0);
+            mouse_event(MOUSEEVENTF_MIDDLEUP, 0, 0, 0, 0);
         }
 
         /// <summary>
@@ -196,7 +191,7 @@ namespace RaldeRo
                     x = Convert.ToInt32(TolStrUndoItem00.Tag) - 3;
                     if (x - frAnteprimaUndo.Width <= 0)
                     {
-                        x = x + frAnteprimaUndo.Width + w + MOUSEEVENTF_RIGHTUP;
+                        x = x + frAnteprimaUndo.Width + w + 16;
                     }
                 }
                 else

@@ -465,7 +465,7 @@ namespace RaldeRo
                     // change takes effect only when it is assigned back below.
                     pad.Left = 0;
                     PicLogo.Size = new System.Drawing.Size(24, 24);
-                    TolStrip.ImageScalingSize = new System.Drawing.Size(MOUSEEVENTF_RIGHTUP, MOUSEEVENTF_RIGHTUP);
+                    TolStrip.ImageScalingSize = new System.Drawing.Size(16, 16);
                     TolStrip.Height = 25;
                 }
                 else
@@ -474,7 +474,7 @@ namespace RaldeRo
                     pad.Left = 8;
                     PicLogo.Size = new System.Drawing.Size(31, 31);
                     TolStrip.ImageScalingSize = new System.Drawing.Size(24, 24);
-                    TolStrip.Height = MOUSEEVENTF_MIDDLEDOWN;
+                    TolStrip.Height = 32;
                 }
                 // The strip starts just past the square logo; e.g. reduced with border gives
                 // Height 28, Left 31 and Width equal to the form width minus 36.

@@ -351,17 +351,17 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)LabPercorso).BackColor = SystemColors.Control;
             ((System.Windows.Forms.Control)LabPercorso).Location = new Point(28, 9);
             ((System.Windows.Forms.Control)LabPercorso).Name = "LabPercorso";
-            ((System.Windows.Forms.Control)LabPercorso).Size = new Size(55, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)LabPercorso).Size = new Size(55, 13);
             ((System.Windows.Forms.Control)LabPercorso).TabIndex = 0;
             ((System.Windows.Forms.Control)LabPercorso).Text = "Percorso :";
             LabPercorso.TextAlign = ContentAlignment.MiddleLeft;
-            ((System.Windows.Forms.Control)TexPercorso).Anchor = (AnchorStyles)IMIND_AGG_RED;
+            ((System.Windows.Forms.Control)TexPercorso).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             ((System.Windows.Forms.Control)TexPercorso).BackColor = SystemColors.Control;
             ((TextBoxBase)TexPercorso).BorderStyle = BorderStyle.None;
             ((System.Windows.Forms.Control)TexPercorso).Location = new Point(85, 10);
             ((System.Windows.Forms.Control)TexPercorso).Name = "TexPercorso";
             ((TextBoxBase)TexPercorso).ReadOnly = true;
-            ((System.Windows.Forms.Control)TexPercorso).Size = new Size(285, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)TexPercorso).Size = new Size(285, 13);
             ((System.Windows.Forms.Control)TexPercorso).TabIndex = 1;
             ((System.Windows.Forms.Control)TexPercorso).Text = "TxPercorso";
             ((TextBoxBase)TexPercorso).Click += new EventHandler(TexPercorso_Click);
@@ -408,7 +408,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)LabFileInUsoLb).ForeColor = Color.Red;
             ((System.Windows.Forms.Control)LabFileInUsoLb).Location = new Point(8, 30);
             ((System.Windows.Forms.Control)LabFileInUsoLb).Name = "LabFileInUsoLb";
-            ((System.Windows.Forms.Control)LabFileInUsoLb).Size = new Size(75, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)LabFileInUsoLb).Size = new Size(75, 13);
             ((System.Windows.Forms.Control)LabFileInUsoLb).TabIndex = 8;
             ((System.Windows.Forms.Control)LabFileInUsoLb).Text = "File in uso da :";
             ((System.Windows.Forms.Control)LabFileInUsoLb).Visible = false;
@@ -436,7 +436,7 @@ namespace RaldeRo
             ImlListView.Images.SetKeyName(8, "16x16_FileLamieraTavNoSave1.png");
             ImlListView.Images.SetKeyName(9, "16x16_FileAssemblyTavNoSave1.png");
             ImlListView.Images.SetKeyName(10, "16x16_FileParteTavNoSave1.png");
-            ImlListView.Images.SetKeyName(N_PROP_STANDARD, "16x16_FileLamieraTavNoSave1.png");
+            ImlListView.Images.SetKeyName(11, "16x16_FileLamieraTavNoSave1.png");
             ImlListView.Images.SetKeyName(IMIND_AGG_MAN, "16x16_Refresh.png");
             ImlListView.Images.SetKeyName(IMIND_AGG_RED, "16x16_RefreshRed.png");
             DatData.CustomFormat = "";
@@ -545,7 +545,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)LabStato).AutoSize = true;
             ((System.Windows.Forms.Control)LabStato).Location = new Point(1, 3);
             ((System.Windows.Forms.Control)LabStato).Name = "LabStato";
-            ((System.Windows.Forms.Control)LabStato).Size = new Size(38, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)LabStato).Size = new Size(38, 13);
             ((System.Windows.Forms.Control)LabStato).TabIndex = 18;
             ((System.Windows.Forms.Control)LabStato).Text = "Stato :";
             ((System.Windows.Forms.Control)PanStato).Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -586,7 +586,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)CheAuto).Location = new Point(350, 358);
             ((System.Windows.Forms.Control)CheAuto).Name = "CheAuto";
             ((System.Windows.Forms.Control)CheAuto).Size = new Size(23, 23);
-            ((System.Windows.Forms.Control)CheAuto).TabIndex = IMIND_AGG_RED;
+            ((System.Windows.Forms.Control)CheAuto).TabIndex = 13;
             ((System.Windows.Forms.Control)CheAuto).Text = "A";
             ((ButtonBase)CheAuto).UseVisualStyleBackColor = true;
             CheAuto.CheckedChanged += new EventHandler(CheAuto_CheckedChanged);
@@ -595,7 +595,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)ButNuovo).Location = new Point(93, 358);
             ((System.Windows.Forms.Control)ButNuovo).Name = "ButNuovo";
             ((System.Windows.Forms.Control)ButNuovo).Size = new Size(23, 23);
-            ((System.Windows.Forms.Control)ButNuovo).TabIndex = N_PROP_STANDARD;
+            ((System.Windows.Forms.Control)ButNuovo).TabIndex = 11;
             ((System.Windows.Forms.Control)ButNuovo).Text = "+";
             ((ButtonBase)ButNuovo).UseVisualStyleBackColor = true;
             ((System.Windows.Forms.Control)ButNuovo).Click += new EventHandler(ButNuovo_Click);
@@ -606,7 +606,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)CheAperto).Location = new Point(246, 362);
             ((System.Windows.Forms.Control)CheAperto).Name = "CheAperto";
             ((System.Windows.Forms.Control)CheAperto).Size = new Size(99, 17);
-            ((System.Windows.Forms.Control)CheAperto).TabIndex = IMIND_AGG_MAN;
+            ((System.Windows.Forms.Control)CheAperto).TabIndex = 12;
             ((System.Windows.Forms.Control)CheAperto).Text = "Mantieni aperto";
             ((ButtonBase)CheAperto).UseVisualStyleBackColor = true;
             CheAperto.CheckedChanged += new EventHandler(CheAperto_CheckedChanged);
@@ -621,7 +621,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)PanButton).Name = "PanButton";
             ((System.Windows.Forms.Control)PanButton).Size = new Size(82, 30);
             ((System.Windows.Forms.Control)PanButton).TabIndex = 15;
-            ((System.Windows.Forms.Control)PanFinder).Anchor = (AnchorStyles)IMIND_AGG_RED;
+            ((System.Windows.Forms.Control)PanFinder).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             ((System.Windows.Forms.Control)PanFinder).BackColor = SystemColors.Control;
             ((System.Windows.Forms.Control)PanFinder).Controls.Add((System.Windows.Forms.Control)ButSelAzione);
             ((System.Windows.Forms.Control)PanFinder).Location = new Point(0, 5);
@@ -645,7 +645,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)LabHCommenti).AutoSize = true;
             ((System.Windows.Forms.Control)LabHCommenti).Location = new Point(122, 363);
             ((System.Windows.Forms.Control)LabHCommenti).Name = "LabHCommenti";
-            ((System.Windows.Forms.Control)LabHCommenti).Size = new Size(86, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)LabHCommenti).Size = new Size(86, 13);
             ((System.Windows.Forms.Control)LabHCommenti).TabIndex = 26;
             ((System.Windows.Forms.Control)LabHCommenti).Text = "Hide HCommenti";
             ((System.Windows.Forms.Control)LabHCommenti).Visible = false;
@@ -662,7 +662,7 @@ namespace RaldeRo
             ((System.Windows.Forms.Control)LabBold).Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
             ((System.Windows.Forms.Control)LabBold).Location = new Point(212, 71);
             ((System.Windows.Forms.Control)LabBold).Name = "LabBold";
-            ((System.Windows.Forms.Control)LabBold).Size = new Size(32, IMIND_AGG_RED);
+            ((System.Windows.Forms.Control)LabBold).Size = new Size(32, 13);
             ((System.Windows.Forms.Control)LabBold).TabIndex = 28;
             ((System.Windows.Forms.Control)LabBold).Text = "Bold";
             ((System.Windows.Forms.Control)LabBold).Visible = false;

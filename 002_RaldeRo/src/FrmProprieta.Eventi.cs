@@ -717,8 +717,8 @@ namespace RaldeRo
         }
          void TolMenIbPropiRighe_KeyDown(object sender, KeyEventArgs e)
         {
-            // The value is read only when the key equals IMIND_AGG_RED.
-            if (e.KeyCode == (Keys)IMIND_AGG_RED)
+            // The value is read only when the key is Enter.
+            if (e.KeyCode == Keys.Enter)
             {
                 // The leading "0" makes an empty box parse as 0. The count is then clamped to
                 // 1–30: "" becomes 1 and "45" becomes 30.

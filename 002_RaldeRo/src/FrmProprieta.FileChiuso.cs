@@ -341,9 +341,9 @@ namespace RaldeRo
                                 }
                                 else if (value is bool)
                                 {
-                                    // Boolean custom values are recorded with the code
-                                    // N_PROP_STANDARD rather than a literal number.
-                                    Program.PR.CustomType[n] = N_PROP_STANDARD;
+                                    // Boolean custom values are recorded with the yes/no
+                                    // type code.
+                                    Program.PR.CustomType[n] = Principale.TYPE_SI_NO;
                                     name = "[?] " + name;
                                     type = Convert.ToString(value);
                                 }

@@ -670,8 +670,8 @@ namespace RaldeRo
                 }
                 MsgFormSelect.MsgSelect.SetDefault();
 
-                MsgFormSelect.MsgSelect.MaxImmagine.H = RAPP_SCALA_MIN;
-                MsgFormSelect.MsgSelect.MaxImmagine.W = RAPP_SCALA_MIN;
+                MsgFormSelect.MsgSelect.MaxImmagine.H = 50;
+                MsgFormSelect.MsgSelect.MaxImmagine.W = 50;
                 MsgFormSelect.MsgSelect.Utente.Image = Program.PR.ImgFerma;
 
                 if (MsgFormSelect.MsgSelect.Msg((int)MsgFormSelect.MsgsFormSelect.MSGERRORUT, Program.LI.Msg_Titolo_093, Program.NewLine(Program.LI.Msg_Text_093),

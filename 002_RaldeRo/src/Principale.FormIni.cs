@@ -348,7 +348,7 @@ namespace RaldeRo
             //Copia dati di default
             using Form owner = new Form() { TopMost = true };
             MessageBox.Show(owner,
-                Program.LI.Mes_Testo_01_p1 + "\n" + Program.LI.Mes_Testo_01_p2, Program.LI.Mes_Titolo_01, MessageBoxButtons.OK, (MessageBoxIcon)TYPE_DATA);
+                Program.LI.Mes_Testo_01_p1 + "\n" + Program.LI.Mes_Testo_01_p2, Program.LI.Mes_Titolo_01, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // Reached after any exception or a missing terminator: the user has been warned, every
             // field is replaced by its default, and the method still reports true.
             LoadFormINI_Default();
@@ -386,7 +386,7 @@ namespace RaldeRo
             CercaPercorso = true;
             Cerca_Lista_Directory = false;
             Cerca_ListUseTab = false;
-            Cerca_LisPosTab = RAPP_SCALA_MIN;
+            Cerca_LisPosTab = 50;
             Cerca_HorizontalExtent = 0;
             // VALORE_MINIMO_INT in both Top and Left is what makes PosizionaForm centre this
             // window, while its size gets a concrete default.

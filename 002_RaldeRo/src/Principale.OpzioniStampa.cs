@@ -512,8 +512,7 @@ namespace RaldeRo
                 foreach (BomItem row in Program.PR.BomItemsGlobal)
                 {
                     // Each row starts with fixed fields: names, file type and states, draft flag,
-                    // level, the two scope values, then both columns of each property row 0 to 10
-                    // and the TYPE_SI_NO row.
+                    // level, the two scope values, then both columns of each property row 0 to 11.
                     dati = new string[]
                     {
                         row.FullName,
@@ -547,8 +546,8 @@ namespace RaldeRo
                         Convert.ToString(row.Proprieta[9, 1]),
                         Convert.ToString(row.Proprieta[10, 0]),
                         Convert.ToString(row.Proprieta[10, 1]),
-                        Convert.ToString(row.Proprieta[TYPE_SI_NO, 0]),
-                        Convert.ToString(row.Proprieta[TYPE_SI_NO, 1])
+                        Convert.ToString(row.Proprieta[11, 0]),
+                        Convert.ToString(row.Proprieta[11, 1])
                     };
 
                     int index = dati.Length;

@@ -327,9 +327,7 @@ namespace RaldeRo
                     {
                         case string s when s == ControlSave.PropertySets.DocumentNumber: return 9;
                         case string s when s == ControlSave.PropertySets.Revision: return 10;
-                        // ProjectName returns the TYPE_SI_NO constant instead of a number from the
-                        // 0 to 10 range.
-                        case string s when s == ControlSave.PropertySets.ProjectName: return TYPE_SI_NO;
+                        case string s when s == ControlSave.PropertySets.ProjectName: return 11;
                     }
                     break;
                 case "Custom":

@@ -172,9 +172,8 @@ partial class Principale :IDisposable
                     {
                         bom.AmbitoAzioni[i] = (BomItem.Stato)Convert.ToInt32(righe[k++]);
                     }
-                    // Eleven property pairs come next, rows 0 to 10, each with two columns,
-                    // followed by the TYPE_SI_NO pair, so every record must carry all these fields
-                    // before its custom values.
+                    // Twelve property pairs come next, rows 0 to 11, each with two columns, so
+                    // every record must carry all these fields before its custom values.
                     bom.Proprieta[0, 0] = righe[k++];
                     bom.Proprieta[0, 1] = righe[k++];
                     bom.Proprieta[1, 0] = righe[k++];
@@ -197,8 +196,8 @@ partial class Principale :IDisposable
                     bom.Proprieta[9, 1] = righe[k++];
                     bom.Proprieta[10, 0] = righe[k++];
                     bom.Proprieta[10, 1] = righe[k++];
-                    bom.Proprieta[TYPE_SI_NO, 0] = righe[k++];
-                    bom.Proprieta[TYPE_SI_NO, 1] = righe[k++];
+                    bom.Proprieta[11, 0] = righe[k++];
+                    bom.Proprieta[11, 1] = righe[k++];
                     // The loop runs once for each entry in PropCustomList. Field i belongs to
                     // header name prop[i - k]. If that name is a known custom property, the value
                     // goes into its mapped slot in both columns; otherwise slot i - k is blanked.

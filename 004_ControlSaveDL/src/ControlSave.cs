@@ -1892,7 +1892,7 @@ namespace ControlSaveDL
             }
         }
         /// <summary>
-        /// Reads Pdf.i back by position. A stored 0 becomes 1200 (RAND_MAX_3) for the general value
+        /// Reads Pdf.i back by position. A stored 0 becomes 1200 for the general value
         /// and 600 for the archive value. A missing file and any read error both fall back to the
         /// same defaults, so after a failure all eleven values are reset, even those already read.
         /// </summary>
@@ -1910,7 +1910,7 @@ namespace ControlSaveDL
                     PDF_PrintPdiValore_Ge = Convert.ToInt32(reader.ReadLine());
                     // A zero here also covers a missing line, because Convert.ToInt32 gives 0 for
                     // a null line.
-                    if (PDF_PrintPdiValore_Ge == 0) { PDF_PrintPdiValore_Ge = RAND_MAX_3; }
+                    if (PDF_PrintPdiValore_Ge == 0) { PDF_PrintPdiValore_Ge = 1200; }
                     PDF_PrintBiancoNero_Ge = Convert.ToInt32(reader.ReadLine());
                     PDF_PrintFoTrasparente_Ge = Convert.ToInt32(reader.ReadLine());
 
@@ -1929,7 +1929,7 @@ namespace ControlSaveDL
                     // applies the same set.
                     PDF_PrintAll_Ge = 2;
                     PDF_PrintPdiModificato_Ge = false;
-                    PDF_PrintPdiValore_Ge = RAND_MAX_3;
+                    PDF_PrintPdiValore_Ge = 1200;
                     PDF_PrintBiancoNero_Ge = 2;
                     PDF_PrintFoTrasparente_Ge = 2;
 
@@ -1945,7 +1945,7 @@ namespace ControlSaveDL
             {
                 PDF_PrintAll_Ge = 2;
                 PDF_PrintPdiModificato_Ge = false;
-                PDF_PrintPdiValore_Ge = RAND_MAX_3;
+                PDF_PrintPdiValore_Ge = 1200;
                 PDF_PrintBiancoNero_Ge = 2;
                 PDF_PrintFoTrasparente_Ge = 2;
 
