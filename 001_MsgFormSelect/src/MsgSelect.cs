@@ -579,7 +579,7 @@ namespace MsgFormSelect
       int boxW1, boxW2, boxW3, boxW4;
       string txTit;
       byte ritardo, boxCountX, boxCountY;
-      bool _Mostra, checkDisable, tastodestro;
+      bool _Mostra, mostraCheck, mostraInput;
 
       // A new form is built on every call and disposed before the method returns.
       FrmSelect frMsgSel = new FrmSelect();
@@ -640,10 +640,10 @@ namespace MsgFormSelect
 
       // The input box is only possible when Input.Visible is set and at least one button has text.
       // The checks below may still turn it off.
-      tastodestro = Input.Visible == true & boxCountX > 0;
+      mostraInput = Input.Visible == true & boxCountX > 0;
       // The checkboxes show only when they are visible, at least one label is non-blank, the
       // display is modal and a button exists.
-      checkDisable = Check.Visible == true & (Check.Text[0].Trim() != "" | Check.Text[1].Trim() != "") & NoModal == false & boxCountX > 0;
+      mostraCheck = Check.Visible == true & (Check.Text[0].Trim() != "" | Check.Text[1].Trim() != "") & NoModal == false & boxCountX > 0;
       checkPos = Check.Posizione;
       #endregion
 
@@ -673,7 +673,7 @@ namespace MsgFormSelect
         // With no buttons at all the same delay is forced and the checkboxes are dropped.
         if (boxCountX == 0 & ContrlBox == false & ritardo == 0)
         {
-          checkDisable = false;
+          mostraCheck = false;
           ritardo = 3;
         }
 
@@ -686,7 +686,7 @@ namespace MsgFormSelect
         }
 
         // A modeless or timed window never gets the input box.
-        if (_Mostra == true | ritardo > 0) tastodestro = false;
+        if (_Mostra == true | ritardo > 0) mostraInput = false;
       }
       #endregion
 
@@ -973,14 +973,14 @@ namespace MsgFormSelect
       frMsgSel.TexInput.Height = frMsgSel.Hedit.Height * (1 + Input.AddLine) + diffAltezzaEdit;
       // Select(0, 0) leaves the caret at the start with nothing selected unless Selezionato is
       // set.
-      frMsgSel.TexInput.Visible = tastodestro;
+      frMsgSel.TexInput.Visible = mostraInput;
       frMsgSel.TexInput.Text = Input.Text;
       frMsgSel.TexInput.Enabled = !Input.Disable;
       frMsgSel.TexInput.ReadOnly = Input.NoEdit;
       if (Input.Selezionato == false) frMsgSel.TexInput.Select(0, 0);
 
       //Nuovo punto di partenza = blocco dei pulsanti
-      if (tastodestro == true & Input.Posizione == 0) CheckWdiff = CheckWdiff + frMsgSel.TexInput.Height + SpaInfBut;
+      if (mostraInput == true & Input.Posizione == 0) CheckWdiff = CheckWdiff + frMsgSel.TexInput.Height + SpaInfBut;
 
       // The button block starts below the input box only when the box sits under the text
       // (Posizione 0). Each button shows when its text is present and is enabled unless its bit is
@@ -1016,7 +1016,7 @@ namespace MsgFormSelect
       wSizeH = wSizeH - 2;
 
       //Multiline
-      if (tastodestro == true & Input.Posizione != 0 && frMsgSel.TexInput.Height > wSizeH)
+      if (mostraInput == true & Input.Posizione != 0 && frMsgSel.TexInput.Height > wSizeH)
       {
         // When an input box beside the buttons is taller than the block, the block is pushed down
         // so both bottoms line up. For example, a 46-high box against a 23-high block moves the
@@ -1024,7 +1024,7 @@ namespace MsgFormSelect
         // shrinks by their height plus 4.
         if (checkPos == 2) checkPos = 3;
         CheckWdiff = CheckWdiff + frMsgSel.TexInput.Height - wSizeH;
-        if (checkDisable == true & checkPos == 3) CheckWdiff = CheckWdiff - (frMsgSel.CheCheck_1.Height + SpaIcoTes / 2);
+        if (mostraCheck == true & checkPos == 3) CheckWdiff = CheckWdiff - (frMsgSel.CheCheck_1.Height + SpaIcoTes / 2);
         if (CheckWdiff < altezzaTesti) CheckWdiff = altezzaTesti;
       }
       //Y posiziona Pulsanti
@@ -1254,7 +1254,7 @@ namespace MsgFormSelect
       CheckWdiff = frMsgSel.Width;
 
       //Condizioni Multiriga e Edit
-      if (tastodestro == true)
+      if (mostraInput == true)
       {
         // The border only changes when the input box is used.
         switch (Input.Bordo)
@@ -1265,7 +1265,7 @@ namespace MsgFormSelect
         }
       }
       // An input box under the text widens the window to Input.MinW plus both margins when needed.
-      if (tastodestro == true && Input.Posizione == 0 && CheckWdiff < Input.MinW + ImgIconB * 2)
+      if (mostraInput == true && Input.Posizione == 0 && CheckWdiff < Input.MinW + ImgIconB * 2)
       {
         maxWlenght = Input.MinW + ImgIconB * 2;
         frMsgSel.Width = maxWlenght;
@@ -1286,7 +1286,7 @@ namespace MsgFormSelect
       maxBoxW = xw1;
       // Button x placement when no input box sits beside them. Centring a 214-pixel block in a
       // width of 300 gives 150 - 107 = 43. Right alignment gives 300 - 214 - 10 = 76.
-      if (tastodestro == false | Input.Posizione == 0)
+      if (mostraInput == false | Input.Posizione == 0)
       {
         switch (Button.Posizione)
         {
@@ -1376,8 +1376,8 @@ namespace MsgFormSelect
       }
 
       #region Checks
-      // Checkbox block, which runs only when checkDisable survived the earlier checks.
-      if (checkDisable == true & boxCountX != 0)
+      // Checkbox block, which runs only when mostraCheck survived the earlier checks.
+      if (mostraCheck == true & boxCountX != 0)
       {
         // A blank label hides its box. CheckDxPos moves the check mark to the right of the label.
         frMsgSel.CheCheck_1.Visible = Check.Text[0].Trim() != "";
@@ -1406,7 +1406,7 @@ namespace MsgFormSelect
         if (box1.Trim() != "") leftPulsanti = frMsgSel.ButSelect_0.Left;
 
         //Controlla se è multiriga
-        if (tastodestro == true && Input.Posizione != 0)
+        if (mostraInput == true && Input.Posizione != 0)
         {
           // With the input box beside the buttons there is no side room, so codes 4 and 5 fall
           // back to 0 and codes 12 and 13 fall back to 8.
@@ -1635,7 +1635,7 @@ namespace MsgFormSelect
       #endregion
 
       //Altezza e larghezza forma finale
-      if (checkDisable == true & (checkPos == 0 | checkPos == 1 | checkPos == 8 | checkPos == 9))
+      if (mostraCheck == true & (checkPos == 0 | checkPos == 1 | checkPos == 8 | checkPos == 9))
       {
         // With checkboxes below the buttons the client height ends 8 pixels under them. Otherwise
         // it ends 8 pixels under the button block.
@@ -1653,7 +1653,7 @@ namespace MsgFormSelect
       frMsgSel.Width = frMsgSel.Width + (frMsgSel.Width - rectangle.Width); //normalizza larghezza forma
 
       //Larghezza edit
-      if (tastodestro == true)
+      if (mostraInput == true)
       {
         // Input width by position: under the text it fills the client width minus both margins; on
         // the left it fills the space before the buttons minus a margin and a gap; on the right it
@@ -1684,7 +1684,7 @@ namespace MsgFormSelect
 
       // An input box beside the buttons that is no taller than the block is bottom-aligned with
       // it. A single-line box sits 2 pixels higher.
-      if (tastodestro == true && Input.Posizione != 0 && frMsgSel.TexInput.Height <= wSizeH) frMsgSel.TexInput.Top = frMsgSel.ButSelect_0.Top + wSizeH - frMsgSel.TexInput.Height - (Input.AddLine == 0 ? 2 : 0);
+      if (mostraInput == true && Input.Posizione != 0 && frMsgSel.TexInput.Height <= wSizeH) frMsgSel.TexInput.Top = frMsgSel.ButSelect_0.Top + wSizeH - frMsgSel.TexInput.Height - (Input.AddLine == 0 ? 2 : 0);
 
       // Horizontal icon placement uses the final ClientSize, so it has to run after the
       // normalisation above.
@@ -1799,7 +1799,7 @@ namespace MsgFormSelect
           case 1: frMsgSel.ButSelect_0.Anchor = AnchorStyles.Bottom; break;
           case 2: frMsgSel.ButSelect_0.Anchor = AnchorStyles.Bottom | AnchorStyles.Right; break;
         }
-        if (tastodestro == true & Input.Posizione != 0)
+        if (mostraInput == true & Input.Posizione != 0)
         {
           switch (Input.Posizione)
           {
@@ -1847,13 +1847,13 @@ namespace MsgFormSelect
         // copies the checkbox states and the entered text back into the settings.
         if (iiTE != "255" & iiTE != "-1")
         {
-          if (checkDisable == true)
+          if (mostraCheck == true)
           {
             Check.Value[0] = System.Convert.ToByte(frMsgSel.CheCheck_1.CheckState);
             Check.Value[1] = System.Convert.ToByte(frMsgSel.CheCheck_2.CheckState);
           }
 
-          if (tastodestro == true)
+          if (mostraInput == true)
           {
             Input.Text = tagmet.Substring(tagmet.IndexOf("|") + 1);
           }

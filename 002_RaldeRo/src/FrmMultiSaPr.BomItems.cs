@@ -529,7 +529,7 @@ namespace RaldeRo
                 BackColorListView(LisElementi.Items[index], col, 1);
             }
 
-            var adltdr = draft ? 1 : 0;
+            var adAltro = draft ? 1 : 0;
 
             // Column 2 starts from the open colour in the open-files view, and from the default or
             // filter colour elsewhere. It keeps that starting colour when no flag in its slot is
@@ -543,23 +543,23 @@ namespace RaldeRo
                 col = ColorFileAperto;
             }
 
-            if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
+            if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
             {
                 col = ColorFileNoProcessato;
             }
-            else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoSalvato) != BomItem.Stato.NoSalvato)
+            else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoSalvato) != BomItem.Stato.NoSalvato)
             {
                 col = ColorFileSalvatoError;
             }
-            else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoSviluppo) != BomItem.Stato.NoSviluppo)
+            else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoSviluppo) != BomItem.Stato.NoSviluppo)
             {
                 col = ColorFileSalvatoNoFlat;
             }
-            else if ((adltdr == 0) & ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoItemSviluppo) != BomItem.Stato.NoItemSviluppo))
+            else if ((adAltro == 0) & ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoItemSviluppo) != BomItem.Stato.NoItemSviluppo))
             {
                 col = ColorFileSalvatoNoFlatItem;
             }
-            else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.Salvato) != BomItem.Stato.Salvato)
+            else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.Salvato) != BomItem.Stato.Salvato)
             {
                 col = ColorFileSalvato;
             }
@@ -1000,29 +1000,29 @@ namespace RaldeRo
                         BackColorListView(item, colore, 1);
                     }
 
-                    var adltdr = Draft ? 1 : 0;
+                    var adAltro = Draft ? 1 : 0;
 
                     // Column 2 starts from the default colour in the open-files view or when
                     // filter mode 2 is off, and from the filter colour otherwise.
                     colore = !(Program.PR.Tmp_InvioFiltro_Active == 2) | Program.PR.TipoLista == 2 ? ColorBackDefault : ColorBackFiltroVedi;
 
-                    if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
+                    if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoProcessato) != BomItem.Stato.NoProcessato)
                     {
                         colore = ColorFileNoProcessato;
                     }
-                    else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoSalvato) != BomItem.Stato.NoSalvato)
+                    else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoSalvato) != BomItem.Stato.NoSalvato)
                     {
                         colore = ColorFileSalvatoError;
                     }
-                    else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoSviluppo) != BomItem.Stato.NoSviluppo)
+                    else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoSviluppo) != BomItem.Stato.NoSviluppo)
                     {
                         colore = ColorFileSalvatoNoFlat;
                     }
-                    else if ((adltdr == 0) & ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.NoItemSviluppo) != BomItem.Stato.NoItemSviluppo))
+                    else if ((adAltro == 0) & ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.NoItemSviluppo) != BomItem.Stato.NoItemSviluppo))
                     {
                         colore = ColorFileSalvatoNoFlatItem;
                     }
-                    else if ((~bomItem.AmbitoAzioni[adltdr] & BomItem.Stato.Salvato) != BomItem.Stato.Salvato)
+                    else if ((~bomItem.AmbitoAzioni[adAltro] & BomItem.Stato.Salvato) != BomItem.Stato.Salvato)
                     {
                         colore = ColorFileSalvato;
                     }

@@ -3062,16 +3062,16 @@ namespace ControlSaveDL
                             // markers follow, the position moves past the first occurrence; if the
                             // text is absent, the match fails.
                             string xVariable = txCodeMask.Substring(IndexMultipla);
-                            int rxyv = txCodeMask.IndexOf("▬", IndexChanger_2 + 1);
-                            if (rxyv != -1)
+                            int IndexMarkerSucc = txCodeMask.IndexOf("▬", IndexChanger_2 + 1);
+                            if (IndexMarkerSucc != -1)
                             {
-                                xVariable = xVariable.Substring(0, rxyv - IndexChanger_2 - 1);
-                                IndexChanger_2 = rxyv - 1;
+                                xVariable = xVariable.Substring(0, IndexMarkerSucc - IndexChanger_2 - 1);
+                                IndexChanger_2 = IndexMarkerSucc - 1;
                             }
-                            int xx0 = code.IndexOf(xVariable, IndexSingola);
-                            if (xx0 != -1)
+                            int IndexTrovato = code.IndexOf(xVariable, IndexSingola);
+                            if (IndexTrovato != -1)
                             {
-                                IndexSingola = xx0 + (rxyv != -1 ? xVariable.Length : 0);
+                                IndexSingola = IndexTrovato + (IndexMarkerSucc != -1 ? xVariable.Length : 0);
                             }
                             else
                             {
