@@ -805,7 +805,7 @@ namespace MsgFormSelect
         txTit = txTesto.Substring(0, iLong);
         // Builds the heading font from the IntestaTx bold and italic flags at size Altezza in
         // points.
-        float fss = (float)IntestaTx.Altezza;
+        float fss = IntestaTx.Altezza;
         if (IntestaTx.Grassetto & IntestaTx.Corsivo)
         {
           frMsgSel.LabTestoTG.Font = new System.Drawing.Font("Microsoft Sans Serif", fss, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);

@@ -485,7 +485,7 @@ namespace RaldeRo
                     if (x < Program.PR.Screen_Attivo.X) x = Program.PR.Screen_Attivo.X;
                     // Left origin keeps at least the logo plus 3 pixels on screen: with X 0, W
                     // 1920 and logo 31, x stops at 1886.
-                    if (x + PicLogo.Width + 3 > Program.PR.Screen_Attivo.X + Program.PR.Screen_Attivo.W) x = Program.PR.Screen_Attivo.X + (int)Program.PR.Screen_Attivo.W - (PicLogo.Width + 3);
+                    if (x + PicLogo.Width + 3 > Program.PR.Screen_Attivo.X + Program.PR.Screen_Attivo.W) x = Program.PR.Screen_Attivo.X + Program.PR.Screen_Attivo.W - (PicLogo.Width + 3);
                     Left = x;
                 }
                 else
@@ -564,9 +564,9 @@ namespace RaldeRo
                 // The position is saved both in absolute terms and as an offset from the active
                 // screen origin, together with the current width.
                 Program.PR.CodForm_PoY = Top;
-                Program.PR.CodForm_OffsetY = Top - (int)Program.PR.Screen_Attivo.Y;
+                Program.PR.CodForm_OffsetY = Top - Program.PR.Screen_Attivo.Y;
                 Program.PR.CodForm_PoX = Left;
-                Program.PR.CodForm_OffsetX = Left - (int)Program.PR.Screen_Attivo.X;
+                Program.PR.CodForm_OffsetX = Left - Program.PR.Screen_Attivo.X;
                 Program.PR.CodForm_Lung = Width;
             }
             else
@@ -574,7 +574,7 @@ namespace RaldeRo
                 // While suspended only the vertical place is kept, as the pause position and its
                 // offset from the screen origin.
                 Program.PR.CodForm_PausaPoY = Top;
-                Program.PR.CodForm_PausaOffsetY = Top - (int)Program.PR.Screen_Attivo.Y;
+                Program.PR.CodForm_PausaOffsetY = Top - Program.PR.Screen_Attivo.Y;
             }
         }
     }

@@ -249,7 +249,7 @@ namespace RaldeRo
             ToolStripButCarica.Enabled = LisPercorsoFile.Enabled & LisPercorsoFile.SelectedItem is not null;
             ToolStripButCarica.ForeColor = Program.PR.LivComponenti == 0 ? SystemColors.ControlText : Program.PR.ColorScaricato;
             ToolStripButAggiungi.Enabled = LisPercorsoFile.Enabled & !Program.PR.ListaVuota & LisPercorsoFile.SelectedItem is not null;
-            ToolStripButAggiungi.ForeColor = (bool)((Program.PR.LivComponenti == 0) & !Program.PR.OggScaricato) ? SystemColors.ControlText : Program.PR.ColorScaricato;
+            ToolStripButAggiungi.ForeColor = ((Program.PR.LivComponenti == 0) & !Program.PR.OggScaricato) ? SystemColors.ControlText : Program.PR.ColorScaricato;
         }
 
         private void Ridimensiona()

@@ -42,8 +42,8 @@ namespace RaldeRo
 
             // The screen size is the host screen only in BarraModalita_Se; every other mode uses
             // the whole desktop.
-            int SCREEN_W = Program.CS.BarraModalita == (int)CostCS.BarraModalita_Se ? Program.PR.Screen_Se.W : Program.PR._allScreen.Width;
-            int SCREEN_H = Program.CS.BarraModalita == (int)CostCS.BarraModalita_Se ? Program.PR.Screen_Se.H : Program.PR._allScreen.Height;
+            int SCREEN_W = Program.CS.BarraModalita == CostCS.BarraModalita_Se ? Program.PR.Screen_Se.W : Program.PR._allScreen.Width;
+            int SCREEN_H = Program.CS.BarraModalita == CostCS.BarraModalita_Se ? Program.PR.Screen_Se.H : Program.PR._allScreen.Height;
             int BARRA_W = applicationBarraW;
             // The bar never gets wider than the screen. For example, a bar 1200 wide on a screen
             // 1024 wide gets a width of 1024.
@@ -56,7 +56,7 @@ namespace RaldeRo
             {
                 // The form may leave the desktop by the table offsets, but at the right edge
                 // PicLogo plus 3 pixels always stays visible.
-                case (int)CostCS.BarraModalita_Tutti:
+                case CostCS.BarraModalita_Tutti:
                     // Contiene il FORM entro lo schermo di lavoro
                     if (x < -(Program.PR._allScreen.Left + BARRA_OFF_LEFT[i]))
                         x = -(Program.PR._allScreen.Left + BARRA_OFF_LEFT[i]);
@@ -71,7 +71,7 @@ namespace RaldeRo
 
                 // Keeps the whole bar inside the host screen. With Screen_Se.X = 1920, W = 1920
                 // and a bar 800 wide, x stays between 1920 and 3040.
-                case (int)CostCS.BarraModalita_Se:
+                case CostCS.BarraModalita_Se:
                     x = x > Program.PR.Screen_Se.X ? x : Program.PR.Screen_Se.X;
                     x = x < Program.PR.Screen_Se.X + SCREEN_W - BARRA_W ? x : Program.PR.Screen_Se.X + SCREEN_W - BARRA_W;
                     y = y > Program.PR.Screen_Se.Y ? y : Program.PR.Screen_Se.Y;
@@ -80,7 +80,7 @@ namespace RaldeRo
 
                 // Same containment against the desktop. The upper limits are the desktop Width and
                 // Height minus the bar size.
-                case (int)CostCS.BarraModalita_All:
+                case CostCS.BarraModalita_All:
                     x = x > Program.PR._allScreen.Left ? x : Program.PR._allScreen.Left;
                     x = x < Program.PR._allScreen.Width - BARRA_W ? x : Program.PR._allScreen.Width - BARRA_W;
                     y = y > Program.PR._allScreen.Top ? y : Program.PR._allScreen.Top;
@@ -89,7 +89,7 @@ namespace RaldeRo
 
                 // Same overhang rules as BarraModalita_Tutti, but the left and right limits are
                 // measured from the host screen.
-                case (int)CostCS.BarraModalita_1Scherm:
+                case CostCS.BarraModalita_1Scherm:
                     // Contiene il FORM entro lo schermo di lavoro
                     if (x < Program.PR.Screen_Se.X - BARRA_OFF_LEFT[i])
                         x = Program.PR.Screen_Se.X - BARRA_OFF_LEFT[i];
@@ -102,7 +102,7 @@ namespace RaldeRo
                         y = Program.PR.Screen_Se.Y + Program.PR.Screen_Se.H + Height - BARRA_OFF_BOTTOM[i];
                     break;
 
-                case (int)CostCS.BarraModalita_Application:
+                case CostCS.BarraModalita_Application:
                     if (azione != (int)CostControlSave.AzioneMousePosizionaForm.Move)
                     {
                         // Aggancia e sgancia FrmPrincipale a seguito della variazione di posizione di Form SE_Application

@@ -692,7 +692,7 @@ namespace RaldeRo
                     RicTexEdit.Top = pto.Y + DgvProprieta.Top;
                     RicTexEdit.Width = DgvProprieta.Columns[1].Width - 1;
                     RicTexEdit.Height = DgvProprieta.Rows[DgvProprieta.CurrentCell.RowIndex].Height - 1;
-                    RicTexEdit.Text = (string)Convert.ToString(DgvProprieta.Rows[DgvProprieta.CurrentCell.RowIndex].Cells[1].Value);
+                    RicTexEdit.Text = Convert.ToString(DgvProprieta.Rows[DgvProprieta.CurrentCell.RowIndex].Cells[1].Value);
                     RicTexEdit.Visible = true;
                     RicTexEdit.Focus();
                 }

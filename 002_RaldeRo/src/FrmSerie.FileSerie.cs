@@ -283,11 +283,11 @@ namespace RaldeRo
                                 }
                                 // tipo1 becomes the name used as the dictionary key, cut at the
                                 // first SIMBOLO_UGUALE.
-                                tipo1 = Program.Left((string)tipo1, (int)tipo1.IndexOf(SIMBOLO_UGUALE));
+                                tipo1 = Program.Left(tipo1, tipo1.IndexOf(SIMBOLO_UGUALE));
                                 // Appending " [" guarantees IndexOf finds a match, so the length
                                 // passed to Left is never -1. Example: "X [abc]" is cut at 1.
                                 sTipo += " [";
-                                sTipo = Program.Left((string)sTipo, (int)sTipo.IndexOf(" ["));
+                                sTipo = Program.Left(sTipo, sTipo.IndexOf(" ["));
 
                                 isPresente = false;
                                 // Rows that are neither TYPE_OPERANDO[2] nor custom-marked are
@@ -315,7 +315,7 @@ namespace RaldeRo
                                 }
                                 // Keeps the saved text up to SIMBOLO_UGUALE and appends the
                                 // current value, so values stored in the file are never shown.
-                                s = Program.Left((string)s, (int)(s.IndexOf(SIMBOLO_UGUALE))) + SIMBOLO_UGUALE + valore;
+                                s = Program.Left(s, s.IndexOf(SIMBOLO_UGUALE)) + SIMBOLO_UGUALE + valore;
                             }
 
                             ar[j] = s;

@@ -256,7 +256,7 @@ namespace RaldeRo {
                 }
 
                 if (displayalert) {
-                    Program.FrPrincipale.Se_Application.DisplayAlerts = (bool)displayalert;
+                    Program.FrPrincipale.Se_Application.DisplayAlerts = displayalert;
                 }
 
             } catch {
@@ -267,8 +267,8 @@ namespace RaldeRo {
                 return 2;
             } finally {
                 ChiudeTempDocumento(false);
-                if ((bool)displayalert) {
-                    Program.FrPrincipale.Se_Application.DisplayAlerts = (bool)displayalert;
+                if (displayalert) {
+                    Program.FrPrincipale.Se_Application.DisplayAlerts = displayalert;
                 }
             }
             // Only bits above 0x1 count as errors.
