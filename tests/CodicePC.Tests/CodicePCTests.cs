@@ -1,4 +1,4 @@
-// C1-C3: CodicePC starts once, writes the activation request where the user saves it, or nothing on Annulla.
+// CodicePC starts once, writes the activation request where the user saves it, or nothing on Annulla.
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using CodicePC;
@@ -72,7 +72,7 @@ public class CodicePCTests : IDisposable
     static readonly Func<Form, bool> Messaggio = f => f is FrmSelect && Premi(f, "ButSelect_0");
 
     [Fact]
-    public void C1_SecondaIstanza_EsceSubito()
+    public void SecondaIstanza_EsceSubito()
     {
         using (var primo = new Mutex(true, @"Global\CodicePC", out bool creato))
         {
@@ -85,7 +85,7 @@ public class CodicePCTests : IDisposable
     }
 
     [Fact]
-    public void C2_Ok_ScriveLaRichiestaTipo0()
+    public void Ok_ScriveLaRichiestaTipo0()
     {
         Avvia("0", Bottone("ButOk"), Salva("CPCA.txt", dir + "CPCA.txt"), Messaggio);
         var righe = File.ReadAllLines(dir + "CPCA.txt");
@@ -99,7 +99,7 @@ public class CodicePCTests : IDisposable
     }
 
     [Fact]
-    public void C2_Ok_Tipo1_ScriveIlCodiceDiIniI()
+    public void Ok_Tipo1_ScriveIlCodiceDiIniI()
     {
         // Type 1 reads Ini.i from the settings folder, ~/.config/ControlSave here.
         string cfg = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
@@ -124,7 +124,7 @@ public class CodicePCTests : IDisposable
     }
 
     [Fact]
-    public void C2_ErroreDiScrittura_MostraIlMessaggioELaFinestraTorna()
+    public void ErroreDiScrittura_MostraIlMessaggioELaFinestraTorna()
     {
         Avvia("0", Bottone("ButOk"), Salva("CPCA.txt", "/proc/CPCA.txt"), Messaggio, Bottone("ButAnnulla"));
         Assert.Contains("FrmSelect:File non scritto", visti);
@@ -132,7 +132,7 @@ public class CodicePCTests : IDisposable
     }
 
     [Fact]
-    public void C3_Annulla_NonScriveNulla()
+    public void Annulla_NonScriveNulla()
     {
         string titolo = null;
         var prima = Directory.GetFiles(Environment.CurrentDirectory);

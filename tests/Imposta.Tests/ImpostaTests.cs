@@ -1,4 +1,4 @@
-// I1-I9: the settings program's jobs, on settings folders that ControlSave's own writers prepare.
+// The settings program's jobs, on settings folders that ControlSave's own writers prepare.
 // Closing FrmImposta ends the process (Environment.Exit), so Ok and Annulla run it as a program
 // (Avvio.cs); the other jobs drive its forms here and never close FrmImposta.
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// L2: ControlSave saves and reads back its settings, codes a mask and checks the time file.
+// ControlSave saves and reads back its settings, codes a mask and checks the time file.
 using ControlSaveDL;
 using Xunit;
 

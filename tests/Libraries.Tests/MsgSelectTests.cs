@@ -1,4 +1,4 @@
-// L1: MsgSelect.Msg shows its window and returns the button pressed, or 255 for another close.
+// MsgSelect.Msg shows its window and returns the button pressed, or 255 for another close.
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using MsgFormSelect;

@@ -1,4 +1,4 @@
-// Archive, send and check jobs (R1-R5, R7): the drawing archived when it is saved and on demand,
+// Archive, send and check jobs: the drawing archived when it is saved and on demand,
 // the active document sent, the drawing checked against its model, the linked file opened and a
 // document tagged with a group or filter value; then the rules they rest on (the archive folder).
 using System.Windows.Forms;
@@ -47,7 +47,7 @@ public class ArchivioTests : ProvaRaldeRo
     }
 
     [Fact]
-    public void R1_AlSalvataggioArchiviaIlDisegno() => Esegui(new[] { ("FL01.par", Modello("B")), ("ZZ01.dft", Disegno("FL01.par")), ("FL02.dft", Disegno("FL01.par")), ("FL01.dft", Disegno("FL01.par")) }, () =>
+    public void AlSalvataggioArchiviaIlDisegno() => Esegui(new[] { ("FL01.par", Modello("B")), ("ZZ01.dft", Disegno("FL01.par")), ("FL02.dft", Disegno("FL01.par")), ("FL01.dft", Disegno("FL01.par")) }, () =>
     {
         try
         {
@@ -102,7 +102,7 @@ public class ArchivioTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R2_ArchiviaSuRichiestaConLaDataDelDisegno() => Esegui(new[] { ("FL01.par", Modello("B")), ("AB01.dft", Disegno("FL01.par")), ("FL01.dft", Disegno("FL01.par")) }, () =>
+    public void ArchiviaSuRichiestaConLaDataDelDisegno() => Esegui(new[] { ("FL01.par", Modello("B")), ("AB01.dft", Disegno("FL01.par")), ("FL01.dft", Disegno("FL01.par")) }, () =>
     {
         Voce<ToolStripButton>("TolButSalvaArchivio").PerformClick();
         Assert.Equal(Vecchia, File.GetLastWriteTime(Arc("fl/Pdf/FL01.pdf")));
@@ -133,7 +133,7 @@ public class ArchivioTests : ProvaRaldeRo
     // Printing from the send button reaches the print queues (System.Printing, missing under
     // Mono): the button saves only, and a drawing is saved, printed and sent in send mode.
     [Fact]
-    public void R3_InviaIlDocumentoAttivo() => Esegui(new[] { ("FL01.par", Modello("B")), ("XY01.dft", Disegno("FL01.par")), ("FL01-B.dft", Disegno("FL01.par")), ("LA01.psm", Modello("A") + "[FlatPattern]\nUpToDate=True\n") }, () =>
+    public void InviaIlDocumentoAttivo() => Esegui(new[] { ("FL01.par", Modello("B")), ("XY01.dft", Disegno("FL01.par")), ("FL01-B.dft", Disegno("FL01.par")), ("LA01.psm", Modello("A") + "[FlatPattern]\nUpToDate=True\n") }, () =>
     {
         string Invio(string nome) => Cartella + "invio/" + nome;
         var azione = Voce<ToolStripComboBox>("TolStrAzione");
@@ -169,7 +169,7 @@ public class ArchivioTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R4_ControllaIlDisegnoColModello() => Esegui(new[] { ("FL01.par", Modello("B")), ("XY01.dft", Disegno("FL01.par")), ("FL01-A.dft", Disegno("FL01.par")), ("FL01-B.dft", Disegno("FL01.par")) }, () =>
+    public void ControllaIlDisegnoColModello() => Esegui(new[] { ("FL01.par", Modello("B")), ("XY01.dft", Disegno("FL01.par")), ("FL01-A.dft", Disegno("FL01.par")), ("FL01-B.dft", Disegno("FL01.par")) }, () =>
     {
         Assert.Null(Aperta<FrmAvviso>());
         Assert.Equal(Doc("FL01.par"), Program.FrPrincipale.TolButApri.Tag);
@@ -192,7 +192,7 @@ public class ArchivioTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R5_ApreIlFileCollegato() => Esegui(new[] { ("LA01.par", Modello("A")), ("FL01.par", Modello("B")) }, () =>
+    public void ApreIlFileCollegato() => Esegui(new[] { ("LA01.par", Modello("A")), ("FL01.par", Modello("B")) }, () =>
     {
         var apri = Program.FrPrincipale.TolButApri;
         apri.PerformClick();
@@ -207,7 +207,7 @@ public class ArchivioTests : ProvaRaldeRo
     }, prepara: () => File.WriteAllText(Doc("FL01-B.dft"), Disegno("FL01.par")));
 
     [Fact]
-    public void R7_ScriveGruppoEFiltro() => Esegui(new[] { ("FL01.dft", Disegno("FL01.par")), ("FL01.par", Modello("B")) }, () =>
+    public void ScriveGruppoEFiltro() => Esegui(new[] { ("FL01.dft", Disegno("FL01.par")), ("FL01.par", Modello("B")) }, () =>
     {
         var gruppo = Voce<ToolStripComboBox>("TolStrPropGruppo");
         var filtro = Voce<ToolStripComboBox>("TolStrPropFiltro");

@@ -82,7 +82,7 @@ public class ListaTests : ProvaRaldeRo
     static string[] Percorsi(FrmMultiSaPr lista) => lista.LisElementi.Items.Cast<ListViewItem>().Select(r => Path.GetFileName(r.SubItems[4].Text)).ToArray();
 
     [Fact]
-    public void R30_CaricaStrutturaDellAssieme() => Esegui(Gruppo(), () =>
+    public void CaricaStrutturaDellAssieme() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -125,7 +125,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R30_ProfonditaEComponenteMancante() => Esegui(Gruppo(), () =>
+    public void ProfonditaEComponenteMancante() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         File.Delete(Doc("perno.par"));
@@ -156,7 +156,7 @@ public class ListaTests : ProvaRaldeRo
     }
 
     [Fact]
-    public void R31_SalvaLeRigheSelezionate() => Esegui(Gruppo(), () =>
+    public void SalvaLeRigheSelezionate() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -189,7 +189,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R32_ApreAttivaEChiudeDallaLista() => Esegui(Gruppo(), () =>
+    public void ApreAttivaEChiudeDallaLista() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -228,7 +228,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R33_PulisceECopiaLaLista() => Esegui(Gruppo(), () =>
+    public void PulisceECopiaLaLista() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -292,7 +292,7 @@ public class ListaTests : ProvaRaldeRo
     }
 
     [Fact]
-    public void R34_ColonneOrdinamentoEFiltri() => Esegui(Gruppo(), () =>
+    public void ColonneOrdinamentoEFiltri() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -378,7 +378,7 @@ public class ListaTests : ProvaRaldeRo
     }
 
     [Fact]
-    public void R35_ListeConNome() => Esegui(Gruppo(), () =>
+    public void ListeConNome() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -431,7 +431,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R36_CercaFileECaricali() => Esegui(Gruppo(), () =>
+    public void CercaFileECaricali() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>
@@ -482,7 +482,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R37_DisegniDArchivioDaiCodici() => Esegui(Gruppo().Concat(new[]
+    public void DisegniDArchivioDaiCodici() => Esegui(Gruppo().Concat(new[]
     {
         ("piastra-A.dft.txt", Tavola("Tavola piastra A", "piastra.psm")),
         ("piastra-B.dft.txt", Tavola("Tavola piastra B", "piastra.psm")),
@@ -526,7 +526,7 @@ public class ListaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R38_AnteprimaDelleMiniature() => Esegui(Gruppo(), () =>
+    public void AnteprimaDelleMiniature() => Esegui(Gruppo(), () =>
     {
         Chiusi();
         Lista(lista =>

@@ -1,6 +1,6 @@
-// The bar's assembly tools, the properties window and the notes: R6 browsing the components, R8 the
-// drawing of the selected one, R9 the relations doctor, R10 the properties (active document,
-// selected component, closed file, custom properties, undo and redo), R11 and R12 the notes.
+// The bar's assembly tools, the properties window and the notes: browsing the components, the
+// drawing of the selected one, the relations doctor, the properties (active document, selected
+// component, closed file, custom properties, undo and redo) and the notes.
 using System.Reflection;
 using System.Windows.Forms;
 using RaldeRo;
@@ -44,7 +44,7 @@ public class ProprietaTests : ProvaRaldeRo
     }
 
     [Fact]
-    public void R6_ScorreIComponentiDellAssieme() => Esegui(Gruppo(), () =>
+    public void ScorreIComponentiDellAssieme() => Esegui(Gruppo(), () =>
     {
         var barra = Program.FrPrincipale;
         Sessione.ComandoSeleziona("1");
@@ -67,7 +67,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R8_ApreLaTavolaDelComponenteSelezionato() => Esegui(Gruppo(("flangia-B.dft.txt", "[ModelLinks]\nflangia.par\n")), () =>
+    public void ApreLaTavolaDelComponenteSelezionato() => Esegui(Gruppo(("flangia-B.dft.txt", "[ModelLinks]\nflangia.par\n")), () =>
     {
         File.Move(Doc("flangia-B.dft.txt"), Doc("flangia-B.dft"));
         // Two components selected: nothing is opened.
@@ -82,7 +82,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R9_DiagnosticaDelleRelazioni() => Esegui(Gruppo(), () =>
+    public void DiagnosticaDelleRelazioni() => Esegui(Gruppo(), () =>
     {
         var domanda = Rispondi(0);
         Evento(Program.FrPrincipale, "TolButPathFinderDoctor_Click");
@@ -102,7 +102,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R10_ProprietaDelDocumentoAttivoEProprietaCustom() => Esegui(Gruppo(), () =>
+    public void ProprietaDelDocumentoAttivoEProprietaCustom() => Esegui(Gruppo(), () =>
     {
         Sessione.ComandoAttiva("flangia.par");
         Durante<FrmProprieta>(f =>
@@ -148,7 +148,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R10_ProprietaDelComponenteEDelFileChiuso() => Esegui(Gruppo(("rondella.par.txt", "[SummaryInformation]\nTitolo=Rondella\n[Custom]\nMateriale=C40\nPezzi:int=2\n")), () =>
+    public void ProprietaDelComponenteEDelFileChiuso() => Esegui(Gruppo(("rondella.par.txt", "[SummaryInformation]\nTitolo=Rondella\n[Custom]\nMateriale=C40\nPezzi:int=2\n")), () =>
     {
         File.Move(Doc("rondella.par.txt"), Doc("rondella.par"));
         // The component selected in the assembly.
@@ -191,7 +191,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R10_IndietroEAvantiTraIFile() => Esegui(new[] { ("flangia.par", "[SummaryInformation]\nTitolo=Flangia\n[ProjectInformation]\nRevision=B\n"),
+    public void IndietroEAvantiTraIFile() => Esegui(new[] { ("flangia.par", "[SummaryInformation]\nTitolo=Flangia\n[ProjectInformation]\nRevision=B\n"),
         ("flangia-B.dft", "[SummaryInformation]\nTitolo=Tavola\n[ModelLinks]\nflangia.par\n") }, () =>
     {
         Durante<FrmProprieta>(f =>
@@ -210,7 +210,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R11_NotaSullOggettoSelezionato() => Esegui(Gruppo(("gruppo-A.dft", "[ModelLinks]\ngruppo.asm\n")), () =>
+    public void NotaSullOggettoSelezionato() => Esegui(Gruppo(("gruppo-A.dft", "[ModelLinks]\ngruppo.asm\n")), () =>
     {
         Sessione.ComandoSeleziona("1");
         Durante<FrmAttAppunti>(f =>
@@ -237,7 +237,7 @@ public class ProprietaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R12_ListaDelleNoteDelDocumento() => Esegui(Gruppo(), () =>
+    public void ListaDelleNoteDelDocumento() => Esegui(Gruppo(), () =>
     {
         Durante<FrmAttAppuntiLista>(f =>
         {

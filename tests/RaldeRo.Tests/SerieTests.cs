@@ -1,4 +1,4 @@
-// R18: the series dialog, opened from the bar for the active part, makes its variants by columns or
+// The series dialog, opened from the bar for the active part, makes its variants by columns or
 // by increment, with their drawings relinked, and keeps its grid in the .dse file.
 using System.Windows.Forms;
 using RaldeRo;

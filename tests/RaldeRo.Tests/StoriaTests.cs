@@ -1,5 +1,5 @@
 // The file history, the path of the active file, the recent documents, save-copy, the folder
-// batch, the session-only send options and the print setup (R13-R17, R21, R22).
+// batch, the session-only send options and the print setup.
 using System.Windows.Forms;
 using RaldeRo;
 using Xunit;
@@ -20,7 +20,7 @@ public class StoriaTests : ProvaRaldeRo
     static string Attivo => Program.FrPrincipale.Se_Application.ActiveDocument.FullName;
 
     [Fact]
-    public void R13_IndietroAvantiTraIFileRecenti() => Esegui(new[] { ("a.par", Flangia), ("b.par", Flangia), ("c.dft", Disegno) }, () =>
+    public void IndietroAvantiTraIFileRecenti() => Esegui(new[] { ("a.par", Flangia), ("b.par", Flangia), ("c.dft", Disegno) }, () =>
     {
         var storia = Program.FrPrincipale.Undo;
         Sessione.ComandoAttiva("a.par");
@@ -44,7 +44,7 @@ public class StoriaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R14_CopiaIlPercorsoDelFileAttivo() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    public void CopiaIlPercorsoDelFileAttivo() => Esegui(new[] { ("a.par", Flangia) }, () =>
     {
         Voce("TolDropPercorso").PerformClick();
         Voce("TolStripCopiaPercorso").PerformClick();
@@ -55,7 +55,7 @@ public class StoriaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R15_SalvaERicaricaIDocumentiAperti() => Esegui(new[] { ("a.par", Flangia), ("c.dft", Disegno) }, () =>
+    public void SalvaERicaricaIDocumentiAperti() => Esegui(new[] { ("a.par", Flangia), ("c.dft", Disegno) }, () =>
     {
         string recenti = Cartella + "Recenti.dat";
         Voce("TolDropRecenti").PerformClick();
@@ -74,7 +74,7 @@ public class StoriaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R21_OpzioniDiInvioSoloPerLaSessione() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    public void OpzioniDiInvioSoloPerLaSessione() => Esegui(new[] { ("a.par", Flangia) }, () =>
     {
         string ini = File.ReadAllText(Cartella + "Ini.i");
         bool salvato = Program.CS.SEst.EstInvio2D_01;
@@ -100,7 +100,7 @@ public class StoriaTests : ProvaRaldeRo
     // The print setup window reaches System.Printing (WPF), which Mono lacks: Salva is followed
     // from its write of Stampa.i to the next start's read.
     [Fact]
-    public void R22_LaStampaSalvataTornaAlRiavvio() => Esegui(new[] { ("a.dft", Disegno) }, () =>
+    public void LaStampaSalvataTornaAlRiavvio() => Esegui(new[] { ("a.dft", Disegno) }, () =>
     {
         var pr = Program.PR;
         pr.CopieStampa[1] = 3;
@@ -119,7 +119,7 @@ public class StoriaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R16_SalvaConNomeCopiaLaTavolaCollegata() => Esegui(new[] { ("flangia-B.dft", Disegno), ("flangia.par", Flangia) }, () =>
+    public void SalvaConNomeCopiaLaTavolaCollegata() => Esegui(new[] { ("flangia-B.dft", Disegno), ("flangia.par", Flangia) }, () =>
     {
         Durante<FrmSaveCopy>(f =>
         {
@@ -138,7 +138,7 @@ public class StoriaTests : ProvaRaldeRo
     });
 
     [Fact]
-    public void R17_InviaUnaCartellaFiltrata() => Esegui(new[] { ("a.par", Flangia) }, () =>
+    public void InviaUnaCartellaFiltrata() => Esegui(new[] { ("a.par", Flangia) }, () =>
     {
         string lotto = Cartella + "lotto/", invio = Cartella + "invio/";
         Directory.CreateDirectory(lotto + "sotto");
