@@ -430,21 +430,7 @@ namespace RaldeRo
                             // series then goes on to the next column unless the end check stops
                             // it.
                             MsgFormSelect.MsgSelect.Msg(Program.LI.Msg_Titolo_100, Program.NewLine(Program.LI.Msg_Text_104_1) + System.IO.Path.GetFileName(nomeFile) + Program.NewLine(Program.LI.Msg_Text_104_2), 3, 1, Program.LI.Ok, "", "", "");
-                            try
-                            {
-                                if (draftAperto is object)
-                                {
-                                    ChiudiDocumento(draftAperto);
-                                }
-
-                                if (copiaAperta is object)
-                                {
-                                    ChiudiDocumento(copiaAperta);
-                                }
-                            }
-                            catch
-                            {
-                            }
+                            ChiudiCopiaAperta(draftAperto, copiaAperta);
                         }
                         finally
                         {

@@ -756,20 +756,7 @@ namespace RaldeRo
                                         }
                                         catch
                                         {
-                                            try
-                                            {
-                                                if (docDraft != null)
-                                                {
-                                                    ChiudiDocumento(docDraft);
-                                                }
-                                                if (oFile != null)
-                                                {
-                                                    ChiudiDocumento((dynamic)oFile);
-                                                }
-                                            }
-                                            catch
-                                            {
-                                            }
+                                            ChiudiCopiaAperta(docDraft, oFile);
                                             // This message is shown without an owner window,
                                             // unlike the others; processing then continues with
                                             // the next copy.

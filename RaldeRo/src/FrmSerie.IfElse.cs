@@ -47,6 +47,28 @@ namespace RaldeRo
             }
         }
 
+        /// <summary>
+        /// Closes the drawing and the model copy that a failed step of the series left open, either
+        /// of them null when it was not opened; a failure while closing ends the attempt silently.
+        /// </summary>
+        private void ChiudiCopiaAperta(dynamic draft, dynamic copia)
+        {
+            try
+            {
+                if (draft != null)
+                {
+                    ChiudiDocumento(draft);
+                }
+                if (copia != null)
+                {
+                    ChiudiDocumento(copia);
+                }
+            }
+            catch
+            {
+            }
+        }
+
         #endregion
 
         #region Salvataggio Documento
