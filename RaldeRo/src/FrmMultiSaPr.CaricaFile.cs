@@ -478,7 +478,7 @@ namespace RaldeRo
 						if (!Riprocessa(pathX, ref scrivi, ref ripeti, ref editDati))
 							break;
 						// utilizza Se Application
-						if (Program.FrPrincipale.SetApplicazione(true))
+						if (scrivi && Program.FrPrincipale.SetApplicazione(true))
 						{
 							if (Program.CS.SEst.NascondiElaborazione)
 							{

@@ -3,8 +3,10 @@
 // searches, archived drawings and the preview.
 using System.Reflection;
 using System.Windows.Forms;
+using MsgFormSelect;
 using RaldeRo;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 public class ListaTests : ProvaRaldeRo
 {
@@ -121,6 +123,28 @@ public class ListaTests : ProvaRaldeRo
             Assert.Equal(new[] { "gruppo.asm", "flangia-A.dft" }, Percorsi(lista).OrderBy(p => p.Length).ToArray());
             Clic(lista, "TolTopButAperti");
             Assert.Equal(6, lista.LisElementi.Items.Count);
+
+            // Selection mode, the subassembly and a screw it holds: Yes replaces the list, and No
+            // to loading the screw again leaves it as the subassembly loaded it.
+            Clic(lista, "TolTopButModalitaSel");
+            Sessione.ComandoAttiva("gruppo.asm");
+            Sessione.ComandoSeleziona("1");
+            Program.FrPrincipale.Se_Application.ActiveDocument.Occurrences.Item(4).Select(false);
+            var risposte = new Queue<int>(new[] { 0, 1 });
+            var testi = new List<string>();
+            var aperti = new List<string>();
+            Sessione.AfterDocumentOpen += d => aperti.Add(Path.GetFileName((string)((dynamic)d).FullName));
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                if (risposte.Count == 0) timer.Stop();
+                else if (Aperta<FrmSelect>() is Form msg) { testi.Add(Testo(msg)); Premi(msg, risposte.Dequeue()); }
+            };
+            timer.Start();
+            Clic(lista, "TolTopButCarica");
+            Assert.Contains(Program.LI.Msg_Titolo_029, testi[1]);
+            Assert.Equal(new[] { "sotto.asm" }, aperti);
+            Assert.Equal(new[] { "sotto.asm", "perno.par", "vite.par" }, Percorsi(lista));
         });
     });
 
