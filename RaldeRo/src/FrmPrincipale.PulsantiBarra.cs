@@ -357,9 +357,12 @@ public partial class FrmPrincipale : Form
 			return;
 		bool mode = Program.CS.SEst.ModeInvio;
 		Program.CS.SEst.ModeInvio = true;
-		// When the print settings check fails, nothing is exported.
+		// When the print settings check fails, nothing is exported and the mode goes back.
 		if (!Program.FrPrincipale.ControlloImpStampa())
+		{
+			Program.CS.SEst.ModeInvio = mode;
 			return;
+		}
 		try
 		{
 			Program.FrPrincipale.SospendeEventiApplicazione();

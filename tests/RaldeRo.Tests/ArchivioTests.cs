@@ -157,6 +157,16 @@ public class ArchivioTests : ProvaRaldeRo
         Sessione.ComandoSalvaFile();
         Assert.Contains(Program.LI.Ha_U_Nome_Diverso_Del_File_3D_, testo());
         Assert.False(File.Exists(Invio("XY01.pdf")));
+
+        // No to printing more than one copy sends nothing, and the save mode goes back to archive.
+        Program.CS.SEst.ModeInvio = false;
+        Program.PR.VediImpStampa[1] = false;
+        Program.PR.CopieStampa[1] = 2;
+        azione.SelectedIndex = 1;
+        var copie = Rispondi(1);
+        Voce<ToolStripButton>("TolButSalvaInvio").PerformClick();
+        Assert.Contains(Program.LI.Msg_Titolo_040, copie());
+        Assert.False(Program.CS.SEst.ModeInvio);
     }, prepara: () =>
     {
         Imposta(cs =>
