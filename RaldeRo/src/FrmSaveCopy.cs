@@ -2021,8 +2021,6 @@ public class FrmSaveCopy : Form
         noEventi = true;
         if (CheLucchetto.Checked)
         {
-            // Tag is set to the locked folder text while the lock is engaged.
-            base.Tag = ComPercorsoFile.Text;
             if (Convert.ToString(ComPercorsoFile.Text).Trim() != "")
             {
                 if (set)

@@ -1,5 +1,6 @@
 // The file history, the path of the active file, the recent documents, save-copy, the folder
 // batch, the session-only send options and the print setup.
+using System.Reflection;
 using System.Windows.Forms;
 using RaldeRo;
 using Xunit;
@@ -127,7 +128,13 @@ public class StoriaTests : ProvaRaldeRo
             Controllo<CheckBox>(f, "CheCercaPercorso").Checked = false;
             f.TexNomeFile.Text = "flangia2";
             Controllo<CheckBox>(f, "CheIncludiDraft").Checked = true;
+            // The folder locked before saving.
+            var lucchetto = Controllo<CheckBox>(f, "CheLucchetto");
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lucchetto, new object[] { EventArgs.Empty });
+            Assert.True(lucchetto.Checked);
+            var cambiato = Rispondi(0);
             f.ButSalva.PerformClick();
+            Assert.Null(cambiato());
         }, () => Voce("TolButSalvaCopia").PerformClick());
         Assert.True(File.Exists(Doc("flangia2.par")));
         Assert.Equal(Doc("flangia2.par"), Attivo);
