@@ -1493,15 +1493,15 @@ namespace RaldeRo
                         oPropSets.Close();
                     }
 
-                    // The check includes both ends: a date equal to the From or To value passes,
-                    // and a date outside them returns false.
+                    // The check compares days and includes both ends: a date on the From or To day
+                    // passes, and a date outside them returns false.
                     if (ComDataTipo.SelectedIndex == 0)
                     {
-                        if (valoreDataCreazione < DatDataDa.Value || valoreDataCreazione > DatDataA.Value) goto L1;
+                        if (valoreDataCreazione.Date < DatDataDa.Value.Date || valoreDataCreazione.Date > DatDataA.Value.Date) goto L1;
                     }
                     else
                     {
-                        if (valoreDataUltimoSalvataggio < DatDataDa.Value || valoreDataUltimoSalvataggio > DatDataA.Value) goto L1;
+                        if (valoreDataUltimoSalvataggio.Date < DatDataDa.Value.Date || valoreDataUltimoSalvataggio.Date > DatDataA.Value.Date) goto L1;
                     }
 
                     #endregion
@@ -1520,7 +1520,7 @@ namespace RaldeRo
                     // .dft files use the 2D save and all others the 3D save with the active file's
                     // revision. Success means a return of 0.
                     if (RadModArchivio.Checked) Program.FrPrincipale.SaveEst_2D(false, false, stat_Sovrascrive, true, false);
-                    else if (Path.GetExtension(fullName) == ".dft") 
+                    else if (Path.GetExtension(fullName.ToLower()) == ".dft") 
                         okSalva = Program.PR.SaveEstList3D_2D_File2D(2, -1, ref azioneMsgNonAggiornato, ref azioneMsgNomeFileDiverso, ref azioneMsgErrRevisione, ref azioneMsgNoSviluppo) == 0;
                     else
                         okSalva = Program.PR.SaveEstList3D_2D_File3D(2, -1, Program.PR.Revisione3D_FileAttivo(),

@@ -175,5 +175,31 @@ public class StoriaTests : ProvaRaldeRo
             Controllo<Button>(f, "ButChiudi").PerformClick();
         }, () => Voce("TolButSalvaDirectory").PerformClick());
         Assert.Equal(2, tipo3D);
+
+        // Files last saved today and yesterday, a drawing's extension in capitals: the range
+        // picked as today (the pickers keep the time of day) takes in the whole day, and the
+        // drawing is sent in the 2D formats.
+        string oggi = Cartella + "oggi/";
+        string Salvato(DateTime d) => "[SummaryInformation]\nData ultimo salvataggio=" + d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "\n";
+        Directory.CreateDirectory(oggi);
+        File.WriteAllText(oggi + "q1.par", Salvato(DateTime.Today.AddSeconds(86399)) + "[ProjectInformation]\nRevision=B\n");
+        File.WriteAllText(oggi + "Q1-B.DFT", Salvato(DateTime.Today.AddSeconds(86399)) + Disegno.Substring(Disegno.IndexOf("[Model")).Replace("flangia", "q1"));
+        File.WriteAllText(oggi + "q2.par", Salvato(DateTime.Today.AddHours(-12)));
+        Rispondi(0);
+        Durante<FrmSaveFolder>(f =>
+        {
+            f.ComPercorsoFile.Text = oggi;
+            f.ComFiltroFoldeFile.SelectedIndex = 0;
+            f.TexTestoFiltroA.Text = "a";
+            f.ComTipoFile.SelectedIndex = 2;
+            f.ComTipoFile3D.SelectedIndex = 0;
+            Controllo<CheckBox>(f, "CheFlagDada").Checked = true;
+            Controllo<ComboBox>(f, "ComDataTipo").SelectedIndex = 1;
+            Controllo<DateTimePicker>(f, "DatDataDa").Value = DateTime.Now;
+            Controllo<DateTimePicker>(f, "DatDataA").Value = DateTime.Now;
+            f.ButAzione.PerformClick();
+            Controllo<Button>(f, "ButChiudi").PerformClick();
+        }, () => Voce("TolButSalvaDirectory").PerformClick());
+        Assert.Equal(new[] { "Q1-B.dwg", "Q1-B.pdf", "q1-B.stp" }, Directory.GetFiles(invio).Select(Path.GetFileName).Where(n => n[0] != 'p').OrderBy(n => n));
     });
 }
