@@ -677,8 +677,7 @@ partial class Principale :IDisposable
         {
         // Calls ChangeSource on the first model link of the application's active document, which
         // is assumed to be a drawing, up to four times, waiting 300 ms after each exception. It
-        // returns true if any attempt threw, and the loop stops early only while no attempt has
-        // failed.
+        // stops at the first attempt that succeeds and returns true only if every attempt threw.
         var mancato = false;
         mancato = false;
         for (var i = 0; i < 4; i++)
@@ -687,6 +686,7 @@ partial class Principale :IDisposable
             {
                 Program.FrPrincipale.Se_Application.DoIdle();
                 ((DraftDocument)Program.FrPrincipale.Se_Application.ActiveDocument).ModelLinks.Item(1).ChangeSource(fullName);
+                mancato = false;
             }
             catch
             {
