@@ -1581,7 +1581,7 @@ namespace ControlSaveDL
             SEst.InvioFiltro_Gr_Modalita = 0;
             SEst.InvioFiltro_Gr_Assenti = true;
             SEst.InvioFiltro_Gr_NoCase = true;
-            SEst.InvioFiltro_Fi_Type = "DocumentSummaryInformation";
+            SEst.InvioFiltro_Fi_Type = "ProjectInformation";
             SEst.InvioFiltro_Fi_IndPr_Name = ((int)SetPropertySetsIndex.Document_Number).ToString();
             SEst.InvioFiltro_Fi_Name = ProprietadGetValore(SEst.InvioFiltro_Fi_Type, SEst.InvioFiltro_Fi_IndPr_Name);
             SEst.InvioFiltro_Fi_Max = 10;

@@ -21,7 +21,10 @@ public class ControlSaveTests : IDisposable
     [Fact]
     public void SalvaINI_LoadINI_RileggeIValori()
     {
+        cs.SetPropertySets();
         cs.LoadINI_Default();
+        // The default file filter is the document number.
+        Assert.Equal(ControlSave.PropertySets.DocumentNumber, cs.SEst.InvioFiltro_Fi_Name);
         cs.Code = "ABCDEFG1234567";
         cs.Flag_TimerSE = true;
         cs.SEst.FiltroUguale = "TAV-*";
