@@ -363,8 +363,8 @@ namespace RaldeRo
             }
             catch (Exception ex)
             {
-                // Errors only reach the console, tagged by model code; execution then continues to
-                // the document steps.
+                // Errors only reach the console, tagged by model code; the document is then left
+                // unsaved and the button enabled.
                 switch (Int32.TryParse(txtNumMod.Text, out int codMod) ? codMod : 0)
                 {
                     case 10: //MC
@@ -380,6 +380,7 @@ namespace RaldeRo
                         Console.WriteLine("Default case" + ex.Message);
                         break;
                 }
+                return;
 
             }
 
