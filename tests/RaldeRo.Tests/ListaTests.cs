@@ -128,8 +128,7 @@ public class ListaTests : ProvaRaldeRo
             // to loading the screw again leaves it as the subassembly loaded it.
             Clic(lista, "TolTopButModalitaSel");
             Sessione.ComandoAttiva("gruppo.asm");
-            Sessione.ComandoSeleziona("1");
-            Program.FrPrincipale.Se_Application.ActiveDocument.Occurrences.Item(4).Select(false);
+            Sessione.ComandoSeleziona("1,4");
             var risposte = new Queue<int>(new[] { 0, 1 });
             var testi = new List<string>();
             var aperti = new List<string>();

@@ -183,16 +183,17 @@ namespace SessioneSE
             Comando(ComandoFinestra, false);
         }
 
-        // Selects the n-th component of the active assembly, or the feature or component so named.
+        // Selects the n-th component of the active assembly, or the feature or component so named;
+        // several, comma-separated, are selected together (Ctrl+click).
         public void ComandoSeleziona(string chi)
         {
             var doc = Attivo();
             if (chi == "") { doc.Selezione.RemoveAll(); return; }
             List<OggettoAttributi> elenco = doc is DocAssieme a ? a.Componenti.Elenco.Cast<OggettoAttributi>().ToList() : doc.Caratteristiche.Elenco.Cast<OggettoAttributi>().ToList();
-            var oggetto = int.TryParse(chi, out int n) ? elenco.ElementAtOrDefault(n - 1) : elenco.FirstOrDefault(o => o.Name == chi);
-            if (oggetto == null) throw new ArgumentException("nessun componente o caratteristica " + chi + " in " + doc.Name);
+            var oggetti = chi.Split(',').Select(c => int.TryParse(c, out int n) ? elenco.ElementAtOrDefault(n - 1) : elenco.FirstOrDefault(o => o.Name == c)).ToList();
+            if (oggetti.Contains(null)) throw new ArgumentException("nessun componente o caratteristica " + chi + " in " + doc.Name);
             doc.Selezione.RemoveAll();
-            doc.Selezione.Add(oggetto);
+            foreach (var oggetto in oggetti) doc.Selezione.Add(oggetto);
         }
 
         // After quitting, the session's objects answer as a server that is gone.
